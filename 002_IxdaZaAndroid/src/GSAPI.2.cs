@@ -55,14 +55,6 @@ namespace IxdaZa.Android
                 JNIEnv.DeleteLocalRef(native_value);
             }
         }
-       
-        internal static IntPtr class_ref
-        {
-            // FindClass fills java_class_handle the first time and returns the cached class
-            // reference on later calls. Every method and field lookup in this class goes through
-            // it.
-            get { return JNIEnv.FindClass("com/lanribex/socialize/android/GSAPI", ref java_class_handle); }
-        }
 
         /// <summary>
         /// Property getters compare GetType() against ThresholdType. When they match, the plain
@@ -288,13 +280,6 @@ namespace IxdaZa.Android
         {
             GSAPI __this = global::Java.Lang.Object.GetObject<GSAPI>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.NewString(__this.UCID);
-        }
-
-        static Delegate GetGSAddAccounts_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_Handler()
-        {
-            if (cb_addAccountsListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_ == null)
-                cb_addAccountsListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_ = JNINativeWrapper.CreateDelegate((Action<IntPtr, IntPtr, IntPtr>)n_GSAddAccounts_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_);
-            return cb_addAccountsListener_Lcom_lanribex_socialize_android_event_GSAccountsEventListener_;
         }
 
 

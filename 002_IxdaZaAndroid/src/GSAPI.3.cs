@@ -351,30 +351,5 @@ namespace IxdaZa.Android
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeAccountsListener", "(Lcom/lanribex/socialize/android/event/GSAccountsEventListener;)V"), new JValue (p0));
 			}
-
-			/// <summary>
-			/// Like the other cb_ fields, this holds the registered native delegate and is filled
-			/// lazily on the first request from the runtime.
-			/// </summary>
-			static Delegate cb_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
-			#pragma warning disable 0169
-			static Delegate GetRemoveConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_Handler ()
-			{
-				if (cb_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ == null)
-					cb_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) n_RemoveConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_);
-				return cb_removeConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_;
-			}
-
-			static void n_RemoveConnection_Lcom_lanribex_socialize_GSObject_Lcom_lanribex_socialize_GSResponseListener_Ljava_lang_Object_ (System.IntPtr jnienv, System.IntPtr native__this, System.IntPtr native_p0, System.IntPtr native_p1, System.IntPtr native_p2)
-			{
-				GSAPI __this = global::Java.Lang.Object.GetObject<IxdaZa.Android.GSAPI> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				// The arguments are wrapped without ownership, for the same reason as in the other
-				// callbacks. They are local references that belong to the calling Java frame.
-				GSObject p0 = global::Java.Lang.Object.GetObject<GSObject> (native_p0, JniHandleOwnership.DoNotTransfer);
-				IGSResponseListener p1 = global::Java.Lang.Object.GetObject<IGSResponseListener> (native_p1, JniHandleOwnership.DoNotTransfer);
-				global::Java.Lang.Object p2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p2, JniHandleOwnership.DoNotTransfer);
-				__this.RemoveConnection (p0, p1, p2);
-			}
-			#pragma warning restore 0169
 		}
 	}

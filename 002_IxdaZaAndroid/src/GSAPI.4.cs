@@ -3,7 +3,6 @@ using System;
 using Android.Runtime;
 
 namespace IxdaZa.Android {
-	[global::Android.Runtime.RegisterAttribute ("com/lanribex/socialize/android/GSAPI", DoNotGenerateAcw=true)]
 	public partial class GSAPI : global::Java.Lang.Object {
 		static IntPtr id_saveTimestampOffset_J;
 		/// <summary>

@@ -7,7 +7,6 @@ using IxdaZa.Android.Event;
 
 namespace IxdaZa.Android {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.lanribex.socialize.android']/class[@name='GSAPI']"
-	[global::Android.Runtime.Register ("com/lanribex/socialize/android/GSAPI", DoNotGenerateAcw=true)]
 	public partial class GSAPI : Java.Lang.Object {
 
 		/// <summary>

@@ -2,7 +2,6 @@
 
 namespace IxsaZo.Android
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
     public partial class Resource
     {
         public partial class Drawable

@@ -129,7 +129,7 @@ namespace IxsaZo.Android {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f0d0000
 			public const int abc_action_bar_title_item = 2131558400;
@@ -856,7 +856,7 @@ namespace IxsaZo.Android {
 			}
 		}
 		
-		public class Menu {
+		public partial class Menu {
 			
 			// aapt resource value: 0x7f0e0000
 			public const int channel_detail_options = 2131623936;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using IxsaZo.Api.IxsaZoAPI;
+using static IxsaZo.Api.IxsaZoAPI;
 using IxsaZo.Logging;
 using System.Linq;
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Content.PM;
 using Android.Text;
+using IxsaZo.Android;
 
 namespace IxsaZo.Support
 {

@@ -1,0 +1,7 @@
+namespace IxsaZo.ContactSupport {
+    public enum FeedbackResponseResult {
+        Failed,
+        Sent,
+        Cancelled
+    }
+}

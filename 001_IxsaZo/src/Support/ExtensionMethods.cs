@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace IxsaZo.Support
+{
+    public static class ExtensionMethods
+    {
+        /// <summary>
+        /// Copies every entry of source into target; a key already in target takes source's value.
+        /// A null source leaves target as it is.
+        /// </summary>
+        public static void Merge(this Dictionary<string, string> target, Dictionary<string, string> source)
+        {
+            if (source == null) return;
+            foreach (var entry in source) target[entry.Key] = entry.Value;
+        }
+
+        /// <summary>
+        /// "premium_member" gives "PremiumMember", the form of enum member names. Null gives null.
+        /// </summary>
+        public static string ToCamelCase(this string value)
+        {
+            return value == null
+                ? null
+                : string.Concat(value.Split('_').Where(part => part.Length > 0).Select(part => char.ToUpperInvariant(part[0]) + part.Substring(1)));
+        }
+
+        /// <summary>
+        /// Exact member name match; anything else (null included) throws.
+        /// </summary>
+        public static T ToEnum<T>(this string value) where T : struct
+        {
+            return (T) Enum.Parse(typeof(T), value);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+// The device program: starts the app on the stand-in device, then takes one command a line from standard input.
+using System;
+using System.Linq;
+using System.Reflection;
+using Android.Views;
+using StandIn;
+
+// The sign-in SDK's Java side (stubs/SignIn) is registered with the stand-in JNI runtime before the app starts.
+SignIn.Sdk.Register();
+
+var app = Assembly.Load("IxsaZo.Android");
+Console.WriteLine(Device.Start(app) ? "started " + Device.Activity?.GetType().Name : "no launcher activity in " + app.GetName().Name);
+for (string line; (line = Console.ReadLine()) != null;)
+{
+    var w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    if (w.Length == 0) continue;
+    int Num(int i, int otherwise) => w.Length > i ? int.Parse(w[i]) : otherwise;
+    try
+    {
+        var idle = w[0] switch
+        {
+            "screen" => Print(Device.Screen()),
+            "notifications" => Print(string.Join("", Device.Notifications().DefaultIfEmpty("no notifications").Select(n => n + "\n"))),
+            "quit" => null,
+            "tap" => Device.Tap(w[1], Num(2, -1)),
+            "longtap" => Device.LongTap(w[1], Num(2, -1)),
+            "type" => Device.Type(w[1], line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries).ElementAtOrDefault(2) ?? ""),
+            "enter" => Device.Enter(w[1]),
+            "swipe" => Device.Swipe(w[1], Num(2, 0)),
+            "touch" => Device.Touch(w[1], Enum.Parse<MotionEventActions>(w[2], true), Num(3, 0), Num(4, 0)),
+            "menu" => Device.Menu(w[1]),
+            "back" => Device.Back(),
+            "broadcast" => Device.Broadcast(w[1], w.Skip(2).Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.ElementAtOrDefault(1) ?? "")),
+            "network" => Device.Network(w[1]),
+            "wait" => Wait(Num(1, 0)),
+            _ => throw new ArgumentException("unknown command " + w[0])
+        };
+        if (idle == null) break;
+        if (w[0] != "screen" && w[0] != "notifications") Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
+    }
+    catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
+    {
+        Console.WriteLine("error: " + e.Message);
+    }
+    catch (InvalidOperationException e)
+    {
+        Console.WriteLine(e.Message + "\n" + e.InnerException);
+    }
+}
+Device.Stop();
+
+static bool? Print(string text)
+{
+    Console.Write(text);
+    return true;
+}
+
+static bool? Wait(int ms)
+{
+    System.Threading.Thread.Sleep(ms);
+    return Device.Idle();
+}

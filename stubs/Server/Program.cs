@@ -1,0 +1,38 @@
+// Stand-in of the app's backend: a minimal-API program serving the routes the app's API client calls.
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.Logging;
+
+namespace Server
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            Build(args, false).Run();
+        }
+
+        /// <summary>
+        /// Starts a server on url (port 0 takes a free port) and returns it with its base URI.
+        /// </summary>
+        public static async Task<(WebApplication App, Uri Uri)> StartAsync(string url = "http://127.0.0.1:0")
+        {
+            var app = Build(new[] {"--urls", url}, true);
+            await app.StartAsync();
+            return (app, new Uri(app.Urls.First() + "/"));
+        }
+
+        private static WebApplication Build(string[] args, bool quiet)
+        {
+            var builder = WebApplication.CreateBuilder(new WebApplicationOptions {Args = args, ContentRootPath = AppContext.BaseDirectory});
+            builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
+            if (quiet) builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            var app = builder.Build();
+            var store = Store.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
+            MemberRoutes.Map(app, store);
+            return app;
+        }
+    }
+}
