@@ -1,12 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using IxsaZo.Annotations;
 using IxsaZo.Api;
 using IxsaZo.Logging;
+using IxsaZo.Playback;
 using IxsaZo.Support;
 using Newtonsoft.Json;
 
@@ -14,13 +17,23 @@ namespace IxsaZo
 {
     /// <summary>
     /// The app's model hub. The member session is kept in a file under the data folder given at
-    /// start, so a signed-in member stays signed in across starts.
+    /// start, so a signed-in member stays signed in across starts. Channel data lives here too:
+    /// the channels and the network's events load once, the favourites of each member as asked.
     /// </summary>
     public class IxsaZoApplication : INotifyPropertyChanged
     {
+        private static readonly TimeSpan TrackUpdateInterval = TimeSpan.FromSeconds(15);
+
         private readonly Logger logger = LogManager.GetLogger(nameof(IxsaZoApplication));
         private readonly string memberSessionPath;
         private IxsaZoAPI.MemberSession memberSession;
+        private List<IxsaZoAPI.Channel> allChannels;
+        private List<IxsaZoAPI.Channel> favoriteChannels;
+        private List<IxsaZoAPI.Event> upcomingEvents;
+        private Task channelsLoading;
+        private Task favoritesSaving = Task.CompletedTask;
+        private int trackUpdaters;
+        private CancellationTokenSource trackUpdates;
 
         public IxsaZoApplication(string dataFolder)
         {
@@ -32,6 +45,10 @@ namespace IxsaZo
             }
             Api = new IxsaZoAPI(Config.ApiUri);
             Instance = this;
+            ListenHistoryManager = new ListenHistoryManager(this);
+            ScheduledEventMonitor = new ScheduledEventMonitor(this);
+            AudioPlayer = new AudioPlayer(this);
+            FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
         }
 
         public static IxsaZoApplication Instance { get; private set; }
@@ -39,6 +56,21 @@ namespace IxsaZo
         public event PropertyChangedEventHandler PropertyChanged;
 
         public IxsaZoAPI Api { get; }
+
+        public AudioPlayer AudioPlayer { get; }
+
+        public ListenHistoryManager ListenHistoryManager { get; }
+
+        public ScheduledEventMonitor ScheduledEventMonitor { get; }
+
+        public FollowedItemsModel<IxsaZoAPI.Show> FollowedShowsModel { get; }
+
+        public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
+
+        /// <summary>
+        /// This network airs shows, so channel pages list their events.
+        /// </summary>
+        public bool NetworkHasShows => true;
 
         /// <summary>
         /// Null when signed out. Every assignment is saved and raises PropertyChanged.
@@ -49,6 +81,7 @@ namespace IxsaZo
             get => memberSession;
             set
             {
+                var otherMember = value?.Member?.Id != memberSession?.Member?.Id;
                 memberSession = value;
                 if (value == null)
                 {
@@ -59,6 +92,190 @@ namespace IxsaZo
                     File.WriteAllText(memberSessionPath, JsonConvert.SerializeObject(value));
                 }
                 OnPropertyChanged();
+                if (otherMember && favoriteChannels != null)
+                {
+                    FavoriteChannels = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Null until loaded (ChannelsViewModel and the track updates load them).
+        /// </summary>
+        [CanBeNull]
+        public List<IxsaZoAPI.Channel> AllChannels
+        {
+            get => allChannels;
+            private set
+            {
+                allChannels = value;
+                OnPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// The member's favourites in the member's order, as objects of AllChannels; null until
+        /// loaded and after another member signs in.
+        /// </summary>
+        [CanBeNull]
+        public List<IxsaZoAPI.Channel> FavoriteChannels
+        {
+            get => favoriteChannels;
+            private set
+            {
+                favoriteChannels = value;
+                OnPropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// The network's events that had not ended when the channels loaded; null until then.
+        /// </summary>
+        [CanBeNull]
+        public List<IxsaZoAPI.Event> UpcomingEvents
+        {
+            get => upcomingEvents;
+            private set
+            {
+                upcomingEvents = value;
+                OnPropertyChanged();
+            }
+        }
+
+        [CanBeNull]
+        public IxsaZoAPI.Channel GetChannel(long id)
+        {
+            return AllChannels?.FirstOrDefault(c => c.Id == id);
+        }
+
+        public bool ChannelIsFavorite(IxsaZoAPI.Channel channel)
+        {
+            return FavoriteChannels?.Any(c => c.Id == channel.Id) == true;
+        }
+
+        public void ToggleFavorite(IxsaZoAPI.Channel channel)
+        {
+            if (ChannelIsFavorite(channel))
+            {
+                RemoveFromFavorites(channel);
+            }
+            else
+            {
+                AddToFavorites(channel);
+            }
+        }
+
+        /// <summary>
+        /// Appends the channel to the favourites and saves them.
+        /// </summary>
+        public void AddToFavorites(IxsaZoAPI.Channel channel)
+        {
+            ChangeFavorites(favorites =>
+            {
+                if (favorites.All(c => c.Id != channel.Id))
+                {
+                    favorites.Add(channel);
+                }
+            });
+        }
+
+        public void RemoveFromFavorites(IxsaZoAPI.Channel channel)
+        {
+            ChangeFavorites(favorites => favorites.RemoveAll(c => c.Id == channel.Id));
+        }
+
+        /// <summary>
+        /// Polls what every channel plays, now and then every TrackUpdateInterval, setting each
+        /// channel's CurrentTrack when it changes, until each start has had its stop.
+        /// </summary>
+        public void StartUpdatingAllChannelsTracks()
+        {
+            if (trackUpdaters++ > 0)
+            {
+                return;
+            }
+            trackUpdates = new CancellationTokenSource();
+            _ = UpdateAllChannelsTracks(trackUpdates.Token);
+        }
+
+        public void StopUpdatingAllChannelsTracks()
+        {
+            if (trackUpdaters > 0 && --trackUpdaters == 0)
+            {
+                trackUpdates.Cancel();
+            }
+        }
+
+        /// <summary>
+        /// Loads AllChannels, then UpcomingEvents, once; a failed load is tried again at the next call.
+        /// </summary>
+        internal Task EnsureChannelsLoaded()
+        {
+            if (channelsLoading == null || channelsLoading.IsFaulted)
+            {
+                channelsLoading = LoadChannels();
+            }
+            return channelsLoading;
+        }
+
+        /// <summary>
+        /// Loads the member's favourites after any pending save. The result is dropped when the
+        /// member changed or another save began meanwhile. Failures are logged.
+        /// </summary>
+        internal async Task RefreshFavoriteChannels()
+        {
+            var session = MemberSession;
+            if (session?.Member == null)
+            {
+                return;
+            }
+            try
+            {
+                await EnsureChannelsLoaded();
+                var saving = favoritesSaving;
+                await saving;
+                var ids = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetFavoriteChannelIds(session.Member.Id, session.Member.ApiKey, CancellationToken.None));
+                if (MemberSession?.Key == session.Key && saving == favoritesSaving)
+                {
+                    FavoriteChannels = ids.Select(GetChannel).Where(c => c != null).ToList();
+                }
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Favourite channels not loaded", e);
+            }
+        }
+
+        /// <summary>
+        /// Shows these favourites at once and saves them after the saves before; a failed save is
+        /// logged, and the next refresh shows the server's favourites again.
+        /// </summary>
+        internal void SaveFavoriteChannels(List<IxsaZoAPI.Channel> channels)
+        {
+            var member = MemberSession?.Member;
+            if (member == null)
+            {
+                return;
+            }
+            FavoriteChannels = channels;
+            favoritesSaving = SaveFavoriteChannelIds(favoritesSaving, member, channels.Select(c => c.Id).ToList());
+        }
+
+        /// <summary>
+        /// Sets CurrentTrack of each channel whose track changed, after loading its history.
+        /// </summary>
+        internal async Task UpdateCurrentTracks(IEnumerable<IxsaZoAPI.Channel> channels, CancellationToken token)
+        {
+            var currentTracks = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetCurrentTracks(token));
+            foreach (var channel in channels)
+            {
+                var currentTrack = currentTracks.FirstOrDefault(t => t.ChannelId == channel.Id);
+                if (currentTrack?.Track?.Id == channel.CurrentTrack?.Track?.Id)
+                {
+                    continue;
+                }
+                await ListenHistoryManager.Refresh(channel, token);
+                channel.CurrentTrack = currentTrack;
             }
         }
 
@@ -105,6 +322,71 @@ namespace IxsaZo
             if (MemberSession?.Key == sessionKey)
             {
                 MemberSession = session;
+            }
+        }
+
+        private async Task LoadChannels()
+        {
+            AllChannels = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetChannels(CancellationToken.None));
+            try
+            {
+                UpcomingEvents = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetEvents(CancellationToken.None));
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Upcoming events not loaded", e);
+            }
+        }
+
+        private async void ChangeFavorites(Action<List<IxsaZoAPI.Channel>> change)
+        {
+            if (FavoriteChannels == null)
+            {
+                await RefreshFavoriteChannels();
+            }
+            if (FavoriteChannels == null)
+            {
+                return;
+            }
+            var favorites = new List<IxsaZoAPI.Channel>(FavoriteChannels);
+            change(favorites);
+            SaveFavoriteChannels(favorites);
+        }
+
+        private async Task SaveFavoriteChannelIds(Task previousSave, IxsaZoAPI.Member member, List<long> ids)
+        {
+            await previousSave;
+            try
+            {
+                await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.SetFavoriteChannelIds(member.Id, member.ApiKey, ids, CancellationToken.None));
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Favourite channels not saved", e);
+            }
+        }
+
+        /// <summary>
+        /// A Task, not async void: the device need not wait for this loop to end.
+        /// </summary>
+        private async Task UpdateAllChannelsTracks(CancellationToken token)
+        {
+            while (!token.IsCancellationRequested)
+            {
+                try
+                {
+                    await EnsureChannelsLoaded();
+                    await UpdateCurrentTracks(AllChannels, token);
+                }
+                catch (Exception e) when (!token.IsCancellationRequested)
+                {
+                    logger.WarnException("Current tracks not updated", e);
+                }
+                catch (OperationCanceledException)
+                {
+                }
+                // WhenAny ends the wait at the stop without throwing.
+                await Task.WhenAny(Task.Delay(TrackUpdateInterval, token));
             }
         }
 

@@ -139,6 +139,6 @@ namespace Server
             return errors.Count == 0 ? null : Results.Json(new JsonObject {["errors"] = errors}, statusCode: 422);
         }
 
-        private static IResult Error(int status, string field, string message) => Results.Json(new JsonObject {["errors"] = new JsonObject {[field] = message}}, statusCode: status);
+        internal static IResult Error(int status, string field, string message) => Results.Json(new JsonObject {["errors"] = new JsonObject {[field] = message}}, statusCode: status);
     }
 }

@@ -32,6 +32,8 @@ namespace Server
             var app = builder.Build();
             var store = Store.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
             MemberRoutes.Map(app, store);
+            ChannelRoutes.Map(app, store);
+            ShowRoutes.Map(app, store);
             return app;
         }
     }

@@ -14,18 +14,21 @@ namespace Server
         public long Id;
         public string Email, FirstName, LastName, ApiKey, Salt, PasswordHash;
         public readonly List<string> SocialUids = new List<string>();
+        public readonly List<long> FavoriteChannelIds = new List<long>();
+        public readonly Dictionary<string, HashSet<long>> Follows = new Dictionary<string, HashSet<long>>();
 
         public bool HasPassword(string password) => PasswordHash != null && PasswordHash == Store.Hash(Salt, password);
 
         public JsonObject ToJson() => new JsonObject
         {
             ["id"] = Id, ["api_key"] = ApiKey, ["first_name"] = FirstName, ["last_name"] = LastName, ["email"] = Email,
-            ["network_favorite_channels"] = new JsonArray(), ["subscriptions"] = new JsonArray()
+            ["network_favorite_channels"] = new JsonArray(FavoriteChannelIds.Select((id, i) => (JsonNode) new JsonObject {["channel_id"] = id, ["position"] = i}).ToArray()),
+            ["subscriptions"] = new JsonArray()
         };
     }
 
     /// <summary>
-    /// Members, sessions and SSO tokens. Route handlers lock the store while they use it.
+    /// Members (with their favourites and follows), sessions and SSO tokens. Route handlers lock the store while they use it.
     /// </summary>
     public class Store
     {
@@ -57,6 +60,8 @@ namespace Server
         }
 
         public JsonNode Seed(string name) => JsonNode.Parse(File.ReadAllText(Path.Combine(DataFolder, name + ".json")));
+
+        public Member FindByApiKey(long id, string apiKey) => Members.FirstOrDefault(m => m.Id == id && apiKey != null && m.ApiKey == apiKey);
 
         public Member FindByEmail(string email) => Members.FirstOrDefault(m => string.Equals(m.Email, email.Trim(), StringComparison.OrdinalIgnoreCase));
 

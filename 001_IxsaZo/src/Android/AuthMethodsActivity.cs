@@ -149,7 +149,7 @@ namespace IxsaZo.Android
             switch (method)
             {
             case Method.GooglePlus:
-                return Resource.String.google_plus;
+                return Resource.String.googleplus;
             case Method.Facebook:
                 return Resource.String.facebook;
             case Method.Email:

@@ -31,7 +31,7 @@ namespace IxsaZo.Android
             IxdaZa.Android.GSAPI.Instance.Initialize(
                 context,
                 "YOUR_LANRIBEX_API_KEY");
-            ViewModel = new SocialLoginViewModel(((IxsaZoApplication)context.Application).App);
+            ViewModel = new SocialLoginViewModel(((Application)context.Application).App);
         }
 
         #region properties
@@ -110,6 +110,10 @@ namespace IxsaZo.Android
                         logger.Info("Logged into {0} (member session {1})", loginProvider, registration.Item1.Id);
                         authTaskCompletionSource.SetResult(new LanribexAuthResult { Authenticated = true, NewUser = registration.Item2 });
                     }
+                    else
+                    {
+                        authTaskCompletionSource.SetException(new Exception("The sign-in gave no member session"));
+                    }
                 }
                 catch(System.Exception ex)
                 {
@@ -153,7 +157,7 @@ namespace IxsaZo.Android
                 case NETWORK_FACEBOOK:
                     return context.Resources.GetString(Resource.String.facebook);
                 case NETWORK_GOOGLEPLUS:
-                    return context.Resources.GetString(Resource.String.google_plus);
+                    return context.Resources.GetString(Resource.String.googleplus);
                 default:
                     // Unknown providers fall back to the key in title case, for example "twitter"
                     // becomes "Twitter".

@@ -11,6 +11,7 @@ using Android.Widget;
 using System;
 using System.Collections.Generic;
 using Android.Views;
+using IxsaZo.Api;
 
 namespace IxsaZo.Android
 {
@@ -71,8 +72,10 @@ namespace IxsaZo.Android
 
 			InitEditTextFont(passwordField);
 
-			// Puts the provider's readable name into the explanation text.
-			linkAccountExplanation.Text = Resources.GetString (Resource.String.link_existing_social_account_to_ixsazo_explanation, LanribexHelper.HumanProviderName(this, loginProvider));
+			// Puts the provider's readable name into the explanation text; without a provider (from
+			// e-mail signup) the layout's text stays.
+			if (loginProvider != null)
+				linkAccountExplanation.Text = Resources.GetString (Resource.String.link_existing_social_account_to_ixsazo_explanation, LanribexHelper.HumanProviderName(this, loginProvider));
 			emailLabel.Text = email;
 
 			// clear errors the first time through
@@ -91,7 +94,7 @@ namespace IxsaZo.Android
 
 			passwordField.RequestFocus ();
 
-			ViewModel = new SocialLinkingViewModel(((IxsaZoApplication)Application).App);
+			ViewModel = new SocialLinkingViewModel(((Application)Application).App);
         }
 
 		private async void LinkAccounts(object sender, EventArgs e)
@@ -117,7 +120,7 @@ namespace IxsaZo.Android
 				catch (Exception ex)
 				{
 					logger.ErrorException("Failed to link", ex);
-                    errors.Add("general", ex.Message);
+                    errors.Add("password", ex.Message);
 				}
 				finally
 				{
@@ -126,8 +129,7 @@ namespace IxsaZo.Android
 				}
 			}
 
-		    // Only password errors are shown; a "general" link failure is logged but not
-		    // displayed.
+		    // A link failure is shown under the password field.
 		    DisplayErrors(errors);
 
             // Success returns to the tour as an existing user, never as a new one.

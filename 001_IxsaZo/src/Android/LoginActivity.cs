@@ -101,7 +101,7 @@ namespace IxsaZo.Android
             ClearError();
             try
             {
-                IxsaZoAPI.MemberSession session = await loginModel.Login(emailField.Text, passwordField.Text, ManualCts);
+                IxsaZoAPI.MemberSession session = await loginModel.Login(emailField.Text, passwordField.Text, ManualCts.Token);
 
                 // session and MemberNetwork must be non-null here, or the NullReferenceException
                 // is shown as a general error.
@@ -116,7 +116,7 @@ namespace IxsaZo.Android
                 }
                 else
                 {
-                    intent = new Intent(this, typeof(UpgradeActivity));
+                    intent = new Intent(this, typeof(PremiumUpsellActivity));
                 }
                 // NewTask plus ClearTask drops the sign-in screens from the back stack, so Back
                 // cannot return to them.

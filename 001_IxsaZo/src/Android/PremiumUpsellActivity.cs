@@ -14,11 +14,10 @@ namespace IxsaZo.Android
 	/// Offered once after sign-in; both buttons lead on to MainActivity and close this screen.
 	/// </summary>
 	[Activity(ScreenOrientation = ScreenOrientation.Portrait)]
-	public class PremiumUpsellActivity : BaseActivity
+	public class PremiumUpsellActivity : PremiumUpsellBaseActivity
 	{
 		private Button premiumButton;
 		private Button freeButton;
-		private IxsaZoApplication app;
 
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
@@ -43,25 +42,6 @@ namespace IxsaZo.Android
 				StartActivity(typeof (MainActivity));
 				Finish();
 			};
-
-			app = ((Application) Application).App;
-		}
-
-		private async void OpenPurchasePage()
-		{
-			try
-			{
-				// Uses ManualCts inherited from BaseActivity; cancellation simply means nothing
-				// opens.
-				var uri = await app.AddSSOTokenToUri(Config.PremiumUri, ManualCts.Token, true);
-
-				var intent = new Intent(Intent.ActionView);
-				intent.SetData(global::Android.Net.Uri.Parse(uri.AbsoluteUri));
-				StartActivity(intent);
-			}
-			catch (TaskCanceledException)
-			{
-			}
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace IxsaZo.Android
             signupButton = (Button)FindViewById(Resource.Id.signup_button);
             loadingIndicator = (RelativeLayout)FindViewById(Resource.Id.loading_indicator);
 
-            signupModel = new SignupViewModel(((IxsaZoApplication)Application).App);
+            signupModel = new SignupViewModel(((Application)Application).App);
 
             //clear errors
             emailErrorTextView.Visibility = ViewStates.Gone;
@@ -158,9 +158,8 @@ namespace IxsaZo.Android
                 catch (Exception ex)
                 {
                     SetLoading(false);
-                    // The "general" key matches no case in DisplayErrors, so this message never
-                    // reaches the screen.
-                    errors.Add("general", ex.Message);
+                    // Shown under the e-mail field, as DisplayErrors shows only field keys.
+                    errors.Add("email", ex.Message);
                 }
             }
 

@@ -36,6 +36,8 @@ namespace IxsaZo.Api
 
         public interface IFollowable
         {
+            long Id { get; }
+
             string FollowableEntityType { get; }
 
             IComparable ValueToOrderBy(ResultOrdering ordering);
@@ -260,6 +262,9 @@ namespace IxsaZo.Api
 
             [DataMember(Name = "start_at")]
             public DateTimeOffset? StartAt { get; set; }
+
+            [DataMember(Name = "end_at")]
+            public DateTimeOffset? EndAt { get; set; }
         }
 
         [DataContract]

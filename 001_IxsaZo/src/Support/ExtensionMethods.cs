@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
 
 namespace IxsaZo.Support
 {
@@ -32,6 +33,23 @@ namespace IxsaZo.Support
         public static T ToEnum<T>(this string value) where T : struct
         {
             return (T) Enum.Parse(typeof(T), value);
+        }
+
+        /// <summary>
+        /// Runs action on value and hands value back, so a call can go on a chain.
+        /// </summary>
+        public static T Apply<T>(this T value, Action<T> action)
+        {
+            action(value);
+            return value;
+        }
+
+        /// <summary>
+        /// A copy with nothing shared, made by a JSON round trip: only what serializes is copied.
+        /// </summary>
+        public static T DeepClone<T>(this T value)
+        {
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Android.App
         public string Title { get => title ?? Device.Label(activity); set => title = value; }
 
         public void SetIcon(int resId) { }
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
         public void SetDisplayShowTitleEnabled(bool showTitle) => ShowTitle = showTitle;
 
         public void SetListNavigationCallbacks(ISpinnerAdapter adapter, IOnNavigationListener callback)

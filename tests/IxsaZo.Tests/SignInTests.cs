@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Widget;
+using StandIn;
+using Xunit;
+
+namespace IxsaZo.Tests
+{
+    /// <summary>The start and sign-in screens of the app on the device stand-in, against the backend stand-in.</summary>
+    [Collection("ANDROID_DATA")]
+    public class SignInTests : IDisposable
+    {
+        const string SeedEmail = "seed@ixsazo.example", SeedPassword = "letmein42";
+        readonly string root = Directory.CreateTempSubdirectory().FullName;
+        int devices;
+
+        public SignInTests()
+        {
+            ServerHost.Start();
+            SignIn.Sdk.Register();
+        }
+
+        public void Dispose()
+        {
+            Device.Stop();
+            Directory.Delete(root, true);
+        }
+
+        string Fresh() => Path.Combine(root, (++devices).ToString());
+
+        static void Start(string data)
+        {
+            Environment.SetEnvironmentVariable("ANDROID_DATA", data);
+            Device.Start(typeof(IxsaZo.Android.Application).Assembly);
+        }
+
+        static string Screen => Device.Activity.GetType().Name;
+        static string Text(string id) => (Device.Find(id) as TextView)?.Text;
+        static string NewEmail() => Guid.NewGuid().ToString("N") + "@example.org";
+
+        static void Identity(string data, string provider, string email)
+        {
+            Directory.CreateDirectory(Path.Combine(data, "signin"));
+            File.WriteAllLines(Path.Combine(data, "signin", provider + ".properties"), new[] { "UID=" + Guid.NewGuid(), "loginProviderUID=7", "email=" + email });
+        }
+
+        [Fact]
+        public void LogInRefusesBadInputAndLandsANonPremiumMemberOnTheUpsell()
+        {
+            Start(Fresh());
+            Device.Tap("existing_button");
+            Device.Type("loginPassword", "x");
+            Device.Tap("loginButton");
+            // The view model's own message: the server's for a missing field differs.
+            Assert.Equal("Please enter your e-mail address.", Text("loginEmailError"));
+
+            Device.Type("loginEmail", SeedEmail);
+            Device.Type("loginPassword", "wrong");
+            Device.Tap("loginButton");
+            Assert.Equal((null, "The password is incorrect."), (Text("loginEmailError"), Text("loginPasswordError")));
+
+            Device.Type("loginPassword", SeedPassword);
+            Device.Tap("loginButton");
+            Assert.Equal("PremiumUpsellActivity", Screen);
+            Device.Tap("FreeUpsellButton");
+            Assert.Equal("MainActivity", Screen);
+        }
+
+        [Fact]
+        public void SignUpOffersLinkingForATakenEmailAndTheUpsellForANewOne()
+        {
+            Start(Fresh());
+            Device.Tap("free_button");
+            Device.Tap("option_email");
+            Device.Type("signup_email_input", SeedEmail);
+            Device.Type("signup_password_input", "secret1");
+            Device.Tap("signup_button");
+            Assert.Equal(("LinkAccountActivity", SeedEmail), (Screen, Text("link_existing_account_email")));
+
+            Device.Back();
+            Device.Type("signup_email_input", NewEmail());
+            Device.Tap("signup_button");
+            Device.Tap("PremiumUpsellButton");
+            Assert.Equal("MainActivity", Screen);
+            Assert.Matches(@"^android\.intent\.action\.VIEW http://.+/premium\?sso_token=\w+$", Device.Sent.Single().ToString());
+        }
+
+        [Fact]
+        public void SocialSignInRegistersANewMemberOrLinksTheMemberWithItsEmail()
+        {
+            var data = Fresh();
+            Identity(data, "facebook", NewEmail());
+            Start(data);
+            Device.Tap("free_button");
+            Device.Tap("option_googleplus");
+            // No identity on the device: the error shows and the spinner stops.
+            Assert.Equal("Missing required value(s)", Text("error_message"));
+            Assert.Null(Device.Find("option_googleplus_progress"));
+            Device.Tap("option_facebook");
+            Assert.Equal("PremiumUpsellActivity", Screen);
+
+            Identity(data = Fresh(), "googleplus", SeedEmail);
+            Start(data);
+            Device.Tap("existing_button");
+            Device.Tap("option_googleplus");
+            Assert.Contains("your Google+ account", Text("link_social_account_explanation"));
+            Device.Type("link_account_password", "wrong");
+            Device.Tap("link_account_button");
+            Assert.Equal("The password is incorrect.", Text("link_account_password_error"));
+            Device.Type("link_account_password", SeedPassword);
+            Device.Tap("link_account_button");
+
+            // Signed in now: a second start opens the main screen.
+            Start(data);
+            Assert.Equal("MainActivity", Screen);
+        }
+
+        [Fact]
+        public void ResetPasswordRequestsTheMailForTheGivenEmailAndConfirms()
+        {
+            Start(Fresh());
+            Device.Tap("existing_button");
+            Device.Type("loginEmail", "nobody@example.org");
+            Device.Tap("forgot_password");
+            Device.Tap("resetPassButton");
+            Assert.Equal("No member has this e-mail address.", Text("emailErrorTextView"));
+
+            Device.Type("emailField", SeedEmail);
+            Device.Tap("resetPassButton");
+            Assert.Contains("support@ixsazo.example", Text("support_text_view"));
+            Device.Tap("okay_button");
+            Assert.Equal("LoginActivity", Screen);
+        }
+    }
+}
