@@ -13,6 +13,18 @@ namespace IxsaZo.Android
 			public const int reset_password_confirm_text = 2131886850;
 			public const int support_ticket_subject_three_see_your_api_key = 2131886851;
 			public const int premium_upsell_feature_body_text = 2131886852;
+			public const int channel_detail_director = 2131886853;
+			public const int channel_detail_now_playing = 2131886854;
+			public const int channel_detail_follow = 2131886855;
+			public const int remove_channel_name_from_favorites = 2131886856;
+			public const int add_channel_name_to_favorites = 2131886857;
+			public const int channel_removed_from_favorites = 2131886858;
+			public const int channel_added_to_favorites = 2131886859;
+			public const int station_navigator_title = 2131886860;
+			public const int manage_favorites = 2131886861;
+			public const int station_nav_your_favorites = 2131886862;
+			public const int station_nav_all_channels = 2131886863;
+			public const int station_nav_styles = 2131886864;
 		}
 		public partial class Drawable
 		{
@@ -20,6 +32,16 @@ namespace IxsaZo.Android
 			public const int ic_ixsazo = 2131951617;
 			public const int unfilled_circle = 2131951618;
 			public const int filled_circle = 2131951619;
+			public const int ic_action_favorites_light = 2131951620;
+			public const int ic_action_favorites = 2131951621;
+			public const int nav_channels_selected = 2131951622;
+			public const int nav_channels = 2131951623;
+			public const int nav_radio_shows_selected = 2131951624;
+			public const int nav_radio_shows = 2131951625;
+			public const int nav_premium_selected = 2131951626;
+			public const int nav_premium = 2131951627;
+			public const int nav_account_selected = 2131951628;
+			public const int nav_account = 2131951629;
 		}
 		public partial class Id
 		{
@@ -72,6 +94,34 @@ namespace IxsaZo.Android
 			public const int dot6 = 2131362897;
 			public const int existing_button = 2131362898;
 			public const int free_button = 2131362899;
+			public const int navigationLinearLayout = 2131362900;
+			public const int navItemLabel = 2131362901;
+			public const int navItemIcon = 2131362902;
+			public const int channel_item_info = 2131362903;
+			public const int channel_item_name = 2131362904;
+			public const int channel_item_favorite_indicator = 2131362905;
+			public const int channelDetailDirector = 2131362906;
+			public const int channelDetailNowPlaying = 2131362907;
+			public const int channelDetailTuneIn = 2131362908;
+			public const int channelDetailFavorite = 2131362909;
+			public const int channelDetailRecentlyPlayed = 2131362910;
+			public const int channelDetailSimilarChannels = 2131362911;
+			public const int channelDetailUpcomingEvents = 2131362912;
+			public const int channelDetailSimilarChannel = 2131362913;
+			public const int channelDetailFollow = 2131362914;
+			public const int favorites_menu_add = 2131362915;
+			public const int favorites_menu_remove = 2131362916;
+			public const int sortableListView = 2131362917;
+			public const int loading_relative_layout = 2131362918;
+			public const int no_favorites_relative_layout = 2131362919;
+			public const int manage_favorites_list_view = 2131362920;
+			public const int styles_list_view = 2131362921;
+			public const int accessibilityHelperView = 2131362922;
+			public const int edit_favorites = 2131362923;
+			public const int favorite_grab_button = 2131362924;
+			public const int style_name = 2131362925;
+			public const int style_channel_count = 2131362926;
+			public const int sortableListViewEmptyView = 2131362927;
 		}
 		public partial class Layout
 		{
@@ -89,10 +139,39 @@ namespace IxsaZo.Android
 			public const int tour_step_4 = 2131558650;
 			public const int tour_step_5 = 2131558651;
 			public const int tour_step_6 = 2131558652;
+			public const int nav_item = 2131558653;
+			public const int channel_detail = 2131558654;
+			public const int channel_list_item = 2131558655;
+			public const int channel_navigator = 2131558656;
+			public const int manage_favorites_row = 2131558657;
+			public const int style_list = 2131558658;
+			public const int channel_collection = 2131558659;
 		}
 		public partial class Color
 		{
 			public const int aa_blue = 2131100514;
+			public const int background_pressed_item = 2131100515;
+			public const int manage_favorites_bg = 2131100516;
+			public const int app_blue = 2131100517;
+			public const int text_weak = 2131100518;
+		}
+		public partial class Menu
+		{
+			public const int favorites_menu = 2131623947;
+			public const int favorites = 2131623948;
+		}
+		public partial class Attribute
+		{
+			public const int dragHandleWidth = 2132017152;
+			public const int deleteAreaWidth = 2132017153;
+			public const int normalItemHeight = 2132017154;
+		}
+		public partial class Styleable
+		{
+			public static int[] SortableListView = new int[] { 2132017152, 2132017153, 2132017154 };
+			public const int SortableListView_dragHandleWidth = 0;
+			public const int SortableListView_deleteAreaWidth = 1;
+			public const int SortableListView_normalItemHeight = 2;
 		}
 	}
 }

@@ -29,10 +29,22 @@ namespace IxsaZo.Tests
 
         string Fresh() => Path.Combine(root, (++devices).ToString());
 
-        static void Start(string data)
+        internal static void Start(string data)
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA", data);
             Device.Start(typeof(IxsaZo.Android.Application).Assembly);
+        }
+
+        /// <summary>Signs up a new member on a fresh device, who lands on the main screen.</summary>
+        internal static void SignUp(string data)
+        {
+            Start(data);
+            Device.Tap("free_button");
+            Device.Tap("option_email");
+            Device.Type("signup_email_input", NewEmail());
+            Device.Type("signup_password_input", "secret1");
+            Device.Tap("signup_button");
+            Device.Tap("FreeUpsellButton");
         }
 
         static string Screen => Device.Activity.GetType().Name;

@@ -30,7 +30,7 @@ namespace IxsaZo.Android
         /// <summary>
         /// Dims the view while it is pressed; the touch is not consumed, so the click still happens.
         /// </summary>
-        protected void AddTouchFeedback(View view)
+        public void AddTouchFeedback(View view)
         {
             view.Touch += (sender, e) =>
             {

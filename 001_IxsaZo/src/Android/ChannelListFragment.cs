@@ -71,13 +71,13 @@ namespace IxsaZo.Android {
       var addToFavoritesItem = menu.FindItem(Resource.Id.favorites_menu_add);
       var removeFromFavoritesItem = menu.FindItem(Resource.Id.favorites_menu_remove);
 
-      addToFavoritesItem.SetVisible(isFavorite);
-      removeFromFavoritesItem.SetVisible(!isFavorite);
+      addToFavoritesItem.SetVisible(!isFavorite);
+      removeFromFavoritesItem.SetVisible(isFavorite);
 
       if (isFavorite) {
-        addToFavoritesItem.SetTitle(Resources.GetString(Resource.String.remove_channel_name_from_favorites, channel.Name));
+        removeFromFavoritesItem.SetTitle(Resources.GetString(Resource.String.remove_channel_name_from_favorites, channel.Name));
       } else {
-        removeFromFavoritesItem.SetTitle(Resources.GetString(Resource.String.add_channel_name_to_favorites, channel.Name));
+        addToFavoritesItem.SetTitle(Resources.GetString(Resource.String.add_channel_name_to_favorites, channel.Name));
       }
     }
 

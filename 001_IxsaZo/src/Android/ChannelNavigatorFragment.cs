@@ -450,6 +450,7 @@ namespace IxsaZo.Android
 			
 		private void DestroyFavoritesLayout()
 		{
+			StopFavoritesEditing();
 			ChannelListView.Adapter = null;
 			manageFavoritesListView.Adapter = null;
 			ChannelListView.EmptyView = loadingRelativeLayout;
@@ -459,7 +460,6 @@ namespace IxsaZo.Android
 			HideEmptyViews();
 			manageFavoritesListView.Visibility = ViewStates.Gone;
 			SetHasOptionsMenu(false);
-			StopFavoritesEditing();
 		}
 
 		private void InitAllChannelsLayout()

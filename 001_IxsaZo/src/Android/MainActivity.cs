@@ -1,20 +1,139 @@
+using System;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Widget;
+using IxsaZo.Api;
+using IxsaZo.Logging;
+using IxsaZo.Playback;
 
 namespace IxsaZo.Android
 {
     /// <summary>
-    /// The signed-in member's screen: the action bar over a container for the content screens.
+    /// The signed-in member's screen: the content screens over a bar of the sections (NavRes keys).
+    /// A section or a screen opened from one goes on the back stack, so the back key returns.
     /// </summary>
     [Activity(Label = "@string/network_name", ScreenOrientation = ScreenOrientation.Portrait)]
-    public class MainActivity : BaseActivity
+    public class MainActivity : BaseActivity, ActionBar.IOnNavigationListener
     {
+        public enum PlayerState { Expanded, Collapsed }
+
+        private static readonly string[] Sections = { NavRes.KeyChannels, NavRes.KeyRadioShows, NavRes.KeyPremium, NavRes.KeyAccount };
+
+        private readonly Logger logger = LogManager.GetLogger("MainActivity");
+        private LinearLayout navigationLinearLayout;
+        private ContentFragment currentFragment;
+
+        public PlayerState PlayerStatus { get; set; } = PlayerState.Collapsed;
+
+        /// <summary>
+        /// Set before leaving for the purchase page: the next resume reloads the member session.
+        /// </summary>
+        public bool RefreshMemberSessionOnResume { get; set; }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.main_layout);
             InitActionBar(false);
+
+            navigationLinearLayout = FindViewById<LinearLayout>(Resource.Id.navigationLinearLayout);
+            foreach (var key in Sections)
+            {
+                var item = LayoutInflater.Inflate(Resource.Layout.nav_item, navigationLinearLayout, false);
+                item.FindViewById<TextView>(Resource.Id.navItemLabel).SetText(NavRes.GetLabel(key));
+                item.Click += (sender, e) => NavigateTo(key);
+                navigationLinearLayout.AddView(item);
+            }
+
+            FragmentManager.BeginTransaction().Replace(Resource.Id.contentFrameLayout, NewSection(NavRes.KeyChannels)).Commit();
+        }
+
+        protected override async void OnResume()
+        {
+            base.OnResume();
+            if (!RefreshMemberSessionOnResume)
+            {
+                return;
+            }
+            RefreshMemberSessionOnResume = false;
+            try
+            {
+                await App.RefreshMemberSessionAsync(ManualCts.Token);
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Member session not refreshed", e);
+            }
+        }
+
+        /// <summary>
+        /// Opens a section; the one shown already stays as it is.
+        /// </summary>
+        public void NavigateTo(string key)
+        {
+            var fragment = key == currentFragment?.Key ? null : NewSection(key);
+            if (fragment != null)
+            {
+                NavigateTo(fragment);
+            }
+        }
+
+        public void NavigateTo(ContentFragment fragment)
+        {
+            FragmentManager.BeginTransaction().Replace(Resource.Id.contentFrameLayout, fragment).AddToBackStack(fragment.Key).Commit();
+        }
+
+        public void FinishCurrentFragment()
+        {
+            FragmentManager.PopBackStack();
+        }
+
+        /// <summary>
+        /// Plays the channel; with none, the channel the player was last on.
+        /// </summary>
+        public void TuneIn(IxsaZoAPI.Channel channel, AudioPlayer.ChannelListContext listContext, IxsaZoAPI.ChannelFilter filter = null)
+        {
+            // A channel of an earlier start can't be resumed yet: the player keeps none across starts.
+            channel = channel ?? App.AudioPlayer.CurrentChannel;
+            if (channel != null)
+            {
+                App.AudioPlayer.PlayChannel(channel, listContext, filter);
+            }
+        }
+
+        public bool OnNavigationItemSelected(int itemPosition, long itemId)
+        {
+            return currentFragment != null && currentFragment.OnNavigationItemSelected(itemPosition, itemId);
+        }
+
+        /// <summary>
+        /// Called by the content screen that resumes: its title, and its section marked in the bar.
+        /// </summary>
+        internal void Shown(ContentFragment fragment)
+        {
+            currentFragment = fragment;
+            ActionBar.Title = fragment.Title;
+            if (Array.IndexOf(Sections, fragment.Key) < 0)
+            {
+                return;
+            }
+            for (var i = 0; i < Sections.Length; i++)
+            {
+                var selected = Sections[i] == fragment.Key;
+                var item = navigationLinearLayout.GetChildAt(i);
+                item.FindViewById<ImageView>(Resource.Id.navItemIcon).SetImageResource(NavRes.GetIcon(Sections[i], selected));
+                item.FindViewById<TextView>(Resource.Id.navItemLabel).SetTextColor(Resources.GetColor(NavRes.GetColor(selected)));
+            }
+        }
+
+        /// <summary>
+        /// The screen of a section; null for those whose screens are not built yet (radio shows,
+        /// premium, account).
+        /// </summary>
+        private static ContentFragment NewSection(string key)
+        {
+            return key == NavRes.KeyChannels ? new ChannelNavigatorFragment() : null;
         }
     }
 }
