@@ -130,6 +130,15 @@ namespace Server
             return member.HasPassword(password) ? null : Error(401, "password", "The password is incorrect.");
         }
 
+        /// <summary>
+        /// Null when id and apiKey name a member; otherwise the refusal.
+        /// </summary>
+        internal static IResult ByApiKey(Store store, long id, string apiKey, out Member member)
+        {
+            member = store.Members.FirstOrDefault(m => m.Id == id && apiKey != null && m.ApiKey == apiKey);
+            return member == null ? Error(401, "api_key", "Unknown member or API key.") : null;
+        }
+
         private static string Text(JsonObject body, string name) => body?[name] is JsonValue value && value.TryGetValue(out string text) ? text : null;
 
         private static IResult Missing(JsonObject body, params string[] names)

@@ -15,11 +15,11 @@ namespace Server
         }
 
         /// <summary>
-        /// Starts a server on url (port 0 takes a free port) and returns it with its base URI.
+        /// Starts a server on a free port and returns it with its base URI.
         /// </summary>
-        public static async Task<(WebApplication App, Uri Uri)> StartAsync(string url = "http://127.0.0.1:0")
+        public static async Task<(WebApplication App, Uri Uri)> StartAsync()
         {
-            var app = Build(new[] {"--urls", url}, true);
+            var app = Build(new[] {"--urls", "http://127.0.0.1:0"}, true);
             await app.StartAsync();
             return (app, new Uri(app.Urls.First() + "/"));
         }

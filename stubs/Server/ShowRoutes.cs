@@ -14,7 +14,7 @@ namespace Server
 
         public static void Map(WebApplication app, Store store)
         {
-            var channels = store.Seed("channels").AsArray().Select(c => c.AsObject()).ToDictionary(c => (long) c["id"]);
+            var channels = store.Channels;
             var shows = store.Seed("shows").AsArray().Select(s => s.AsObject()).ToList();
             var followable = new Dictionary<string, HashSet<long>> {["show"] = shows.Select(s => (long) s["id"]).ToHashSet()};
 
@@ -28,9 +28,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    var member = store.FindByApiKey(id, api_key);
-                    if (member == null) return MemberRoutes.Error(401, "api_key", "Unknown member or API key.");
-                    return Results.Json(member.Follows.TryGetValue(type, out var ids) ? ids.ToList() : new List<long>());
+                    return MemberRoutes.ByApiKey(store, id, api_key, out var member) ?? Results.Json(member.Follows.TryGetValue(type, out var ids) ? ids.ToList() : new List<long>());
                 }
             });
 
@@ -45,8 +43,7 @@ namespace Server
         {
             lock (store)
             {
-                var member = store.FindByApiKey(id, apiKey);
-                if (member == null) return MemberRoutes.Error(401, "api_key", "Unknown member or API key.");
+                if (MemberRoutes.ByApiKey(store, id, apiKey, out var member) is IResult refused) return refused;
                 if (!followable.TryGetValue(type, out var known) || !known.Contains(item)) return MemberRoutes.Error(404, "id", $"No such {type}.");
                 if (!member.Follows.TryGetValue(type, out var ids)) member.Follows[type] = ids = new HashSet<long>();
                 if (follow) ids.Add(item);

@@ -28,10 +28,11 @@ namespace Server
     }
 
     /// <summary>
-    /// Members (with their favourites and follows), sessions and SSO tokens. Route handlers lock the store while they use it.
+    /// Members (with their favourites and follows), sessions, SSO tokens and the seed channels by id. Route handlers lock the store while they use it.
     /// </summary>
     public class Store
     {
+        public readonly Dictionary<long, JsonObject> Channels;
         public readonly List<Member> Members = new List<Member>();
         public readonly Dictionary<string, (string Id, Member Member)> Sessions = new Dictionary<string, (string, Member)>();
         public readonly Dictionary<string, (Member Member, DateTime Expires)> SsoTokens = new Dictionary<string, (Member, DateTime)>();
@@ -40,6 +41,7 @@ namespace Server
         private Store(string dataFolder)
         {
             DataFolder = dataFolder;
+            Channels = Seed("channels").AsArray().Select(c => c.AsObject()).ToDictionary(c => (long) c["id"]);
         }
 
         /// <summary>
@@ -60,8 +62,6 @@ namespace Server
         }
 
         public JsonNode Seed(string name) => JsonNode.Parse(File.ReadAllText(Path.Combine(DataFolder, name + ".json")));
-
-        public Member FindByApiKey(long id, string apiKey) => Members.FirstOrDefault(m => m.Id == id && apiKey != null && m.ApiKey == apiKey);
 
         public Member FindByEmail(string email) => Members.FirstOrDefault(m => string.Equals(m.Email, email.Trim(), StringComparison.OrdinalIgnoreCase));
 

@@ -1,5 +1,4 @@
 // Stand-in of the sign-in SDK's Java class com.lanribex.socialize.android.GSAPI: login answers with the identity kept on the device.
-using System;
 using System.IO;
 using Android.Runtime;
 
@@ -40,7 +39,7 @@ namespace SignIn
                 return new GSResponse("The SDK is not initialized");
             if (string.IsNullOrEmpty(provider) || provider.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                 return new GSResponse("Unknown login provider");
-            var file = Path.Combine(Environment.GetEnvironmentVariable("ANDROID_DATA") ?? ".device", "signin", provider + ".properties");
+            var file = Path.Combine(StandIn.Device.DataDir, "signin", provider + ".properties");
             if (!File.Exists(file))
                 return new GSResponse("No " + provider + " account on this device");
             var response = new GSResponse(null);

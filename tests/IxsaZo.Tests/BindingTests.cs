@@ -7,7 +7,6 @@ using Xunit;
 namespace IxsaZo.Tests
 {
     /// <summary>Sign-in through the binding's generated code, the stand-in JNI runtime and the SDK's Java-side stand-in.</summary>
-    [Collection("ANDROID_DATA")]
     public class BindingTests : IDisposable
     {
         static readonly string[] Keys = { "UID", "UIDSignature", "signatureTimestamp", "loginProvider", "loginProviderUID", "email", "firstName", "lastName" };

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -9,18 +8,12 @@ using IxsaZo.Api;
 using IxsaZo.Playback;
 using IxsaZo.ViewModels;
 using Xunit;
+using static IxsaZo.Tests.ServerHost;
 
 namespace IxsaZo.Tests
 {
-    [Collection(nameof(IxsaZoApplication))]
     public class ChannelCoreTests
     {
-        private static IxsaZoApplication NewApp(IxsaZoAPI.MemberSession session = null)
-        {
-            ServerHost.Start();
-            return new IxsaZoApplication(Path.Combine(Path.GetTempPath(), "ixsazo-tests", Guid.NewGuid().ToString("N"))) {MemberSession = session};
-        }
-
         private static async Task<IxsaZoApplication> NewMemberApp()
         {
             var app = NewApp();

@@ -11,7 +11,6 @@ using Xunit;
 namespace IxsaZo.Tests
 {
     /// <summary>The main screen's channel screens on the device stand-in, against the backend stand-in.</summary>
-    [Collection("ANDROID_DATA")]
     public class ChannelTests : IDisposable
     {
         readonly string data = Directory.CreateTempSubdirectory().FullName;

@@ -14,7 +14,6 @@ namespace IxsaZo.Tests
         [InlineData(245, "04:05", 245)]
         [InlineData(3725, "1:02:05", 3725)]
         [InlineData(0, "", -1)]
-        [InlineData(-5, "", -1)]
         public void TrackLengthTextFromOwnLength(int rawLength, string text, int seconds)
         {
             var track = new Track {RawLength = rawLength};

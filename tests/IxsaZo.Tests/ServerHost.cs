@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using IxsaZo.Api;
 
 namespace IxsaZo.Tests
 {
@@ -8,6 +10,8 @@ namespace IxsaZo.Tests
     /// </summary>
     public static class ServerHost
     {
+        public const string SeedEmail = "seed@ixsazo.example", SeedPassword = "letmein42";
+
         private static readonly Lazy<Uri> uri = new Lazy<Uri>(() =>
         {
             var server = global::Server.Program.StartAsync().GetAwaiter().GetResult();
@@ -16,5 +20,12 @@ namespace IxsaZo.Tests
         });
 
         public static Uri Start() => uri.Value;
+
+        /// <summary>A core app with a fresh data folder, on the started server.</summary>
+        public static IxsaZoApplication NewApp(IxsaZoAPI.MemberSession session = null)
+        {
+            Start();
+            return new IxsaZoApplication(Path.Combine(Path.GetTempPath(), "ixsazo-tests", Guid.NewGuid().ToString("N"))) {MemberSession = session};
+        }
     }
 }

@@ -4,21 +4,19 @@ using System.Linq;
 using Android.Widget;
 using StandIn;
 using Xunit;
+using static IxsaZo.Tests.ServerHost;
 
 namespace IxsaZo.Tests
 {
     /// <summary>The start and sign-in screens of the app on the device stand-in, against the backend stand-in.</summary>
-    [Collection("ANDROID_DATA")]
     public class SignInTests : IDisposable
     {
-        const string SeedEmail = "seed@ixsazo.example", SeedPassword = "letmein42";
         readonly string root = Directory.CreateTempSubdirectory().FullName;
         int devices;
 
         public SignInTests()
         {
             ServerHost.Start();
-            SignIn.Sdk.Register();
         }
 
         public void Dispose()
@@ -32,6 +30,7 @@ namespace IxsaZo.Tests
         internal static void Start(string data)
         {
             Environment.SetEnvironmentVariable("ANDROID_DATA", data);
+            SignIn.Sdk.Register();
             Device.Start(typeof(IxsaZo.Android.Application).Assembly);
         }
 

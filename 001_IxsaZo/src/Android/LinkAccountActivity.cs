@@ -72,8 +72,8 @@ namespace IxsaZo.Android
 
 			InitEditTextFont(passwordField);
 
-			// Puts the provider's readable name into the explanation text; without a provider (from
-			// e-mail signup) the layout's text stays.
+			// Puts the provider's readable name into the explanation text.
+			// Without a provider (from e-mail signup) the layout's text stays.
 			if (loginProvider != null)
 				linkAccountExplanation.Text = Resources.GetString (Resource.String.link_existing_social_account_to_ixsazo_explanation, LanribexHelper.HumanProviderName(this, loginProvider));
 			emailLabel.Text = email;

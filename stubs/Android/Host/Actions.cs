@@ -55,11 +55,10 @@ namespace StandIn
             var bar = (Activity ?? throw new ArgumentException("No activity")).ActionBar;
             if (id == "tabs") { bar.SelectTab(bar.Tabs.ElementAtOrDefault(row) ?? throw new ArgumentException("No tab " + row)); return; }
             if (id == "navigation") { bar.SetSelectedNavigationItem(row); return; }
-            var (v, list, position) = Target(id, row);
-            if (list != null && !v.Clickable) { list.ClickItem(v, position); return; }
-            for (; v != null; v = v.ParentGroup)
+            // A tap in a list row reaches no further than the row.
+            for (var v = Target(id, row).View; v != null; v = v.ParentGroup)
             {
-                if (v.ParentGroup is AdapterView l && !v.Clickable) { l.ClickItem(v, l.GetPositionForView(v)); return; }
+                if (v.ParentGroup is AdapterView && !v.Clickable) return;
                 if (!v.Clickable && !(v is CompoundButton)) continue;
                 if (!v.Enabled || v.DispatchTouch(new MotionEvent(MotionEventActions.Down, 0, 0, v.Left, v.Top))
                     | v.DispatchTouch(new MotionEvent(MotionEventActions.Up, 0, 0, v.Left, v.Top))) return;
@@ -203,9 +202,9 @@ namespace StandIn
         static string Line(View v)
         {
             var s = v.GetType().Name;
-            if (v.ParentGroup is AdapterView list && v.ParentGroup is ListView lv)
+            if (v.ParentGroup is ListView list)
             {
-                var row = list.GetPositionForView(v) - lv.HeaderViewsCount;
+                var row = list.GetPositionForView(v) - list.HeaderViewsCount;
                 if (row >= 0 && row < list.RawAdapter?.Count) s = "[" + row + "] " + s;
             }
             if (v.Id != View.NoId) s += " #" + Name(v.Id);
@@ -218,7 +217,6 @@ namespace StandIn
             if (v is ImageView image && (image.ImageId != 0 || image.Bitmap != null))
                 s += image.Bitmap != null ? " (image " + image.Bitmap.Width + "x" + image.Bitmap.Height + ")" : " @" + Res.Name(image.ImageId);
             else if (v.ImageId != 0) s += " @" + Res.Name(v.ImageId);
-            if (v is AdapterView l && !(v is ListView)) s += " (" + l.Count + " items)";
             if (v is ViewPager p && p.Adapter != null) s += " (page " + p.CurrentItem + " of " + p.Adapter.Count + ")";
             if (!v.Enabled) s += " (disabled)";
             return s;

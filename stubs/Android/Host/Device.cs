@@ -30,19 +30,14 @@ namespace StandIn
         internal static readonly Dictionary<Type, Service> Services = new Dictionary<Type, Service>();
         internal static readonly Dictionary<IServiceConnection, Service> Bound = new Dictionary<IServiceConnection, Service>();
         internal static readonly Dictionary<string, Java.Lang.Object> SystemServices = new Dictionary<string, Java.Lang.Object>();
-        internal static readonly Dictionary<string, ISharedPreferences> Prefs = new Dictionary<string, ISharedPreferences>();
         internal static ConnectivityType? NetworkKind = ConnectivityType.Wifi;
         internal static Android.Appwidget.AppWidgetManager Widgets;
         internal static PopupMenu Popup;
         internal static Android.Views.Menu ContextMenu;
         static readonly Dictionary<(string, bool), Type> Found = new Dictionary<(string, bool), Type>();
         static int sentMark;
-        internal static long Pcm;
 
-        // The bytes of PCM the app has written to its audio tracks since it started.
-        public static long AudioBytes => System.Threading.Interlocked.Read(ref Pcm);
-
-        // The folder of the device's files and preferences: ANDROID_DATA, else .device in the working folder.
+        // The folder of the device's files: ANDROID_DATA, else .device in the working folder.
         public static string DataDir => Path.GetFullPath(System.Environment.GetEnvironmentVariable("ANDROID_DATA") ?? ".device");
 
         public static Activity Activity => Stack.LastOrDefault();
@@ -103,9 +98,8 @@ namespace StandIn
                 App = null;
                 Dismiss();
                 foreach (var c in new System.Collections.IList[] { Stack, Toasts, SentIntents }) c.Clear();
-                Shown.Clear(); Services.Clear(); Bound.Clear(); SystemServices.Clear(); Prefs.Clear(); Found.Clear();
+                Shown.Clear(); Services.Clear(); Bound.Clear(); SystemServices.Clear(); Found.Clear();
                 sentMark = 0;
-                Pcm = 0;
             }
         }
 
@@ -240,8 +234,8 @@ namespace StandIn
             if (to != null && Stack.Contains(to))
             {
                 var (code, fragment, result, data) = (a.RequestCode, a.ResultFragment, a.ResultCode, a.ResultData);
-                to.Results.Add(() => to.Deliver(code, fragment, result, data));
-                if (to.Level == 4) { to.Results.Clear(); to.Deliver(code, fragment, result, data); }
+                if (to.Level == 4) to.Deliver(code, fragment, result, data);
+                else to.Results.Add(() => to.Deliver(code, fragment, result, data));
             }
             Activity?.MoveTo(4);
             a.MoveTo(0);

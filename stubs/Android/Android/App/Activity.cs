@@ -21,7 +21,6 @@ namespace Android.App
         internal Intent ResultData;
         internal readonly List<Action> Results = new List<Action>();
         internal bool NoTitle, MenuDirty = true;
-        bool stopped;
         internal Menu Options;
         internal ActionMode Mode;
         FrameLayout root;
@@ -59,7 +58,6 @@ namespace Android.App
             return true;
         }
 
-        public override void StartActivity(Intent intent) => Device.StartActivity(intent, this, null, -1);
         public void StartActivityForResult(Intent intent, int requestCode) => Device.StartActivity(intent, this, null, requestCode);
 
         public void StartIntentSenderForResult(IntentSender intent, int requestCode, Intent fillInIntent, ActivityFlags flagsMask, ActivityFlags flagsValues, int extraFlags) =>
@@ -104,7 +102,6 @@ namespace Android.App
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
@@ -123,7 +120,6 @@ namespace Android.App
             if (level > Level && IsFinishing) return;
             if (level > Level && Level == 2)
             {
-                if (stopped) OnRestart();
                 OnStart();
                 Level = 3;
                 FragmentManager.Dispatch();
@@ -133,7 +129,7 @@ namespace Android.App
             }
             if (level > Level && Level == 3) { OnResume(); Level = 4; FragmentManager.Dispatch(); }
             if (level < Level && Level == 4) { Level = 3; FragmentManager.Dispatch(); OnPause(); }
-            if (level < Level && Level == 3) { Level = 2; stopped = true; FragmentManager.Dispatch(); OnStop(); }
+            if (level < Level && Level == 3) { Level = 2; FragmentManager.Dispatch(); OnStop(); }
             if (level < Level && Level == 2) { Level = 0; Destroyed = true; FragmentManager.Dispatch(); OnDestroy(); }
         }
 

@@ -99,7 +99,6 @@ namespace Android.App
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
         public abstract IBinder OnBind(Intent intent);
-        public virtual bool OnUnbind(Intent intent) => false;
         public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
         public virtual void OnTaskRemoved(Intent rootIntent) { }
         public void StartForeground(int id, Notification notification) => Device.Notify(id, notification);

@@ -92,7 +92,6 @@ namespace Android.App
 
         internal FragmentManager(Activity host) { Host = host; }
 
-        public int BackStackEntryCount => back.Count;
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
         public void PopBackStack() => Device.Post(() => PopBack());
 

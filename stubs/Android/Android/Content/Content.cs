@@ -1,8 +1,6 @@
-// Stand-in of Android.Content: receivers, components, service connections, the clipboard, shared preferences and flags.
+// Stand-in of Android.Content: receivers, components, service connections, the clipboard and flags.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text.Json;
 using Android.App;
 using Android.OS;
 using StandIn;
@@ -72,95 +70,6 @@ namespace Android.Content
     {
         internal readonly PendingIntent Pending;
         internal IntentSender(PendingIntent pending) { Pending = pending; }
-    }
-
-    public interface ISharedPreferences
-    {
-        bool Contains(string key);
-        string GetString(string key, string defValue);
-        bool GetBoolean(string key, bool defValue);
-        int GetInt(string key, int defValue);
-        long GetLong(string key, long defValue);
-        ISharedPreferencesEditor Edit();
-    }
-
-    public interface ISharedPreferencesEditor
-    {
-        ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutLong(string key, long value);
-        ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
-        bool Commit();
-        void Apply();
-    }
-
-    // Preferences kept as JSON in ANDROID_DATA/shared_prefs/NAME.json, one typed value a key.
-    sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences, ISharedPreferencesEditor
-    {
-        readonly string path;
-        readonly Dictionary<string, JsonElement> map;
-        Dictionary<string, JsonElement> edit;
-
-        SharedPreferences(string path)
-        {
-            this.path = path;
-            map = File.Exists(path) ? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(path)) : new Dictionary<string, JsonElement>();
-        }
-
-        internal static ISharedPreferences Get(string name)
-        {
-            lock (Device.Prefs)
-            {
-                if (!Device.Prefs.TryGetValue(name, out var p))
-                    Device.Prefs[name] = p = new SharedPreferences(Path.Combine(Device.Dir("shared_prefs").Path, name + ".json"));
-                return p;
-            }
-        }
-
-        T Get<T>(string key, T defValue)
-        {
-            lock (map) return map.TryGetValue(key, out var v) ? v.Deserialize<T>() : defValue;
-        }
-
-        public bool Contains(string key) { lock (map) return map.ContainsKey(key); }
-        public string GetString(string key, string defValue) => Get(key, defValue);
-        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-        public int GetInt(string key, int defValue) => Get(key, defValue);
-        public long GetLong(string key, long defValue) => Get(key, defValue);
-
-        public ISharedPreferencesEditor Edit()
-        {
-            lock (map) edit = new Dictionary<string, JsonElement>(map);
-            return this;
-        }
-
-        ISharedPreferencesEditor Put(string key, object value)
-        {
-            edit[key] = JsonSerializer.SerializeToElement(value);
-            return this;
-        }
-
-        public ISharedPreferencesEditor PutString(string key, string value) => value == null ? Remove(key) : Put(key, value);
-        public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-        public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-        public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-        public ISharedPreferencesEditor Remove(string key) { edit.Remove(key); return this; }
-        public ISharedPreferencesEditor Clear() { edit.Clear(); return this; }
-
-        public bool Commit()
-        {
-            lock (map)
-            {
-                map.Clear();
-                foreach (var kv in edit) map[kv.Key] = kv.Value;
-                File.WriteAllText(path, JsonSerializer.Serialize(map));
-            }
-            return true;
-        }
-
-        public void Apply() => Commit();
     }
 }
 

@@ -14,7 +14,7 @@ namespace Android.Content
 
         public Context ApplicationContext => Device.App;
         public AssetManager Assets => AssetManager.Instance;
-        public virtual Resources Resources => Device.Res;
+        public Resources Resources => Device.Res;
         public Resources.Theme Theme => Resources.Themes;
         public PackageManager PackageManager => new PackageManager();
         public string PackageName => Device.Package;
@@ -23,15 +23,12 @@ namespace Android.Content
         public Java.IO.File FilesDir => Device.Dir("files");
 
         public Java.Lang.Object GetSystemService(string name) => Device.SystemService(name, this);
-        public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
 
-        public virtual void StartActivity(Intent intent) => Device.StartActivity(intent, this, null, -1);
+        public void StartActivity(Intent intent) => Device.StartActivity(intent, this, null, -1);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));
         public ComponentName StartService(Intent service) => Device.StartService(service);
         public void SendBroadcast(Intent intent) => Device.Post(() => Device.Broadcast(intent));
         public bool BindService(Intent service, IServiceConnection conn, Bind flags) => Device.BindService(service, conn);
         public void UnbindService(IServiceConnection conn) => Device.UnbindService(conn);
     }
-
-    public enum FileCreationMode { Private = 0 }
 }

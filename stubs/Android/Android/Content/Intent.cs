@@ -53,7 +53,7 @@ namespace Android.Content
         public Intent PutExtra(string name, IParcelable[] value) => Put(name, value);
         public Intent PutExtra(string name, Java.Lang.ICharSequence value) => Put(name, value);
 
-        T Get<T>(string name, T defaultValue) => extras != null && extras.Map.TryGetValue(name, out var v) && v is T t ? t : defaultValue;
+        T Get<T>(string name, T defaultValue) => extras == null ? defaultValue : extras.Get(name, defaultValue);
         public string GetStringExtra(string name) => Get<string>(name, null);
         public bool GetBooleanExtra(string name, bool defaultValue) => Get(name, defaultValue);
         public int GetIntExtra(string name, int defaultValue) => Get(name, defaultValue);

@@ -1,5 +1,6 @@
 // Stand-in of Android.Content.Res: resources read from the app's Resources/ folder, with ids taken from its Resource class.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -21,6 +22,7 @@ namespace Android.Content.Res
         readonly Dictionary<string, int> ids = new Dictionary<string, int>();
         readonly Dictionary<int, string> names = new Dictionary<int, string>();
         readonly Dictionary<string, XElement> values = new Dictionary<string, XElement>();
+        readonly ConcurrentDictionary<string, XElement> files = new ConcurrentDictionary<string, XElement>();
         readonly ConditionalWeakTable<int[], string> styleables = new ConditionalWeakTable<int[], string>();
         int fresh = 0x7f7f0000;
 
@@ -58,8 +60,9 @@ namespace Android.Content.Res
         internal int Ref(string value) => value != null && value.StartsWith("@") && !value.StartsWith("@android:")
             ? Id(value.Substring(value.StartsWith("@+") ? 2 : 1), value.StartsWith("@+")) : 0;
 
-        // The file of a layout, menu or xml resource.
-        internal string XmlPath(string kind, int id) => Name(id) is string n && n.StartsWith(kind + "/") ? System.IO.Path.Combine(Dir, n + ".xml") : throw NotFound(id);
+        // The root element of a layout, menu or xml resource, read from its file once.
+        internal XElement Xml(string kind, int id) => Name(id) is string n && n.StartsWith(kind + "/")
+            ? files.GetOrAdd(n, _ => XDocument.Load(System.IO.Path.Combine(Dir, n + ".xml")).Root) : throw NotFound(id);
 
         string Value(string kind, int id) => Name(id) is string n && n.StartsWith(kind + "/") ? Text("@" + n) : throw NotFound(id);
 

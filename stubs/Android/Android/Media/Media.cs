@@ -29,58 +29,6 @@ namespace Android.Media
         }
     }
 
-    public enum ChannelOut { Mono = 4, Stereo = 12 }
-    public enum Encoding { Pcm16bit = 2 }
-    public enum AudioTrackMode { Static = 0, Stream = 1 }
-    public enum PlayState { Stopped = 1, Paused = 2, Playing = 3 }
-
-    // A track plays what is written to it in real time; the device records how much PCM it got (Device.AudioBytes).
-    public class AudioTrack : Java.Lang.Object
-    {
-        readonly int frameSize, rate;
-        long written, played;
-        DateTime since;
-
-        public AudioTrack(Stream streamType, int sampleRateInHz, ChannelOut channelConfig, Encoding audioFormat, int bufferSizeInBytes, AudioTrackMode mode)
-        {
-            rate = sampleRateInHz;
-            frameSize = channelConfig == ChannelOut.Stereo ? 4 : 2;
-        }
-
-        public PlayState PlayState { get; private set; } = PlayState.Stopped;
-        public int PlaybackHeadPosition => (int)Math.Min(written, played + (PlayState == PlayState.Playing ? (long)((DateTime.UtcNow - since).TotalSeconds * rate) : 0));
-        public static int GetMinBufferSize(int sampleRateInHz, ChannelOut channelConfig, Encoding audioFormat) => sampleRateInHz / 10 * (channelConfig == ChannelOut.Stereo ? 4 : 2);
-
-        public int Write(byte[] audioData, int offsetInBytes, int sizeInBytes)
-        {
-            written += sizeInBytes / frameSize;
-            System.Threading.Interlocked.Add(ref StandIn.Device.Pcm, sizeInBytes);
-            return sizeInBytes;
-        }
-
-        public void Play()
-        {
-            if (PlayState != PlayState.Playing) since = DateTime.UtcNow;
-            PlayState = PlayState.Playing;
-        }
-
-        public void Pause()
-        {
-            played = PlaybackHeadPosition;
-            PlayState = PlayState.Paused;
-        }
-
-        public void Stop()
-        {
-            Pause();
-            PlayState = PlayState.Stopped;
-        }
-
-        public void Flush() => written = played = PlaybackHeadPosition;
-        public int SetVolume(float gain) => 0;
-        public void Release() => Stop();
-    }
-
     [Flags]
     public enum RemoteControlFlags { Previous = 1, Rewind = 2, Play = 4, PlayPause = 8, Pause = 16, Stop = 32, FastForward = 64, Next = 128 }
     public enum RemoteControlPlayState { Stopped = 1, Paused = 2, Playing = 3, Buffering = 8 }

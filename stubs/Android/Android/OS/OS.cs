@@ -13,7 +13,7 @@ namespace Android.OS
     {
         internal readonly Dictionary<string, object> Map = new Dictionary<string, object>();
 
-        T Get<T>(string key, T defaultValue) => Map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
+        internal T Get<T>(string key, T defaultValue) => Map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
         public bool ContainsKey(string key) => Map.ContainsKey(key);
         public int GetInt(string key) => Get(key, 0);
         public int GetInt(string key, int defaultValue) => Get(key, defaultValue);

@@ -93,6 +93,5 @@ namespace Android.Support.V4.Content
     public abstract class WakefulBroadcastReceiver : BroadcastReceiver
     {
         public static ComponentName StartWakefulService(Context context, Intent intent) => context.StartService(intent);
-        public static bool CompleteWakefulIntent(Intent intent) => true;
     }
 }

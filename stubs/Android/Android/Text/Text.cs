@@ -1,6 +1,5 @@
 // Stand-in of Android.Text: spannable text (the device shows the characters, not the styles), HTML to text, transformation methods.
 using System;
-using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
 
@@ -12,15 +11,6 @@ namespace Java.Lang
 namespace Android.Text
 {
     public interface ISpanned : Java.Lang.ICharSequence { }
-
-    public class TextChangedEventArgs : EventArgs
-    {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int beforeCount, int afterCount) { Text = text; Start = start; BeforeCount = beforeCount; AfterCount = afterCount; }
-        public IEnumerable<char> Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
-    }
 
     public enum SpanTypes { ExclusiveExclusive = 33, ExclusiveInclusive = 34 }
 

@@ -18,7 +18,6 @@ namespace Android.Views
         internal object MenuOwner;
         internal int ImageId;
         IOnClickListener clickListener;
-        EventHandler click;
 
         public View(Context context) { Context = context; }
         public View(Context context, IAttributeSet attrs) : this(context) { }
@@ -45,17 +44,17 @@ namespace Android.Views
         protected virtual int RightPaddingOffset => 0;
         protected virtual int BottomPaddingOffset => 0;
 
-        public event EventHandler Click { add => click += value; remove => click -= value; }
+        public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
 
         public void SetOnClickListener(IOnClickListener l) => clickListener = l;
-        internal bool Clickable => click != null || clickListener != null;
+        internal bool Clickable => Click != null || clickListener != null;
 
         public bool PerformClick()
         {
             if (!Clickable) return false;
-            click?.Invoke(this, EventArgs.Empty);
+            Click?.Invoke(this, EventArgs.Empty);
             clickListener?.OnClick(this);
             return true;
         }

@@ -33,7 +33,7 @@ namespace Android.Views
         // Builds the views of Resources/layout/NAME.xml: short names from Android.Widget and Android.Views, full names from the app.
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            var view = Build(XDocument.Load(Device.Res.XmlPath("layout", resource)).Root, root);
+            var view = Build(Device.Res.Xml("layout", resource), root);
             if (root == null || !attachToRoot) return view;
             root.AddView(view);
             return root;
@@ -42,7 +42,7 @@ namespace Android.Views
         View Build(XElement e, ViewGroup parent)
         {
             var res = Device.Res;
-            if (e.Name.LocalName == "include") return Build(XDocument.Load(res.XmlPath("layout", res.Ref(A(e, "layout")))).Root, parent);
+            if (e.Name.LocalName == "include") return Build(res.Xml("layout", res.Ref(A(e, "layout"))), parent);
             var attrs = new AttributeSet(e);
             var name = e.Name.LocalName == "view" ? A(e, "class") : e.Name.LocalName;
             var type = Device.FindClass(name, true) ?? throw new InvalidOperationException("No view class " + name);
@@ -67,7 +67,7 @@ namespace Android.Views
             return view;
         }
 
-        static string A(XElement e, string name) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName.EndsWith("/android"))?.Value
+        internal static string A(XElement e, string name) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName.EndsWith("/android"))?.Value
             ?? (name == "layout" || name == "class" ? (string)e.Attribute(name) : null);
 
         static int Size(string s) => s == null || s == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
@@ -90,9 +90,9 @@ namespace Android.Views
         public void Inflate(int menuRes, IMenu menu)
         {
             var res = Device.Res;
-            foreach (var e in XDocument.Load(res.XmlPath("menu", menuRes)).Root.Descendants().Where(x => x.Name.LocalName == "item"))
+            foreach (var e in res.Xml("menu", menuRes).Descendants().Where(x => x.Name.LocalName == "item"))
             {
-                string A(string n) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == n)?.Value;
+                string A(string n) => LayoutInflater.A(e, n);
                 var item = ((Menu)menu).Add(res.Ref(A("id")), Resources.Unescape(res.Text(A("title")) ?? ""));
                 item.SetVisible(A("visible") != "false");
             }

@@ -67,12 +67,9 @@ namespace Android.Widget
         public ArrayAdapter(Context context, int resource, int textViewResourceId, T[] objects) : base(context, resource, textViewResourceId, (IEnumerable)objects) { }
 
         public new T GetItem(int position) => (T)Items[position];
-        public int GetPosition(T item) => Items.IndexOf(item);
 
-        public void Add(T item) { Items.Add(item); NotifyDataSetChanged(); }
         public void Insert(T item, int index) { Items.Insert(index, item); NotifyDataSetChanged(); }
         public void Remove(T item) { Items.Remove(item); NotifyDataSetChanged(); }
-        public void Clear() { Items.Clear(); NotifyDataSetChanged(); }
     }
 
     public abstract class AdapterView : ViewGroup
@@ -93,7 +90,6 @@ namespace Android.Widget
         public virtual int Count => RawAdapter?.Count ?? 0;
         public int FirstVisiblePosition => 0;
         public int LastVisiblePosition => Count - 1;
-        public event EventHandler<ItemClickEventArgs> ItemClick;
 
         public int GetPositionForView(View view)
         {
@@ -122,22 +118,6 @@ namespace Android.Widget
         }
 
         internal virtual void Layout() { Dirty = false; }
-
-        internal bool ClickItem(View row, int position)
-        {
-            if (ItemClick == null) return false;
-            ItemClick(this, new ItemClickEventArgs(this, row, position, RawAdapter.GetItemId(position)));
-            return true;
-        }
-
-        public class ItemClickEventArgs : EventArgs
-        {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
 
         public class AdapterContextMenuInfo : Java.Lang.Object, IContextMenuContextMenuInfo
         {
@@ -189,7 +169,7 @@ namespace Android.Widget
 
     public class ListView : AbsListView
     {
-        internal readonly List<View> Headers = new List<View>(), Footers = new List<View>();
+        internal readonly List<View> Headers = new List<View>();
         View[] rows = new View[0];
 
         public ListView(Context context) : base(context) { }
@@ -201,16 +181,14 @@ namespace Android.Widget
             set => SetAdapter(value);
         }
 
-        public override int Count => base.Count + Headers.Count + Footers.Count;
+        public override int Count => base.Count + Headers.Count;
         public int HeaderViewsCount => Headers.Count;
         public void AddHeaderView(View v) { Headers.Add(v); Dirty = true; }
-        public void AddFooterView(View v) { Footers.Add(v); Dirty = true; }
-        public bool RemoveHeaderView(View v) { Dirty = true; return Headers.Remove(v); }
 
         // The device shows every row, so there is no scrolling to do.
         public void SetSelectionFromTop(int position, int y) { }
 
-        // Rows (headers, the adapter's views, footers) stacked from the top, each given back as the view to reuse at its place.
+        // Rows (headers, then the adapter's views) stacked from the top, each given back as the view to reuse at its place.
         internal override void Layout()
         {
             base.Layout();
@@ -218,7 +196,7 @@ namespace Android.Widget
             rows = Enumerable.Range(0, RawAdapter?.Count ?? 0).Select(i => RawAdapter.GetView(i, i < rows.Length ? rows[i] : null, this)).ToArray();
             Width = Context.Resources.DisplayMetrics.WidthPixels;
             var top = 0;
-            foreach (var row in Headers.Concat(rows).Concat(Footers))
+            foreach (var row in Headers.Concat(rows))
             {
                 row.ParentGroup?.RemoveView(row);
                 AddView(row, row.LayoutParameters ?? new LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent));

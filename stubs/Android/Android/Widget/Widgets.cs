@@ -22,12 +22,7 @@ namespace Android.Widget
         public string Text
         {
             get => text;
-            set
-            {
-                var before = text;
-                text = value ?? "";
-                if (text != before) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text, 0, before.Length, text.Length));
-            }
+            set => text = value ?? "";
         }
 
         public string Hint { get; set; }
@@ -35,7 +30,6 @@ namespace Android.Widget
         public IMovementMethod MovementMethod { get; set; }
         public ITransformationMethod TransformationMethod { get; set; }
         public int SelectionEnd => text.Length;
-        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public void SetText(int resid) => Text = Resources.GetString(resid);
@@ -130,8 +124,6 @@ namespace Android.Widget
 
     public class ImageView : View
     {
-        Matrix matrix = new Matrix();
-
         public ImageView(Context context) : base(context) { }
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ImageView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
@@ -139,11 +131,7 @@ namespace Android.Widget
         public Drawable Drawable { get; private set; }
         internal Bitmap Bitmap;
 
-        public Matrix ImageMatrix
-        {
-            get => matrix;
-            set => matrix = value;
-        }
+        public Matrix ImageMatrix { get; set; } = new Matrix();
 
         public void SetImageResource(int resId)
         {
