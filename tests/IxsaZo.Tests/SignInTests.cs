@@ -37,13 +37,18 @@ namespace IxsaZo.Tests
         /// <summary>Signs up a new member on a fresh device, who lands on the main screen.</summary>
         internal static void SignUp(string data)
         {
+            SignUp(data, NewEmail());
+            Device.Tap("FreeUpsellButton");
+        }
+
+        static void SignUp(string data, string email)
+        {
             Start(data);
             Device.Tap("free_button");
             Device.Tap("option_email");
-            Device.Type("signup_email_input", NewEmail());
+            Device.Type("signup_email_input", email);
             Device.Type("signup_password_input", "secret1");
             Device.Tap("signup_button");
-            Device.Tap("FreeUpsellButton");
         }
 
         static string Screen => Device.Activity.GetType().Name;
@@ -79,19 +84,17 @@ namespace IxsaZo.Tests
         }
 
         [Fact]
-        public void SignUpOffersLinkingForATakenEmailAndTheUpsellForANewOne()
+        public void SignUpLinksATakenEmailAndOffersTheUpsellForANewOne()
         {
-            Start(Fresh());
-            Device.Tap("free_button");
-            Device.Tap("option_email");
-            Device.Type("signup_email_input", SeedEmail);
-            Device.Type("signup_password_input", "secret1");
-            Device.Tap("signup_button");
+            SignUp(Fresh(), SeedEmail);
             Assert.Equal(("LinkAccountActivity", SeedEmail), (Screen, Text("link_existing_account_email")));
-
             Device.Back();
-            Device.Type("signup_email_input", NewEmail());
             Device.Tap("signup_button");
+            Device.Type("link_account_password", SeedPassword);
+            Device.Tap("link_account_button");
+            Assert.Equal("MainActivity", Screen);
+
+            SignUp(Fresh(), NewEmail());
             Device.Tap("PremiumUpsellButton");
             Assert.Equal("MainActivity", Screen);
             Assert.Matches(@"^android\.intent\.action\.VIEW http://.+/premium\?sso_token=\w+$", Device.Sent.Single().ToString());
@@ -121,6 +124,7 @@ namespace IxsaZo.Tests
             Assert.Equal("The password is incorrect.", Text("link_account_password_error"));
             Device.Type("link_account_password", SeedPassword);
             Device.Tap("link_account_button");
+            Assert.Equal("MainActivity", Screen);
 
             // Signed in now: a second start opens the main screen.
             Start(data);

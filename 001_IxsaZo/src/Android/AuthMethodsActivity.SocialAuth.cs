@@ -32,5 +32,18 @@ namespace IxsaZo.Android
                 StopLoadingIndicators();
             }
         }
+
+        /// <summary>
+        /// Request code 0 is the link screen that the social sign-in starts for a taken e-mail; an
+        /// account linked there is authenticated as an existing member.
+        /// </summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            if (requestCode == 0 && resultCode == Result.Ok)
+            {
+                SetResult(Result.Ok, data);
+                Finish();
+            }
+        }
     }
 }

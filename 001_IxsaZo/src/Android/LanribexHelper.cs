@@ -95,7 +95,7 @@ namespace IxsaZo.Android
                             intent.PutExtra("lanribexSignatureTimestamp", lanribexSignatureTimestamp);
                             intent.PutExtra("loginProvider", loginProvider);
                             intent.PutExtra("loginProviderUID", loginProviderUID);
-                            this.context.StartActivity(intent);
+                            this.context.StartActivityForResult(intent, 0);
                             // Authenticated stays false here, so the caller does not treat this as
                             // a finished login.
                             authTaskCompletionSource.SetResult(new LanribexAuthResult { Authenticated = false });

@@ -137,7 +137,7 @@ namespace IxsaZo.Android
                     {
                         var intent = new Intent(this, typeof(LinkAccountActivity));
                         intent.PutExtra("email", email);
-                        StartActivity(intent);
+                        StartActivityForResult(intent, 0);
                     }
                     else if (result.Item1 == null)
                     {
@@ -164,6 +164,16 @@ namespace IxsaZo.Android
             }
 
             DisplayErrors(errors);
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            // A linked account goes back up to the tour, as a signup does.
+            if (resultCode == Result.Ok)
+            {
+                SetResult(Result.Ok, data);
+                Finish();
+            }
         }
 
         private void ClearErrors()
