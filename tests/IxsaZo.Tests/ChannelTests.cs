@@ -41,13 +41,16 @@ namespace IxsaZo.Tests
         }
 
         [Fact]
-        public void WithoutFavoritesAllIsShownAndALongPressAddsOneToTheFavoritesTab()
+        public void WithoutFavoritesAllIsShownAndALongPressAddsOneToTheFavoritesTabWhoseEditMenuStaysWithIt()
         {
             Assert.Contains("tabs: Favourites | [All] | Styles", Device.Screen());
             AddFavorite(1);
             Assert.Contains("toast \"Lounge added to favourites\"", Device.Screen());
             Device.Tap("tabs", 0);
             Assert.Equal(new[] {"Lounge"}, Rows());
+            Assert.Contains("menu #edit_favorites", Device.Screen());
+            Device.Tap("channel_item_info", 0);
+            Assert.DoesNotContain("edit_favorites", Device.Screen());
         }
 
         [Fact]

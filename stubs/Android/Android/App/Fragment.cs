@@ -131,6 +131,8 @@ namespace Android.App
             if (max > 0 && !Added.Contains(f)) Added.Add(f);
             f.Activity = Host;
             f.MoveTo(Math.Min(max, Host.Level));
+            // As on Android, a fragment with a menu that comes or goes makes the options menu be built again.
+            if (f.HasMenu) Host.MenuDirty = true;
             if (max == 0) Added.Remove(f);
         }
 
