@@ -1,5 +1,6 @@
 // The device program: starts the app on the stand-in device, then takes one command a line from standard input.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Android.Views;
@@ -15,6 +16,7 @@ for (string line; (line = Console.ReadLine()) != null;)
     var w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
     if (w.Length == 0) continue;
     int Num(int i, int otherwise) => w.Length > i ? int.Parse(w[i]) : otherwise;
+    Dictionary<string, string> Extras() => w.Skip(2).Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.ElementAtOrDefault(1) ?? "");
     try
     {
         var idle = w[0] switch
@@ -30,7 +32,8 @@ for (string line; (line = Console.ReadLine()) != null;)
             "touch" => Device.Touch(w[1], Enum.Parse<MotionEventActions>(w[2], true), Num(3, 0), Num(4, 0)),
             "menu" => Device.Menu(w[1]),
             "back" => Device.Back(),
-            "broadcast" => Device.Broadcast(w[1], w.Skip(2).Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.ElementAtOrDefault(1) ?? "")),
+            "broadcast" => Device.Broadcast(w[1], Extras()),
+            "start" => Device.StartActivity(w[1], Extras()),
             "network" => Device.Network(w[1]),
             "wait" => Wait(Num(1, 0)),
             _ => throw new ArgumentException("unknown command " + w[0])

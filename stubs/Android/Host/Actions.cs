@@ -139,6 +139,16 @@ namespace StandIn
             Broadcast(i);
         });
 
+        // Starts the app's activity of that class name (short or full) by an explicit intent with string extras, as another
+        // part of the app would.
+        public static bool StartActivity(string name, IDictionary<string, string> extras) => Act(() =>
+        {
+            var type = Classes<Activity>().FirstOrDefault(t => t.Name == name || t.FullName == name) ?? throw new ArgumentException("No activity " + name);
+            var i = new Intent((Context)Activity ?? App, type);
+            foreach (var kv in extras) i.PutExtra(kv.Key, kv.Value);
+            StartActivity(i, Activity, null, -1);
+        });
+
         // Sets the network ("wifi", "cellular" or "none") and tells the app as a phone does.
         public static bool Network(string kind) => Act(() =>
         {
