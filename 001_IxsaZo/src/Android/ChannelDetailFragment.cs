@@ -106,13 +106,20 @@ namespace IxsaZo.Android
             if (Is(nameof(viewModel.UpcomingEvents)))
             {
                 upcomingEventsLinearLayout.RemoveAllViews();
+                var follows = new List<Tuple<long, CheckBox>>();
                 foreach (var upcoming in viewModel.UpcomingEvents ?? new List<UpcomingEvent>())
                 {
                     var show = upcoming.Event.Show;
                     upcomingEventsLinearLayout.AddView(Row(show.Name + " " + upcoming.TimeRange));
                     var follow = new CheckBox(Activity) {Id = Resource.Id.channelDetailFollow, Checked = viewModel.IsFollowed(show)};
                     follow.SetText(Resource.String.channel_detail_follow);
-                    follow.Click += (sender, e) => viewModel.ToggleFollowShow(show);
+                    // The box of each of the show's rows takes the new follow state.
+                    follow.Click += (sender, e) =>
+                    {
+                        viewModel.ToggleFollowShow(show);
+                        follows.FindAll(f => f.Item1 == show.Id).ForEach(f => f.Item2.Checked = follow.Checked);
+                    };
+                    follows.Add(Tuple.Create(show.Id, follow));
                     upcomingEventsLinearLayout.AddView(follow);
                 }
             }
