@@ -49,6 +49,7 @@ namespace IxsaZo
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
             AudioPlayer = new AudioPlayer(this);
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
+            EventReminder = new EventReminder(Path.Combine(dataFolder, "event_reminders.json"));
         }
 
         public static IxsaZoApplication Instance { get; private set; }
@@ -64,6 +65,11 @@ namespace IxsaZo
         public ScheduledEventMonitor ScheduledEventMonitor { get; }
 
         public FollowedItemsModel<IxsaZoAPI.Show> FollowedShowsModel { get; }
+
+        /// <summary>
+        /// The shows reminded of, kept on this device across starts.
+        /// </summary>
+        public EventReminder EventReminder { get; }
 
         public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
 
