@@ -21,6 +21,7 @@ for (string line; (line = Console.ReadLine()) != null;)
         {
             "screen" => Print(Device.Screen()),
             "notifications" => Print(string.Join("", Device.Notifications().DefaultIfEmpty("no notifications").Select(n => n + "\n"))),
+            "alarms" => Print(string.Join("", Device.AlarmList().DefaultIfEmpty("no alarms").Select(a => a + "\n"))),
             "quit" => null,
             "tap" => Device.Tap(w[1], Num(2, -1)),
             "longtap" => Device.LongTap(w[1], Num(2, -1)),
@@ -36,7 +37,7 @@ for (string line; (line = Console.ReadLine()) != null;)
             _ => throw new ArgumentException("unknown command " + w[0])
         };
         if (idle == null) break;
-        if (w[0] != "screen" && w[0] != "notifications") Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
+        if (w[0] != "screen" && w[0] != "notifications" && w[0] != "alarms") Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
     }
     catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
     {

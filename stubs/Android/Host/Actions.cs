@@ -45,9 +45,10 @@ namespace StandIn
 
         // A tap on the view with that id, or on row ROW of a list (or the ROW-th view with the id). The pseudo-ids
         // "tabs" and "navigation" pick an action bar tab or navigation item, "dialog" an item and "positive",
-        // "negative", "neutral" a button of the dialog on top.
+        // "negative", "neutral" a button of the dialog on top, "notification" the notification with the id ROW.
         public static bool Tap(string id, int row = -1) => Act(() =>
         {
+            if (id == "notification") { (Shown.GetValueOrDefault(row) ?? throw new ArgumentException("No notification #" + row)).ContentIntent?.Send(); return; }
             var d = Dialogs.LastOrDefault();
             var button = Array.IndexOf(new[] { "neutral", "negative", "positive" }, id) - 3;
             if (d != null && (id == "dialog" || button > -4)) { d.Click(id == "dialog" ? row : button); return; }
@@ -211,7 +212,7 @@ namespace StandIn
             if (v is CompoundButton b) s += b.Checked ? " [x]" : " [ ]";
             if (v is TextView t)
             {
-                s += " \"" + (t.TransformationMethod is PasswordTransformationMethod ? new string('*', t.Text.Length) : t.Text) + "\"";
+                s += " \"" + (t.TransformationMethod is PasswordTransformationMethod ? new string('*', t.Text.Length) : t.Text.Replace("\n", "\\n")) + "\"";
                 if (t.Text == "" && t.Hint != null) s += " hint \"" + t.Hint + "\"";
             }
             if (v is ImageView image && (image.ImageId != 0 || image.Bitmap != null))

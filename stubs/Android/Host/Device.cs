@@ -27,6 +27,8 @@ namespace StandIn
         internal static readonly List<string> Toasts = new List<string>();
         internal static readonly List<Intent> SentIntents = new List<Intent>();
         internal static readonly SortedDictionary<int, Notification> Shown = new SortedDictionary<int, Notification>();
+        static readonly List<(PendingIntent Intent, long At)> Alarms = new List<(PendingIntent, long)>();
+        static System.Threading.Timer alarmTimer;
         internal static readonly Dictionary<Type, Service> Services = new Dictionary<Type, Service>();
         internal static readonly Dictionary<IServiceConnection, Service> Bound = new Dictionary<IServiceConnection, Service>();
         internal static readonly Dictionary<string, Java.Lang.Object> SystemServices = new Dictionary<string, Java.Lang.Object>();
@@ -99,6 +101,7 @@ namespace StandIn
                 Dismiss();
                 foreach (var c in new System.Collections.IList[] { Stack, Toasts, SentIntents }) c.Clear();
                 Shown.Clear(); Services.Clear(); Bound.Clear(); SystemServices.Clear(); Found.Clear();
+                lock (Alarms) { Alarms.Clear(); Arm(); }
                 sentMark = 0;
             }
         }
@@ -179,6 +182,7 @@ namespace StandIn
                     Context.ClipboardService => new ClipboardManager(),
                     Context.ConnectivityService => new ConnectivityManager(),
                     Context.WindowService => new WindowManager(),
+                    Context.AlarmService => new AlarmManager(),
                     _ => null
                 };
                 return SystemServices[name] = s;
@@ -190,6 +194,43 @@ namespace StandIn
             lock (Shown)
                 if (n == null) Shown.Remove(id);
                 else Shown[id] = n;
+        }
+
+        // Alarms, by the device's clock: the one set with the same pending intent (or none, for at null) replaces it.
+        internal static void SetAlarm(PendingIntent intent, long? at)
+        {
+            lock (Alarms)
+            {
+                Alarms.RemoveAll(a => a.Intent.Same(intent));
+                if (at != null) Alarms.Add((intent, at.Value));
+                Alarms.Sort((a, b) => a.At.CompareTo(b.At));
+                Arm();
+            }
+        }
+
+        // The timer for the next alarm; those due go off on the main thread.
+        static void Arm()
+        {
+            alarmTimer?.Dispose();
+            alarmTimer = Alarms.Count == 0 ? null : new System.Threading.Timer(_ => Main?.Post(Ring), null,
+                Math.Clamp(Alarms[0].At - DateTimeOffset.Now.ToUnixTimeMilliseconds(), 0, uint.MaxValue - 1), System.Threading.Timeout.Infinite);
+        }
+
+        static void Ring()
+        {
+            PendingIntent[] due;
+            lock (Alarms)
+            {
+                due = Alarms.Where(a => a.At <= DateTimeOffset.Now.ToUnixTimeMilliseconds()).Select(a => a.Intent).ToArray();
+                Alarms.RemoveAll(a => due.Contains(a.Intent));
+                Arm();
+            }
+            foreach (var intent in due) intent.Send();
+        }
+
+        public static IList<string> AlarmList()
+        {
+            lock (Alarms) return Alarms.Select(a => DateTimeOffset.FromUnixTimeMilliseconds(a.At).ToLocalTime().ToString("yyyy-MM-dd HH:mm") + " " + a.Intent.Intent).ToList();
         }
 
         // Activities: an intent for one of the app's activities starts it over the current one; any other leaves the app.

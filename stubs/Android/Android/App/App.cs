@@ -1,4 +1,4 @@
-// Stand-in of Android.App: dialogs, services, notifications, pending intents, results and the manifest attributes.
+// Stand-in of Android.App: dialogs, services, notifications, pending intents, alarms, results and the manifest attributes.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -112,6 +112,7 @@ namespace Android.App
     {
         internal string Title, Text;
         internal readonly List<(string Title, PendingIntent Intent)> Actions = new List<(string, PendingIntent)>();
+        internal PendingIntent ContentIntent;
 
         public PendingIntent DeleteIntent { get; set; }
 
@@ -136,7 +137,7 @@ namespace Android.App
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
             public Builder SetTicker(string tickerText) => this;
-            public Builder SetContentIntent(PendingIntent intent) => this;
+            public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetOngoing(bool ongoing) => this;
 
             public Builder AddAction(int icon, string title, PendingIntent intent)
@@ -170,12 +171,36 @@ namespace Android.App
     public sealed class PendingIntent : Java.Lang.Object
     {
         internal readonly Intent Intent;
-        PendingIntent(Intent intent) { Intent = intent; }
+        readonly int requestCode;
+        readonly Action<Intent> send;
+
+        PendingIntent(Intent intent, int requestCode = 0, Action<Intent> send = null)
+        {
+            Intent = intent;
+            this.requestCode = requestCode;
+            this.send = send ?? (i => Device.StartActivity(i, Device.App, null, -1));
+        }
 
         public IntentSender IntentSender => new IntentSender(this);
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, requestCode);
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, requestCode, Device.Broadcast);
+        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, requestCode, i => Device.StartService(i));
+
+        // Does what it was made for (starts the activity, sends the broadcast, starts the service), on the main thread.
+        public void Send() => send(Intent);
+
+        // As on Android, two pending intents are the same when their kind, request code, action, data and class match.
+        internal bool Same(PendingIntent o) => o.send.Method == send.Method && o.requestCode == requestCode && o.Intent.Action == Intent.Action
+            && Equals(o.Intent.Data?.ToString(), Intent.Data?.ToString()) && o.Intent.Component?.Type == Intent.Component?.Type;
+    }
+
+    public enum AlarmType { RtcWakeup = 0, Rtc = 1 }
+
+    // Alarms go off by the device's clock (wall time in Unix milliseconds); one set with the same pending intent replaces it.
+    public class AlarmManager : Java.Lang.Object
+    {
+        public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation) => Device.SetAlarm(operation, triggerAtMillis);
+        public void Cancel(PendingIntent operation) => Device.SetAlarm(operation, null);
     }
 
     [AttributeUsage(AttributeTargets.Class)]

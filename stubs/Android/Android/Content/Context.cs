@@ -10,7 +10,7 @@ namespace Android.Content
     public abstract partial class Context : Java.Lang.Object
     {
         public const string AudioService = "audio", NotificationService = "notification", PowerService = "power", WifiService = "wifi",
-            ClipboardService = "clipboard", LayoutInflaterService = "layout_inflater", ConnectivityService = "connectivity", WindowService = "window";
+            ClipboardService = "clipboard", LayoutInflaterService = "layout_inflater", ConnectivityService = "connectivity", WindowService = "window", AlarmService = "alarm";
 
         public Context ApplicationContext => Device.App;
         public AssetManager Assets => AssetManager.Instance;

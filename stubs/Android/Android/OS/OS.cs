@@ -1,4 +1,5 @@
 // Stand-in of Android.OS: bundles, the build version, binders, power locks and storage folders.
+using System;
 using System.Collections.Generic;
 using StandIn;
 
@@ -13,7 +14,9 @@ namespace Android.OS
     {
         internal readonly Dictionary<string, object> Map = new Dictionary<string, object>();
 
-        internal T Get<T>(string key, T defaultValue) => Map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
+        // A value typed in as text (a device command's extra) reads as the number it spells.
+        internal T Get<T>(string key, T defaultValue) => Map.TryGetValue(key, out var v) && v is T t ? t
+            : v is string s && typeof(T).IsPrimitive ? (T)Convert.ChangeType(s, typeof(T), System.Globalization.CultureInfo.InvariantCulture) : defaultValue;
         public bool ContainsKey(string key) => Map.ContainsKey(key);
         public int GetInt(string key) => Get(key, 0);
         public int GetInt(string key, int defaultValue) => Get(key, defaultValue);

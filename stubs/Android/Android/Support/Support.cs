@@ -90,8 +90,23 @@ namespace Android.Support.V4.View
 
 namespace Android.Support.V4.Content
 {
+    // The wake lock a wakeful start takes is held until the service completes the intent.
     public abstract class WakefulBroadcastReceiver : BroadcastReceiver
     {
-        public static ComponentName StartWakefulService(Context context, Intent intent) => context.StartService(intent);
+        const string ExtraWakeLockId = "android.support.content.wakelockid";
+        static readonly HashSet<int> Held = new HashSet<int>();
+        static int last;
+
+        public static ComponentName StartWakefulService(Context context, Intent intent)
+        {
+            lock (Held) Held.Add(++last);
+            intent.PutExtra(ExtraWakeLockId, last);
+            return context.StartService(intent);
+        }
+
+        public static bool CompleteWakefulIntent(Intent intent)
+        {
+            lock (Held) return Held.Remove(intent.GetIntExtra(ExtraWakeLockId, 0));
+        }
     }
 }
