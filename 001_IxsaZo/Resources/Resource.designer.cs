@@ -25,6 +25,29 @@ namespace IxsaZo.Android
 			public const int station_nav_your_favorites = 2131886862;
 			public const int station_nav_all_channels = 2131886863;
 			public const int station_nav_styles = 2131886864;
+			public const int RadioShowsFragmentTitle = 2131889865;
+			public const int AllEvents = 2131889866;
+			public const int OnMyChannels = 2131889867;
+			public const int RemindersSet = 2131889868;
+			public const int RadioShowsNoData = 2131889869;
+			public const int NoMoreShowsOnMyChannels = 2131889870;
+			public const int NoShowsOnMyChannels = 2131889871;
+			public const int NoMoreReminders = 2131889872;
+			public const int NoReminders = 2131889873;
+			public const int TuneIn = 2131889874;
+			public const int OnAirTuneIn = 2131889875;
+			public const int Reminder = 2131889876;
+			public const int ReminderRemove = 2131889877;
+			public const int showDetailOnChannelAtTime = 2131889878;
+			public const int shareChannelGenericStatus = 2131889879;
+			public const int reminderBroadcast = 2131889880;
+			public const int connectToStation = 2131889881;
+			public const int remind_me_on = 2131889882;
+			public const int remind_me_off = 2131889883;
+			public const int shareShow = 2131889884;
+			public const int shareShowBody = 2131889885;
+			public const int shareShowSubject = 2131889886;
+			public const int reminder_notification_text = 2131889887;
 		}
 		public partial class Drawable
 		{
@@ -42,6 +65,10 @@ namespace IxsaZo.Android
 			public const int nav_premium = 2131951627;
 			public const int nav_account_selected = 2131951628;
 			public const int nav_account = 2131951629;
+			public const int OnAirReminderBellOn = 2131954630;
+			public const int OnAirReminderBellOff = 2131954631;
+			public const int remind_me = 2131954632;
+			public const int remind_me_blue = 2131954633;
 		}
 		public partial class Id
 		{
@@ -122,6 +149,30 @@ namespace IxsaZo.Android
 			public const int style_name = 2131362925;
 			public const int style_channel_count = 2131362926;
 			public const int sortableListViewEmptyView = 2131362927;
+			public const int LoadingRelativeLayout = 2131365928;
+			public const int simple_spinner_item = 2131365929;
+			public const int ShowTitleTextView = 2131365930;
+			public const int TagLineTextView = 2131365931;
+			public const int ShowRecurrenceTextView = 2131365932;
+			public const int ShowTimeTextView = 2131365933;
+			public const int TuneInTextView = 2131365934;
+			public const int ReminderIconRelativeLayout = 2131365935;
+			public const int ReminderIconImageView = 2131365936;
+			public const int ReminderLabelTextView = 2131365937;
+			public const int TuneInIconRelativeLayout = 2131365938;
+			public const int ChannelNameTextView = 2131365939;
+			public const int ShowArtImageView = 2131365940;
+			public const int showArt = 2131365941;
+			public const int showDetail = 2131365942;
+			public const int liveRightNow = 2131365943;
+			public const int remindMe = 2131365944;
+			public const int remindMeIcon = 2131365945;
+			public const int remindMeAction = 2131365946;
+			public const int remindMeTime = 2131365947;
+			public const int share = 2131365948;
+			public const int connect = 2131365949;
+			public const int connectToChannel = 2131365950;
+			public const int showDescription = 2131365951;
 		}
 		public partial class Layout
 		{
@@ -146,6 +197,14 @@ namespace IxsaZo.Android
 			public const int manage_favorites_row = 2131558657;
 			public const int style_list = 2131558658;
 			public const int channel_collection = 2131558659;
+			public const int RadioShowsFragment = 2131561660;
+			public const int DropDownListItem = 2131561661;
+			public const int UpcomingEventListItem = 2131561662;
+			public const int UpcomingEventListItemLayout = 2131561663;
+		}
+		public partial class Dimension
+		{
+			public const int transparent_list_header_height = 2131168910;
 		}
 		public partial class Color
 		{
@@ -154,6 +213,8 @@ namespace IxsaZo.Android
 			public const int manage_favorites_bg = 2131100516;
 			public const int app_blue = 2131100517;
 			public const int text_weak = 2131100518;
+			public const int spectrum_orange = 2131103519;
+			public const int dif_light_blue = 2131103520;
 		}
 		public partial class Menu
 		{
@@ -165,6 +226,30 @@ namespace IxsaZo.Android
 			public const int dragHandleWidth = 2132017152;
 			public const int deleteAreaWidth = 2132017153;
 			public const int normalItemHeight = 2132017154;
+			public const int fontPath = 2132020155;
+			public const int collapsedHeight = 2132020156;
+			public const int leftPaddleDrawable = 2132020157;
+			public const int leftPaddleSelectedDrawable = 2132020158;
+			public const int rightPaddleDrawable = 2132020159;
+			public const int rightPaddleSelectedDrawable = 2132020160;
+			public const int collapsedTextSize = 2132020161;
+			public const int collapsedTextColor = 2132020162;
+			public const int paddleHorizontalMargin = 2132020163;
+			public const int numberOfDateTiles = 2132020164;
+			public const int expandedHeight = 2132020165;
+			public const int expandedHorizontalPadding = 2132020166;
+			public const int tileBottomPadding = 2132020167;
+			public const int monthMarginTop = 2132020168;
+			public const int monthTextSize = 2132020169;
+			public const int monthTextColor = 2132020170;
+			public const int activeTextColor = 2132020171;
+			public const int activeDateTextSize = 2132020172;
+			public const int activeDayTextSize = 2132020173;
+			public const int inactiveTextColor = 2132020174;
+			public const int inactiveDateTextSize = 2132020175;
+			public const int inactiveDayTextSize = 2132020176;
+			public const int indicatorLineHeight = 2132020177;
+			public const int indicatorLineColor = 2132020178;
 		}
 		public partial class Styleable
 		{
@@ -172,6 +257,7 @@ namespace IxsaZo.Android
 			public const int SortableListView_dragHandleWidth = 0;
 			public const int SortableListView_deleteAreaWidth = 1;
 			public const int SortableListView_normalItemHeight = 2;
+			public static int[] DatePagerView = new int[] { 2132020155, 2132020156, 2132020157, 2132020158, 2132020159, 2132020160, 2132020161, 2132020162, 2132020163, 2132020164, 2132020165, 2132020166, 2132020167, 2132020168, 2132020169, 2132020170, 2132020171, 2132020172, 2132020173, 2132020174, 2132020175, 2132020176, 2132020177, 2132020178 };
 		}
 	}
 }

@@ -154,6 +154,12 @@ namespace IxsaZo
             return AllChannels?.FirstOrDefault(c => c.Id == id);
         }
 
+        [CanBeNull]
+        public IxsaZoAPI.Event GetEvent(long id)
+        {
+            return UpcomingEvents?.FirstOrDefault(e => e.Id == id);
+        }
+
         public bool ChannelIsFavorite(IxsaZoAPI.Channel channel)
         {
             return FavoriteChannels?.Any(c => c.Id == channel.Id) == true;
@@ -331,9 +337,23 @@ namespace IxsaZo
             }
         }
 
+        /// <summary>
+        /// Loads UpcomingEvents again, for the screens that list the schedule; failures are logged.
+        /// </summary>
+        internal async Task RefreshUpcomingEvents()
+        {
+            await EnsureChannelsLoaded();
+            await LoadUpcomingEvents();
+        }
+
         private async Task LoadChannels()
         {
             AllChannels = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetChannels(CancellationToken.None));
+            await LoadUpcomingEvents();
+        }
+
+        private async Task LoadUpcomingEvents()
+        {
             try
             {
                 UpcomingEvents = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetEvents(CancellationToken.None));

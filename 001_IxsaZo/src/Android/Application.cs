@@ -1,5 +1,6 @@
 using System;
 using Android.App;
+using Android.Content;
 using Android.Runtime;
 
 namespace IxsaZo.Android
@@ -24,6 +25,9 @@ namespace IxsaZo.Android
             base.OnCreate();
             Instance = this;
             App = new IxsaZoApplication(FilesDir.AbsolutePath);
+            // A reminder set or removed, or all switched, changes the alarms.
+            App.EventReminder.PropertyChanged += (sender, e) =>
+                SendBroadcast(new Intent(this, typeof(ReminderBroadcastReceiver)).SetAction(ReminderService.ActionUpdate));
         }
     }
 }

@@ -128,12 +128,20 @@ namespace IxsaZo.Android
         }
 
         /// <summary>
-        /// The screen of a section; null for those whose screens are not built yet (radio shows,
-        /// premium, account).
+        /// The screen of a section; null for those whose screens are not built yet (premium,
+        /// account).
         /// </summary>
         private static ContentFragment NewSection(string key)
         {
-            return key == NavRes.KeyChannels ? new ChannelNavigatorFragment() : null;
+            switch (key)
+            {
+                case NavRes.KeyChannels:
+                    return new ChannelNavigatorFragment();
+                case NavRes.KeyRadioShows:
+                    return new RadioShowsFragment();
+                default:
+                    return null;
+            }
         }
     }
 }

@@ -47,7 +47,7 @@ namespace IxsaZo.Android {
 		public RadioShowDetailFragment ()
 			: base(Resource.Layout.fragment_radio_show_detail, "radio-show-detail", "Radio Show Detail")
 		{
-			app = ((Application) Activity.Application).App;
+			app = Application.Instance.App;
 		}
 
 		/// <summary>
@@ -140,6 +140,17 @@ namespace IxsaZo.Android {
 			UpdateShareIntent ();
 
 			return rootView;
+		}
+
+		/// <summary>
+		/// The event is let go with the views, so that the views made when the screen comes back from
+		/// the back stack are filled too.
+		/// </summary>
+		public override void OnDestroyView ()
+		{
+			base.OnDestroyView ();
+			upcomingEvent.PropertyChanged -= UpcomingEventOnPropertyChanged;
+			upcomingEvent = null;
 		}
 
 		/// <summary>

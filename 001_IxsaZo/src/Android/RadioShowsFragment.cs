@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Widget;
 using IxsaZo.Android.Support;
 using IxsaZo.Api;
-using IxsaZo.Api.IxsaZoAPI;
+using static IxsaZo.Api.IxsaZoAPI;
 using IxsaZo.Logging;
 using IxsaZo.Playback;
 using IxsaZo.Support;
@@ -159,9 +159,7 @@ namespace IxsaZo.Android
                     activeDate = new DateTimeOffset(DateTime.Today);
                 }
 
-                activeDate = activeDate.ToLocalTime();
-
-                datePagerView.SelectedDate = activeDate.ToLocalTime();
+                datePagerView.SelectedDate = activeDate;
 
                 // A missing filter key reads as 0, which is EventFilter.All.
                 activeFilter = (EventFilter)Arguments.GetInt(CachedFilterKey);
@@ -215,7 +213,7 @@ namespace IxsaZo.Android
             FilterEvents(activeFilter);
 
             // The selected day name is spoken so screen reader users hear the page change.
-            var announcement = datePagerView.SelectedDate.ToString("%dddd", datePagerView.DateFormatting);
+            var announcement = datePagerView.SelectedDate.ToString("dddd", datePagerView.DateFormatting);
             datePagerView.AnnounceForAccessibility(announcement);
         }
 

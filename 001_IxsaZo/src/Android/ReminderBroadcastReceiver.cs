@@ -19,6 +19,7 @@ namespace IxsaZo.Android {
 		Intent.ActionBootCompleted,
 		Intent.ActionMyPackageReplaced
 	})]
+	[IntentFilter (new[] { ReminderService.ActionNotify, ReminderService.ActionUpdate })]
 	public class ReminderBroadcastReceiver : WakefulBroadcastReceiver {
 		private readonly Logger logger = LogManager.GetLogger ("ReminderBroadcastReceiver");
 

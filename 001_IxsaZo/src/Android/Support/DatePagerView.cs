@@ -823,7 +823,7 @@ namespace IxsaZo.Android.Support
 
         /// <summary>
         /// Builds exactly aNumberOfDateTiles entries with the selected date at index
-        /// (aNumberOfDateTiles - 1) / 2, padded with MinValue where there are no neighbours. With 5
+        /// aNumberOfDateTiles / 2, padded with MinValue where there are no neighbours. With 5
         /// tiles, dates d0..d9 and d1 selected, this gives [Min, d0, d1, d2, d3].
         /// </summary>
         private List<DateTimeOffset> GetDisplayedDates()
@@ -833,8 +833,8 @@ namespace IxsaZo.Android.Support
             fillerList.AddRange(dates.FindAll(d => d.CompareTo(selectedDate) < 0));
             // Keeps only the nearest earlier dates that fit left of the selection, dropping the
             // oldest ones first.
-            fillerList.RemoveRange(0, Math.Max((fillerList.Count - ((aNumberOfDateTiles - 1) / 2)), 0));
-            var emptyCount = ((aNumberOfDateTiles - 1) / 2) - fillerList.Count;
+            fillerList.RemoveRange(0, Math.Max((fillerList.Count - (aNumberOfDateTiles / 2)), 0));
+            var emptyCount = (aNumberOfDateTiles / 2) - fillerList.Count;
             while (emptyCount-- > 0)
             {
                 fillerList.Insert(0, DateTimeOffset.MinValue);

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using IxsaZo.Android;
+using StandIn;
+using Xunit;
+
+namespace IxsaZo.Tests
+{
+    /// <summary>The radio shows screens and the show reminders on the device stand-in, against the backend stand-in.</summary>
+    public class RadioShowTests : IDisposable
+    {
+        readonly string data = Directory.CreateTempSubdirectory().FullName;
+
+        public RadioShowTests()
+        {
+            ServerHost.Start();
+            SignInTests.SignUp(data);
+        }
+
+        public void Dispose()
+        {
+            Device.Stop();
+            Directory.Delete(data, true);
+        }
+
+        static IxsaZoApplication App => IxsaZoApplication.Instance;
+
+        static List<string> Rows(string id = "ShowTitleTextView")
+        {
+            var rows = new List<string>();
+            for (View v; (v = Device.Find(id, rows.Count)) != null;) rows.Add(((TextView)v).Text);
+            return rows;
+        }
+
+        // The shows of the app's events that start on the day (midnight UTC, as the date pager keeps it), by start.
+        static List<string> Shows(DateTimeOffset day, long channelId = 0) => App.UpcomingEvents
+            .Where(e => e.StartAt >= day && e.StartAt < day.AddDays(1) && (channelId == 0 || e.Show.Channel.Id == channelId))
+            .Select(e => e.Show.Name).ToList();
+
+        static List<string> AlarmEventIds() => Device.AlarmList().Select(a => a.Split(ReminderService.EventId + "=")[1]).ToList();
+
+        [Fact]
+        public void TheScheduleListsADaysShowsAndOnMyChannelsKeepsTheFavouritesShows()
+        {
+            Device.LongTap("sortableListView", 3);
+            Device.Menu("favorites_menu_add");
+            Device.Tap("navItemLabel", 1);
+            var today = new DateTimeOffset(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0, TimeSpan.Zero);
+            Assert.Contains("navigation: [All shows] | On my channels | Reminders set", Device.Screen());
+            Assert.Equal(Shows(today), Rows());
+
+            // A swipe to the left over the date tiles selects the next day.
+            Device.Touch("datePagerView", MotionEventActions.Down, 400, 50);
+            Device.Touch("datePagerView", MotionEventActions.Move, 200, 50);
+            Device.Touch("datePagerView", MotionEventActions.Up, 200, 50);
+            Assert.Equal(Shows(today.AddDays(1)), Rows());
+
+            Device.Tap("navigation", 1);
+            var deepHouse = App.AllChannels[3];
+            Assert.NotEmpty(Rows());
+            Assert.Equal(Shows(today.AddDays(1), deepHouse.Id), Rows());
+            Assert.All(Rows("ChannelNameTextView"), name => Assert.Equal(deepHouse.Name, name));
+        }
+
+        [Fact]
+        public void AReminderSetsAlarmsItsNotifyActionPostsTheNotificationAndABootSetsThemAgain()
+        {
+            Device.Tap("navItemLabel", 1);
+            Device.Tap("ReminderIconRelativeLayout", 0);
+            var show = App.EventReminder.RemindedShowIds.Single();
+            var events = App.UpcomingEvents.Where(e => e.Show.Id == show && e.StartAt > DateTimeOffset.Now).ToList();
+            Assert.Equal(events.Select(e => e.Id.ToString()), AlarmEventIds());
+
+            var first = events[0];
+            Device.Broadcast(ReminderService.ActionNotify, new Dictionary<string, string> {[ReminderService.EventId] = first.Id.ToString()});
+            Assert.Contains($"#{first.Id} {first.Show.Name}: On air now on {first.Show.Channel.Name}", Device.Notifications());
+
+            var alarms = Device.AlarmList();
+            SignInTests.Start(data);
+            Assert.Empty(Device.AlarmList());
+            Device.Broadcast(Intent.ActionBootCompleted);
+            Assert.Equal(alarms, Device.AlarmList());
+        }
+
+        [Fact]
+        public void TheShowsDetailTogglesItsReminderAndTunesInToTheAiringShow()
+        {
+            Device.Tap("navItemLabel", 1);
+            Device.Tap("upcomingShowsListView", Rows().IndexOf("Deep Current"));
+            Assert.Equal("Deep Current", Device.Activity.ActionBar.Title);
+            Assert.Null(Device.Find("connect"));
+
+            Device.Tap("remindMe");
+            Assert.Equal("Reminder set", ((TextView)Device.Find("remindMeAction")).Text);
+            Assert.NotEmpty(AlarmEventIds());
+            Device.Tap("remindMe");
+            Assert.Equal("Remind me next time", ((TextView)Device.Find("remindMeAction")).Text);
+            Assert.Empty(Device.AlarmList());
+
+            Device.Tap("liveRightNow");
+            Assert.Equal("Deep House", App.AudioPlayer.CurrentChannel.Name);
+        }
+    }
+}
