@@ -49,6 +49,7 @@ namespace IxsaZo
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
             AudioPlayer = new AudioPlayer(this);
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
+            EventReminder = new EventReminder(Path.Combine(dataFolder, "event_reminders.json"));
         }
 
         public static IxsaZoApplication Instance { get; private set; }
@@ -64,6 +65,11 @@ namespace IxsaZo
         public ScheduledEventMonitor ScheduledEventMonitor { get; }
 
         public FollowedItemsModel<IxsaZoAPI.Show> FollowedShowsModel { get; }
+
+        /// <summary>
+        /// The shows reminded of, kept on this device across starts.
+        /// </summary>
+        public EventReminder EventReminder { get; }
 
         public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
 
@@ -146,6 +152,12 @@ namespace IxsaZo
         public IxsaZoAPI.Channel GetChannel(long id)
         {
             return AllChannels?.FirstOrDefault(c => c.Id == id);
+        }
+
+        [CanBeNull]
+        public IxsaZoAPI.Event GetEvent(long id)
+        {
+            return UpcomingEvents?.FirstOrDefault(e => e.Id == id);
         }
 
         public bool ChannelIsFavorite(IxsaZoAPI.Channel channel)
@@ -325,9 +337,23 @@ namespace IxsaZo
             }
         }
 
+        /// <summary>
+        /// Loads UpcomingEvents again, for the screens that list the schedule; failures are logged.
+        /// </summary>
+        internal async Task RefreshUpcomingEvents()
+        {
+            await EnsureChannelsLoaded();
+            await LoadUpcomingEvents();
+        }
+
         private async Task LoadChannels()
         {
             AllChannels = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetChannels(CancellationToken.None));
+            await LoadUpcomingEvents();
+        }
+
+        private async Task LoadUpcomingEvents()
+        {
             try
             {
                 UpcomingEvents = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetEvents(CancellationToken.None));
