@@ -25,6 +25,15 @@ namespace IxsaZo.Android
 			public const int station_nav_your_favorites = 2131886862;
 			public const int station_nav_all_channels = 2131886863;
 			public const int station_nav_styles = 2131886864;
+			public const int AppName = 2131887865;
+			public const int NotificationPlayTip = 2131887866;
+			public const int NotificationStopTip = 2131887867;
+			public const int NotificationPreviousTip = 2131887868;
+			public const int NotificationNextTip = 2131887869;
+		}
+		public partial class Dimension
+		{
+			public const int NotificationIconSize = 2131166910;
 		}
 		public partial class Drawable
 		{
@@ -42,6 +51,10 @@ namespace IxsaZo.Android
 			public const int nav_premium = 2131951627;
 			public const int nav_account_selected = 2131951628;
 			public const int nav_account = 2131951629;
+			public const int MediaPlayIcon = 2131952630;
+			public const int MediaStopIcon = 2131952631;
+			public const int MediaPreviousIcon = 2131952632;
+			public const int MediaNextIcon = 2131952633;
 		}
 		public partial class Id
 		{

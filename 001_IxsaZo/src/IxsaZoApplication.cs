@@ -10,6 +10,7 @@ using IxsaZo.Annotations;
 using IxsaZo.Api;
 using IxsaZo.Logging;
 using IxsaZo.Playback;
+using IxsaZo.Streaming;
 using IxsaZo.Support;
 using Newtonsoft.Json;
 
@@ -66,6 +67,8 @@ namespace IxsaZo
         public IxsaZoAPI Api { get; }
 
         public AudioPlayer AudioPlayer { get; }
+
+        public DataUseCounter DataUseCounter { get; } = new DataUseCounter();
 
         public ListenHistoryManager ListenHistoryManager { get; }
 

@@ -32,6 +32,8 @@ for (string line; (line = Console.ReadLine()) != null;)
             "back" => Device.Back(),
             "broadcast" => Device.Broadcast(w[1], w.Skip(2).Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.ElementAtOrDefault(1) ?? "")),
             "network" => Device.Network(w[1]),
+            "notification" => Device.Notification(Num(1, 0), w.Length > 2 ? string.Join(' ', w.Skip(2)) : null),
+            "focus" => Device.AudioFocus(w[1]),
             "wait" => Wait(Num(1, 0)),
             _ => throw new ArgumentException("unknown command " + w[0])
         };

@@ -1,16 +1,26 @@
 using System;
+using System.Collections.Concurrent;
+using System.Threading;
 using Android.App;
+using Android.Content;
+using Android.Graphics;
 using Android.Runtime;
+using IxsaZo.Android.Playback;
+using IxsaZo.Api;
+using IxsaZo.Logging;
 
 namespace IxsaZo.Android
 {
     /// <summary>
     /// The app's Android application, made before any screen: it makes the core app, which keeps its
-    /// data in the app's files folder.
+    /// data in the app's files folder, and plays through PlaybackService what the player asks for.
     /// </summary>
     [Application]
     public class Application : global::Android.App.Application
     {
+        private readonly Logger logger = LogManager.GetLogger("Application");
+        private readonly ConcurrentDictionary<long, Bitmap> channelArt = new ConcurrentDictionary<long, Bitmap>();
+
         public Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -24,6 +34,40 @@ namespace IxsaZo.Android
             base.OnCreate();
             Instance = this;
             App = new IxsaZoApplication(FilesDir.AbsolutePath);
+            App.AudioPlayer.PlaybackRequested += (sender, play) =>
+                StartService(new Intent(play ? PlaybackService.ActionPlay : PlaybackService.ActionStop).SetPackage(PackageName));
+        }
+
+        /// <summary>
+        /// The channel's artwork once downloaded; null before (the first call starts the download).
+        /// </summary>
+        public Bitmap GetChannelArt(IxsaZoAPI.Channel channel)
+        {
+            if (channel == null)
+            {
+                return null;
+            }
+            if (channelArt.TryGetValue(channel.Id, out var art))
+            {
+                return art;
+            }
+            channelArt[channel.Id] = null;
+            LoadChannelArt(channel);
+            return null;
+        }
+
+        private async void LoadChannelArt(IxsaZoAPI.Channel channel)
+        {
+            try
+            {
+                var image = await App.Api.GetProportionallyScaledImage(channel.DefaultImageUrlString, Resources.DisplayMetrics.WidthPixels, CancellationToken.None);
+                channelArt[channel.Id] = BitmapFactory.DecodeByteArray(image, 0, image.Length);
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Channel art not loaded", e);
+                channelArt.TryRemove(channel.Id, out _);
+            }
         }
     }
 }

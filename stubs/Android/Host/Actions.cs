@@ -132,11 +132,39 @@ namespace StandIn
             else Activity?.OnBackPressed();
         });
 
+        // A key event is given as KEY_EVENT=ACTION:KEYCODE, e.g. KEY_EVENT=up:MediaPlayPause.
         public static bool Broadcast(string action, IDictionary<string, string> extras = null) => Act(() =>
         {
             var i = new Intent(action);
-            foreach (var kv in extras ?? new Dictionary<string, string>()) i.PutExtra(kv.Key, kv.Value);
+            foreach (var kv in extras ?? new Dictionary<string, string>())
+            {
+                var key = kv.Value.Split(':');
+                if (kv.Key == "KEY_EVENT" || kv.Key == Intent.ExtraKeyEvent)
+                    i.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(Enum.Parse<KeyEventActions>(key[0], true), Enum.Parse<Keycode>(key[^1], true)));
+                else i.PutExtra(kv.Key, kv.Value);
+            }
             Broadcast(i);
+        });
+
+        // A tap on the notification with that id, or on its action button with that title.
+        public static bool Notification(int id, string action = null) => Act(() =>
+        {
+            Notification n;
+            lock (Shown) n = Shown.GetValueOrDefault(id) ?? throw new ArgumentException("No notification #" + id);
+            var intent = action == null ? n.ContentIntent : n.Actions.FirstOrDefault(a => a.Title == action).Intent;
+            (intent ?? throw new ArgumentException("Nothing to tap")).Send();
+        });
+
+        // Another app takes or gives back the audio focus: loss, transient, duck or gain.
+        public static bool AudioFocus(string change) => Act(() =>
+        {
+            var focus = change switch
+            {
+                "loss" => Android.Media.AudioFocus.Loss, "transient" => Android.Media.AudioFocus.LossTransient,
+                "duck" => Android.Media.AudioFocus.LossTransientCanDuck, "gain" => Android.Media.AudioFocus.Gain,
+                _ => throw new ArgumentException("loss, transient, duck or gain")
+            };
+            (SystemService(Context.AudioService, App) as Android.Media.AudioManager).Holder?.OnAudioFocusChange(focus);
         });
 
         // Sets the network ("wifi", "cellular" or "none") and tells the app as a phone does.

@@ -29,7 +29,7 @@ namespace IxsaZo.Android.Playback
 				logger.Info ("Becoming noisy, pausing");
 				// Output is about to switch to the speaker, so playback is stopped rather than
 				// paused.
-				var stopIntent = new Intent (PlaylistExecutor.ActionStop);
+				var stopIntent = new Intent (PlaybackService.ActionStop);
 				// Limiting the intent to this app's package makes it explicit, so only this app's
 				// playback service can receive it.
 				stopIntent.SetPackage (context.ApplicationContext.PackageName);
@@ -57,26 +57,26 @@ namespace IxsaZo.Android.Playback
 			// The single headset button acts like play/pause.
 			case Keycode.Headsethook:
 			case Keycode.MediaPlayPause:
-				intent = new Intent (PlaylistExecutor.ActionTogglePlayback);
+				intent = new Intent (PlaybackService.ActionTogglePlayback);
 				break;
 			
 			case Keycode.MediaPlay:
-				intent = new Intent (PlaylistExecutor.ActionPlay);
+				intent = new Intent (PlaybackService.ActionPlay);
 				break;
 
 			case Keycode.MediaPause:
 			case Keycode.MediaStop:
-				intent = new Intent (PlaylistExecutor.ActionStop);
+				intent = new Intent (PlaybackService.ActionStop);
 				break;
 			
 			case Keycode.MediaPrevious:
 			case Keycode.MediaRewind:
-				intent = new Intent (PlaylistExecutor.ActionSkipBack);
+				intent = new Intent (PlaybackService.ActionPrevious);
 				break;
 			
 			case Keycode.MediaNext:
 			case Keycode.MediaFastForward:
-				intent = new Intent (PlaylistExecutor.ActionSkipForward);
+				intent = new Intent (PlaybackService.ActionNext);
 				break;
 			}
 

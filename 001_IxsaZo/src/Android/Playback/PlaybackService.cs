@@ -278,6 +278,7 @@ namespace IxsaZo.Android.Playback {
             CurrentChannelImg = null;
 
             app.PropertyChanged -= AppOnPropertyChanged;
+            app.AudioPlayer.PropertyChanged -= AudioPlayerOnPropertyChanged;
 
             handler.RemoveCallbacksAndMessages(null);
             handler = null;
@@ -358,6 +359,7 @@ namespace IxsaZo.Android.Playback {
         }
 
         public void DataConsumed(DataUseCounter.UsageType usageType, long amount) {
+            app.DataUseCounter.Count(usageType, amount);
         }
 
         public override IBinder OnBind(Intent intent) {
@@ -477,7 +479,7 @@ namespace IxsaZo.Android.Playback {
 
             string channelName = channel != null ? channel.Name : Resources.GetString(Resource.String.AppName);
             string trackName = app.AudioPlayer.Track != null
-                ? string.Format("{0} - {1}", app.AudioPlayer.Track.Artist.Name, app.AudioPlayer.Track.Title)
+                ? string.Format("{0} - {1}", app.AudioPlayer.Track.Artist.Name, app.AudioPlayer.Track.DisplayTitle)
                 : string.Empty;
 
             var notificationIntent = new Intent(ApplicationContext, typeof (MainActivity));
@@ -585,7 +587,7 @@ namespace IxsaZo.Android.Playback {
                 Bitmap imgCopy = img != null ? img.Copy(img.GetConfig(), false) : null;
                 remoteControlClient.EditMetadata(true)
                     .PutString(MetadataKey.Artist, track.Artist.Name)
-                    .PutString(MetadataKey.Title, track.Title)
+                    .PutString(MetadataKey.Title, track.DisplayTitle)
                     .PutBitmap(BitmapKey.Artwork, imgCopy)
                     .Apply();
             }
@@ -598,9 +600,9 @@ namespace IxsaZo.Android.Playback {
 
             MediaMetadata.Builder metadataBuilder = new MediaMetadata.Builder();
             metadataBuilder.PutString(MediaMetadata.MetadataKeyArtist, track.Artist.Name);
-            metadataBuilder.PutString(MediaMetadata.MetadataKeyTitle, track.Title);
-            // The track length is cast straight to a long, with any fraction dropped.
-            metadataBuilder.PutLong(MediaMetadata.MetadataKeyDuration, (long) track.RawLength);
+            metadataBuilder.PutString(MediaMetadata.MetadataKeyTitle, track.DisplayTitle);
+            // The duration is in milliseconds, 0 when the length is unknown.
+            metadataBuilder.PutLong(MediaMetadata.MetadataKeyDuration, (long) (track.Length?.TotalMilliseconds ?? 0));
             if (img != null) {
                 metadataBuilder.PutBitmap(MediaMetadata.MetadataKeyArt, img.Copy(img.GetConfig(), false));
             }

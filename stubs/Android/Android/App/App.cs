@@ -94,15 +94,20 @@ namespace Android.App
 
     public abstract class Service : Context
     {
-        internal int Started;
+        internal int Started, ForegroundId;
         public Application Application => Device.App;
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
         public abstract IBinder OnBind(Intent intent);
         public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
         public virtual void OnTaskRemoved(Intent rootIntent) { }
-        public void StartForeground(int id, Notification notification) => Device.Notify(id, notification);
-        public void StopForeground(bool removeNotification) { }
+        public void StartForeground(int id, Notification notification) => Device.Notify(ForegroundId = id, notification);
+
+        public void StopForeground(bool removeNotification)
+        {
+            if (removeNotification && ForegroundId != 0) Device.Notify(ForegroundId, null);
+            ForegroundId = 0;
+        }
         public void StopSelf() => Device.StopService(this);
     }
 
@@ -112,6 +117,8 @@ namespace Android.App
     {
         internal string Title, Text;
         internal readonly List<(string Title, PendingIntent Intent)> Actions = new List<(string, PendingIntent)>();
+
+        internal PendingIntent ContentIntent;
 
         public PendingIntent DeleteIntent { get; set; }
 
@@ -136,7 +143,7 @@ namespace Android.App
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
             public Builder SetTicker(string tickerText) => this;
-            public Builder SetContentIntent(PendingIntent intent) => this;
+            public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetOngoing(bool ongoing) => this;
 
             public Builder AddAction(int icon, string title, PendingIntent intent)
@@ -170,12 +177,16 @@ namespace Android.App
     public sealed class PendingIntent : Java.Lang.Object
     {
         internal readonly Intent Intent;
-        PendingIntent(Intent intent) { Intent = intent; }
+        readonly Action<Intent> send;
+        PendingIntent(Intent intent, Action<Intent> send) { Intent = intent; this.send = send; }
 
         public IntentSender IntentSender => new IntentSender(this);
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, i => Device.StartActivity(i, Device.App, null, -1));
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, Device.Broadcast);
+        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, i => Device.StartService(i));
+
+        // Sends the intent as its owner would: starts the activity or service, or broadcasts it.
+        internal void Send() => send(Intent);
     }
 
     [AttributeUsage(AttributeTargets.Class)]

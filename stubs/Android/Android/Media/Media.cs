@@ -15,9 +15,21 @@ namespace Android.Media
     {
         public const string ActionAudioBecomingNoisy = "android.media.AUDIO_BECOMING_NOISY";
 
+        // The holder of the focus, which the device program's focus command tells of changes.
+        internal IOnAudioFocusChangeListener Holder;
+
         // The device plays nothing else, so focus is always granted.
-        public AudioFocusRequest RequestAudioFocus(IOnAudioFocusChangeListener l, Stream streamType, AudioFocus durationHint) => AudioFocusRequest.Granted;
-        public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener l) => AudioFocusRequest.Granted;
+        public AudioFocusRequest RequestAudioFocus(IOnAudioFocusChangeListener l, Stream streamType, AudioFocus durationHint)
+        {
+            Holder = l;
+            return AudioFocusRequest.Granted;
+        }
+
+        public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener l)
+        {
+            if (Holder == l) Holder = null;
+            return AudioFocusRequest.Granted;
+        }
         public void RegisterMediaButtonEventReceiver(ComponentName eventReceiver) { }
         public void UnregisterMediaButtonEventReceiver(ComponentName eventReceiver) { }
         public void RegisterRemoteControlClient(RemoteControlClient rcClient) { }
@@ -69,18 +81,18 @@ namespace Android.Media
         }
     }
 
-    // The stand-in device has no media codecs of its own.
+    // The stand-in device has one codec: MediaCodec's MPEG audio decoder.
     public static class MediaCodecList
     {
-        public static int CodecCount => 0;
-        public static MediaCodecInfo GetCodecInfoAt(int index) => throw new ArgumentOutOfRangeException(nameof(index));
+        public static int CodecCount => 1;
+        public static MediaCodecInfo GetCodecInfoAt(int index) => index == 0 ? new MediaCodecInfo() : throw new ArgumentOutOfRangeException(nameof(index));
     }
 
     public sealed class MediaCodecInfo : Java.Lang.Object
     {
-        public string Name => null;
+        public string Name => "standin.mpeg.decoder";
         public bool IsEncoder => false;
-        public string[] GetSupportedTypes() => new string[0];
+        public string[] GetSupportedTypes() => new[] { MediaCodec.MpegType };
     }
 
     public enum Orientation { Normal = 1, Rotate180 = 3, Rotate90 = 6, Rotate270 = 8 }
