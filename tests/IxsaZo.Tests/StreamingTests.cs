@@ -42,7 +42,7 @@ namespace IxsaZo.Tests
             connection.Open(CancellationToken.None);
 
             var audio = new byte[3 * 8192];
-            for (var read = 0; read < audio.Length;) read += connection.Read(audio, read, audio.Length - read, CancellationToken.None);
+            for (var read = 0; read < audio.Length;) read += await connection.ReadAsync(audio, read, audio.Length - read, CancellationToken.None);
             // Frames of 192 bytes at 64 kbit/s, each with its header: a metadata byte left in would shift the rest.
             for (var i = 0; i < audio.Length; i += 192) Assert.Equal(new byte[] {0xFF, 0xFB, 0x54, 0xC0}, audio.Skip(i).Take(4));
             Assert.Contains(playing, titles);
@@ -58,7 +58,7 @@ namespace IxsaZo.Tests
                 SeamlessIcecastConnection.CompletionEventArgs completion = null;
                 connection.Complete += (sender, e) => completion = e;
                 connection.Open(CancellationToken.None);
-                Assert.Equal(0, connection.Read(new byte[1], 0, 1, CancellationToken.None));
+                Assert.Equal(0, connection.ReadAsync(new byte[1], 0, 1, CancellationToken.None).Result);
                 return (completion.AuthenticationFailure, completion.ShouldRestartPlayback);
             }
 

@@ -14,7 +14,7 @@ using ModernHttpClient;
 namespace IxsaZo.Streaming
 {
     /// <summary>
-    /// An Icecast stream, heard through Read. Each stream URI that the provider gives is asked with Icy-MetaData: 1; its
+    /// An Icecast stream, heard through ReadAsync. Each stream URI that the provider gives is asked with Icy-MetaData: 1; its
     /// audio is split from the icy-metaint metadata blocks, and each new StreamTitle is raised as Metadata once the
     /// audio before it has been read. When a stream drops, the next URI follows at once, with the audio received so far
     /// still to be read. Complete ends the connection when a stream is refused (401, 403: an authentication failure)
@@ -59,14 +59,14 @@ namespace IxsaZo.Streaming
         }
 
         /// <summary>
-        /// Raised in Read, like Periodic (about once a second).
+        /// Raised in ReadAsync, like Periodic (about once a second).
         /// </summary>
         public event EventHandler<MetadataEventArgs> Metadata;
 
         public event EventHandler Periodic;
 
         /// <summary>
-        /// Raised on a background thread; then Read gives the audio received and ends with 0. Not raised when the
+        /// Raised on a background thread; then ReadAsync gives the audio received and ends with 0. Not raised when the
         /// connection is cancelled or disposed.
         /// </summary>
         public event EventHandler<CompletionEventArgs> Complete;
@@ -92,13 +92,13 @@ namespace IxsaZo.Streaming
         /// <summary>
         /// Waits for audio and copies up to count bytes of it; 0 when the connection has completed.
         /// </summary>
-        public int Read(byte[] buffer, int offset, int count, CancellationToken token)
+        public async Task<int> ReadAsync(byte[] buffer, int offset, int count, CancellationToken token)
         {
             while (audio == null || audioOffset == audio.Length)
             {
                 if (!received.Reader.TryRead(out var item))
                 {
-                    if (!received.Reader.WaitToReadAsync(token).AsTask().GetAwaiter().GetResult())
+                    if (!await received.Reader.WaitToReadAsync(token))
                     {
                         return 0;
                     }

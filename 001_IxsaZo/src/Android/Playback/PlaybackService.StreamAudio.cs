@@ -26,35 +26,36 @@ namespace IxsaZo.Android.Playback {
         ///     Streams until playback is cancelled or the connection completes: the stream's audio is cut into MPEG
         ///     audio frames, decoded by MediaCodec and written as 16-bit PCM into an AudioTrack that holds at most
         ///     MaximumSecondsToBufferIntoAudioTrack. A fade-out lowers the volume to nothing over fadeDuration, and
-        ///     while another app may sound over us it is ducked.
+        ///     while another app may sound over us it is ducked. Between reads it waits on this thread, so StartAudio
+        ///     gets the task at once.
         /// </summary>
-        private Task StreamAudio() {
+        private async Task StreamAudio() {
             CancellationToken token = playbackCancellationTokenSource.Token;
             fadeRequested = false;
 
-            lock (onlyStreamOneAtATime) {
-                MediaCodec codec = null;
-                AudioTrack audioTrack = null;
+            MediaCodec codec = null;
+            AudioTrack audioTrack = null;
 
-                try {
-                    using (var connection = new SeamlessIcecastConnection(this)) {
-                        connection.Metadata += ConnectionOnMetadata;
-                        connection.Periodic += ConnectionOnPeriodic;
-                        connection.Complete += ConnectionComplete;
-                        connection.Open(token);
+            try {
+                using (var connection = new SeamlessIcecastConnection(this)) {
+                    connection.Metadata += ConnectionOnMetadata;
+                    connection.Periodic += ConnectionOnPeriodic;
+                    connection.Complete += ConnectionComplete;
+                    connection.Open(token);
 
-                        var input = new byte[16384];
-                        var pcm = new byte[0];
-                        var info = new MediaCodec.BufferInfo();
-                        var fadeClock = new Stopwatch();
-                        int filled = 0, read, sampleRate = 0, channels = 0;
-                        long framesWritten = 0;
-                        float volume = 1f;
+                    var input = new byte[16384];
+                    var pcm = new byte[0];
+                    var info = new MediaCodec.BufferInfo();
+                    var fadeClock = new Stopwatch();
+                    int filled = 0, read, sampleRate = 0, channels = 0;
+                    long framesWritten = 0;
+                    float volume = 1f;
 
-                        while ((read = connection.Read(input, filled, input.Length - filled, token)) > 0) {
-                            filled += read;
-                            int offset = 0;
+                    while ((read = await connection.ReadAsync(input, filled, input.Length - filled, token)) > 0) {
+                        filled += read;
+                        int offset = 0;
 
+                        lock (onlyStreamOneAtATime) {
                             while (filled - offset >= 4) {
                                 int frameLength = MpegFrameLength(input, offset, out int frameSampleRate, out int frameChannels);
                                 if (frameLength == 0) {
@@ -137,37 +138,35 @@ namespace IxsaZo.Android.Playback {
                                     hardwareAudioBufferSeconds = (framesWritten - audioTrack.PlaybackHeadPosition) / (float) sampleRate;
                                 }
                             }
-
-                            Buffer.BlockCopy(input, offset, input, 0, filled - offset);
-                            filled -= offset;
                         }
-                    }
-                }
-                catch (OperationCanceledException) {
-                    // Playback was stopped.
-                }
-                catch (Exception e) {
-                    logger.ErrorException("Streaming failed", e);
-                    handler?.Post(Stop);
-                }
-                finally {
-                    if (audioTrack != null) {
-                        CloseAudioEffectSession(audioTrack.AudioSessionId);
-                        audioTrack.Stop();
-                        audioTrack.Flush();
-                        audioTrack.Release();
-                    }
 
-                    if (codec != null) {
-                        codec.Stop();
-                        codec.Release();
+                        Buffer.BlockCopy(input, offset, input, 0, filled - offset);
+                        filled -= offset;
                     }
-
-                    hardwareAudioBufferSeconds = 0;
                 }
             }
+            catch (OperationCanceledException) {
+                // Playback was stopped.
+            }
+            catch (Exception e) {
+                logger.ErrorException("Streaming failed", e);
+                handler?.Post(Stop);
+            }
+            finally {
+                if (audioTrack != null) {
+                    CloseAudioEffectSession(audioTrack.AudioSessionId);
+                    audioTrack.Stop();
+                    audioTrack.Flush();
+                    audioTrack.Release();
+                }
 
-            return Task.CompletedTask;
+                if (codec != null) {
+                    codec.Stop();
+                    codec.Release();
+                }
+
+                hardwareAudioBufferSeconds = 0;
+            }
         }
 
         // The length of the MPEG audio Layer III frame whose 4-byte header starts at offset, with its sample rate and
