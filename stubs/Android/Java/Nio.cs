@@ -32,12 +32,6 @@ namespace Java.Nio
             return this;
         }
 
-        public ByteBuffer Limit(int newLimit)
-        {
-            limit = newLimit;
-            return this;
-        }
-
         public ByteBuffer Put(byte[] src, int off, int len)
         {
             if (len > Remaining()) throw new InvalidOperationException("java.nio.BufferOverflowException");

@@ -33,7 +33,6 @@ namespace Android.Media
         }
 
         public int GetInteger(string name) => (int)values[name];
-        public string GetString(string name) => (string)values[name];
     }
 
     public sealed class MediaCodec : Java.Lang.Object
@@ -170,10 +169,6 @@ namespace Android.Media
 
         public int AudioSessionId { get; }
         internal float Volume { get; private set; } = 1;
-        internal long Written => Interlocked.Read(ref written);
-
-        // A tenth of a second.
-        public static int GetMinBufferSize(int sampleRateInHz, ChannelOut channelConfig, Encoding audioFormat) => sampleRateInHz / 10 * (channelConfig == ChannelOut.Stereo ? 4 : 2);
 
         public int PlaybackHeadPosition
         {
