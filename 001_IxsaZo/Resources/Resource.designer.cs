@@ -48,6 +48,15 @@ namespace IxsaZo.Android
 			public const int shareShowBody = 2131889885;
 			public const int shareShowSubject = 2131889886;
 			public const int reminder_notification_text = 2131889887;
+			public const int AppName = 2131887865;
+			public const int NotificationPlayTip = 2131887866;
+			public const int NotificationStopTip = 2131887867;
+			public const int NotificationPreviousTip = 2131887868;
+			public const int NotificationNextTip = 2131887869;
+		}
+		public partial class Dimension
+		{
+			public const int NotificationIconSize = 2131166910;
 		}
 		public partial class Drawable
 		{
@@ -69,6 +78,10 @@ namespace IxsaZo.Android
 			public const int OnAirReminderBellOff = 2131954631;
 			public const int remind_me = 2131954632;
 			public const int remind_me_blue = 2131954633;
+			public const int MediaPlayIcon = 2131952630;
+			public const int MediaStopIcon = 2131952631;
+			public const int MediaPreviousIcon = 2131952632;
+			public const int MediaNextIcon = 2131952633;
 		}
 		public partial class Id
 		{

@@ -10,6 +10,7 @@ using IxsaZo.Annotations;
 using IxsaZo.Api;
 using IxsaZo.Logging;
 using IxsaZo.Playback;
+using IxsaZo.Streaming;
 using IxsaZo.Support;
 using Newtonsoft.Json;
 
@@ -34,6 +35,7 @@ namespace IxsaZo
         private Task favoritesSaving = Task.CompletedTask;
         private int trackUpdaters;
         private CancellationTokenSource trackUpdates;
+        private NetworkType activeNetworkType = NetworkType.WiFi;
 
         public IxsaZoApplication(string dataFolder)
         {
@@ -52,6 +54,13 @@ namespace IxsaZo
             EventReminder = new EventReminder(Path.Combine(dataFolder, "event_reminders.json"));
         }
 
+        public enum NetworkType
+        {
+            Unavailable,
+            Cellular = 1,
+            WiFi = 2
+        }
+
         public static IxsaZoApplication Instance { get; private set; }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -59,6 +68,8 @@ namespace IxsaZo
         public IxsaZoAPI Api { get; }
 
         public AudioPlayer AudioPlayer { get; }
+
+        public DataUseCounter DataUseCounter { get; } = new DataUseCounter();
 
         public ListenHistoryManager ListenHistoryManager { get; }
 
@@ -77,6 +88,19 @@ namespace IxsaZo
         /// This network airs shows, so channel pages list their events.
         /// </summary>
         public bool NetworkHasShows => true;
+
+        /// <summary>
+        /// The network the device is on: Wi-Fi until the platform tells otherwise.
+        /// </summary>
+        public NetworkType ActiveNetworkType
+        {
+            get => activeNetworkType;
+            set
+            {
+                activeNetworkType = value;
+                OnPropertyChanged();
+            }
+        }
 
         /// <summary>
         /// Null when signed out. Every assignment is saved and raises PropertyChanged.

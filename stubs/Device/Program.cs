@@ -36,6 +36,8 @@ for (string line; (line = Console.ReadLine()) != null;)
             "broadcast" => Device.Broadcast(w[1], Extras()),
             "start" => Device.StartActivity(w[1], Extras()),
             "network" => Device.Network(w[1]),
+            "notification" => Device.Notification(Num(1, 0), w.Length > 2 ? string.Join(' ', w.Skip(2)) : null),
+            "focus" => Device.AudioFocus(w[1]),
             "wait" => Wait(Num(1, 0)),
             _ => throw new ArgumentException("unknown command " + w[0])
         };

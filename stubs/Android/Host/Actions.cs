@@ -45,10 +45,9 @@ namespace StandIn
 
         // A tap on the view with that id, or on row ROW of a list (or the ROW-th view with the id). The pseudo-ids
         // "tabs" and "navigation" pick an action bar tab or navigation item, "dialog" an item and "positive",
-        // "negative", "neutral" a button of the dialog on top, "notification" the notification with the id ROW.
+        // "negative", "neutral" a button of the dialog on top.
         public static bool Tap(string id, int row = -1) => Act(() =>
         {
-            if (id == "notification") { (Shown.GetValueOrDefault(row) ?? throw new ArgumentException("No notification #" + row)).ContentIntent?.Send(); return; }
             var d = Dialogs.LastOrDefault();
             var button = Array.IndexOf(new[] { "neutral", "negative", "positive" }, id) - 3;
             if (d != null && (id == "dialog" || button > -4)) { d.Click(id == "dialog" ? row : button); return; }
@@ -133,10 +132,17 @@ namespace StandIn
             else Activity?.OnBackPressed();
         });
 
+        // A key event is given as KEY_EVENT=ACTION:KEYCODE, e.g. KEY_EVENT=up:MediaPlayPause.
         public static bool Broadcast(string action, IDictionary<string, string> extras = null) => Act(() =>
         {
             var i = new Intent(action);
-            foreach (var kv in extras ?? new Dictionary<string, string>()) i.PutExtra(kv.Key, kv.Value);
+            foreach (var kv in extras ?? new Dictionary<string, string>())
+            {
+                var key = kv.Value.Split(':');
+                if (kv.Key == "KEY_EVENT" || kv.Key == Intent.ExtraKeyEvent)
+                    i.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(Enum.Parse<KeyEventActions>(key[0], true), Enum.Parse<Keycode>(key[^1], true)));
+                else i.PutExtra(kv.Key, kv.Value);
+            }
             Broadcast(i);
         });
 
@@ -148,6 +154,27 @@ namespace StandIn
             var i = new Intent((Context)Activity ?? App, type);
             foreach (var kv in extras) i.PutExtra(kv.Key, kv.Value);
             StartActivity(i, Activity, null, -1);
+        });
+
+        // A tap on the notification with that id, or on its action button with that title.
+        public static bool Notification(int id, string action = null) => Act(() =>
+        {
+            Notification n;
+            lock (Shown) n = Shown.GetValueOrDefault(id) ?? throw new ArgumentException("No notification #" + id);
+            var intent = action == null ? n.ContentIntent : n.Actions.FirstOrDefault(a => a.Title == action).Intent;
+            (intent ?? throw new ArgumentException("Nothing to tap")).Send();
+        });
+
+        // Another app takes or gives back the audio focus: loss, transient, duck or gain.
+        public static bool AudioFocus(string change) => Act(() =>
+        {
+            var focus = change switch
+            {
+                "loss" => Android.Media.AudioFocus.Loss, "transient" => Android.Media.AudioFocus.LossTransient,
+                "duck" => Android.Media.AudioFocus.LossTransientCanDuck, "gain" => Android.Media.AudioFocus.Gain,
+                _ => throw new ArgumentException("loss, transient, duck or gain")
+            };
+            (SystemService(Context.AudioService, App) as Android.Media.AudioManager).Holder?.OnAudioFocusChange(focus);
         });
 
         // Sets the network ("wifi", "cellular" or "none") and tells the app as a phone does.

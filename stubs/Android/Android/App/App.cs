@@ -94,15 +94,20 @@ namespace Android.App
 
     public abstract class Service : Context
     {
-        internal int Started;
+        internal int Started, ForegroundId;
         public Application Application => Device.App;
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
         public abstract IBinder OnBind(Intent intent);
         public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
         public virtual void OnTaskRemoved(Intent rootIntent) { }
-        public void StartForeground(int id, Notification notification) => Device.Notify(id, notification);
-        public void StopForeground(bool removeNotification) { }
+        public void StartForeground(int id, Notification notification) => Device.Notify(ForegroundId = id, notification);
+
+        public void StopForeground(bool removeNotification)
+        {
+            if (removeNotification && ForegroundId != 0) Device.Notify(ForegroundId, null);
+            ForegroundId = 0;
+        }
         public void StopSelf() => Device.StopService(this);
     }
 
