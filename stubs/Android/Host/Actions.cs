@@ -174,6 +174,7 @@ namespace StandIn
                 var a = Activity;
                 if (a == null) { s.AppendLine("no activity"); return; }
                 s.AppendLine("activity " + a.GetType().Name);
+                if ((a.Window.Attributes.Flags & WindowManagerFlags.KeepScreenOn) != 0) s.AppendLine("window keeps the screen on");
                 var bar = a.ActionBar;
                 if (!a.NoTitle)
                 {

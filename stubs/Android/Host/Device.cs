@@ -240,6 +240,7 @@ namespace StandIn
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
                 lock (SentIntents) SentIntents.Add(intent);
+                if (requestCode >= 0 && from is Activity a && Answer(intent) is var (result, data)) Post(() => a.Deliver(requestCode, fragment, result, data));
                 return;
             }
             Post(() => Launch(type, intent, from as Activity, fragment, requestCode));

@@ -32,6 +32,7 @@ namespace Android.App
         public Application Application => Device.App;
         public bool IsFinishing { get; private set; }
         public ActionBar ActionBar => actionBar ??= new ActionBar(this);
+        public Window Window { get; } = new Window();
         public FragmentManager FragmentManager => fragments ??= new Android.Support.V4.App.FragmentManager(this);
         public LayoutInflater LayoutInflater => inflater ??= new LayoutInflater(this);
         public MenuInflater MenuInflater => new MenuInflater(this);

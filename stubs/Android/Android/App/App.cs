@@ -168,7 +168,7 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x8000000 }
 
-    public sealed class PendingIntent : Java.Lang.Object
+    public sealed class PendingIntent : Java.Lang.Object, IParcelable
     {
         internal readonly Intent Intent;
         readonly int requestCode;

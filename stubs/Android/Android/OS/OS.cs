@@ -27,6 +27,7 @@ namespace Android.OS
         public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
         public void PutInt(string key, int value) => Map[key] = value;
         public void PutString(string key, string value) => Map[key] = value;
+        public void PutParcelable(string key, IParcelable value) => Map[key] = value;
         public void PutStringArrayList(string key, IList<string> value) => Map[key] = new List<string>(value);
     }
 

@@ -248,6 +248,14 @@ namespace Android.Views
         public int Y { get; set; }
     }
 
+    // An activity's window: only its flags, which the device's screen shows.
+    public class Window : Java.Lang.Object
+    {
+        public WindowManagerLayoutParams Attributes { get; } = new WindowManagerLayoutParams();
+        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
+    }
+
     public class ViewConfiguration : Java.Lang.Object
     {
         public static ViewConfiguration Get(Context context) => new ViewConfiguration();
