@@ -48,6 +48,13 @@ namespace IxsaZo.Android
 			public const int shareShowBody = 2131889885;
 			public const int shareShowSubject = 2131889886;
 			public const int reminder_notification_text = 2131889887;
+			public const int account = 2131888865;
+			public const int thingy_premium = 2131888866;
+			public const int thingy_standard = 2131888867;
+			public const int related_channel_addictedtochillout = 2131888868;
+			public const int unsubscribed = 2131888869;
+			public const int title_cellular = 2131888870;
+			public const int title_wifi = 2131888871;
 		}
 		public partial class Drawable
 		{
@@ -173,6 +180,41 @@ namespace IxsaZo.Android
 			public const int connect = 2131365949;
 			public const int connectToChannel = 2131365950;
 			public const int showDescription = 2131365951;
+			public const int AvatarImage = 2131364928;
+			public const int EditAvatarText = 2131364929;
+			public const int AvatarPopupMenuLayout = 2131364930;
+			public const int FirstNameText = 2131364931;
+			public const int FirstNameProgressBar = 2131364932;
+			public const int LastNameText = 2131364933;
+			public const int LastNameProgressBar = 2131364934;
+			public const int EmailText = 2131364935;
+			public const int EmailProgressBar = 2131364936;
+			public const int AccountTypeText = 2131364937;
+			public const int AccountTypeProgressBar = 2131364938;
+			public const int AccountType = 2131364939;
+			public const int CellQualityText = 2131364940;
+			public const int CellQualityProgressBar = 2131364941;
+			public const int CellQuality = 2131364942;
+			public const int WifiQualityText = 2131364943;
+			public const int WifiQualityProgressBar = 2131364944;
+			public const int WifiQuality = 2131364945;
+			public const int AutoLockScreenSwitch = 2131364946;
+			public const int ContactSupport = 2131364947;
+			public const int ExitAppText = 2131364948;
+			public const int LogOutText = 2131364949;
+			public const int TakeNewPhoto = 2131364950;
+			public const int SelectExisting = 2131364951;
+			public const int PremiumNeverPremiumLinearLayout = 2131364952;
+			public const int PremiumExpiredLinearLayout = 2131364953;
+			public const int PremiumGoPremiumButton = 2131364954;
+			public const int PremiumActiveLinearLayout = 2131364955;
+			public const int PremiumRenewalDateTextView = 2131364956;
+			public const int PremiumMoreInfoTextView = 2131364957;
+			public const int network_toggle = 2131364958;
+			public const int streamsetName = 2131364959;
+			public const int streamsetRadioButton = 2131364960;
+			public const int subscriptionBadgeImageView = 2131364961;
+			public const int streamsetList = 2131364962;
 		}
 		public partial class Layout
 		{
@@ -201,10 +243,16 @@ namespace IxsaZo.Android
 			public const int DropDownListItem = 2131561661;
 			public const int UpcomingEventListItem = 2131561662;
 			public const int UpcomingEventListItemLayout = 2131561663;
+			public const int ContentAccountLayout = 2131560660;
+			public const int ContentPremiumLayout = 2131560661;
+			public const int StreamSetSelector = 2131560662;
+			public const int SpinnerItem = 2131560663;
+			public const int StreamSetSelectorRow = 2131560664;
 		}
 		public partial class Dimension
 		{
 			public const int transparent_list_header_height = 2131168910;
+			public const int profile_edit_size = 2131167910;
 		}
 		public partial class Color
 		{
@@ -215,11 +263,15 @@ namespace IxsaZo.Android
 			public const int text_weak = 2131100518;
 			public const int spectrum_orange = 2131103519;
 			public const int dif_light_blue = 2131103520;
+			public const int orange = 2131102519;
+			public const int accent_color = 2131102520;
+			public const int title_text_color = 2131102521;
 		}
 		public partial class Menu
 		{
 			public const int favorites_menu = 2131623947;
 			public const int favorites = 2131623948;
+			public const int avatar_popup = 2131625949;
 		}
 		public partial class Attribute
 		{

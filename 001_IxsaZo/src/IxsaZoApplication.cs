@@ -35,6 +35,8 @@ namespace IxsaZo
         private int trackUpdaters;
         private CancellationTokenSource trackUpdates;
         private NetworkType activeNetworkType = NetworkType.WiFi;
+        private List<IxsaZoAPI.Product> inAppProducts;
+        private Task productsLoading;
 
         public IxsaZoApplication(string dataFolder)
         {
@@ -44,6 +46,7 @@ namespace IxsaZo
             {
                 memberSession = Serialization.FromJson<IxsaZoAPI.MemberSession>(File.ReadAllText(memberSessionPath));
             }
+            SettingsStorage.Open(Path.Combine(dataFolder, "settings.json"));
             Api = new IxsaZoAPI(Config.ApiUri);
             Instance = this;
             ListenHistoryManager = new ListenHistoryManager(this);
@@ -51,6 +54,7 @@ namespace IxsaZo
             AudioPlayer = new AudioPlayer(this);
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
             EventReminder = new EventReminder(Path.Combine(dataFolder, "event_reminders.json"));
+            QualitySettingsManager = new QualitySettingsManager(this);
         }
 
         public enum NetworkType
@@ -78,6 +82,47 @@ namespace IxsaZo
         /// The shows reminded of, kept on this device across starts.
         /// </summary>
         public EventReminder EventReminder { get; }
+
+        public QualitySettingsManager QualitySettingsManager { get; }
+
+        /// <summary>
+        /// The screen stays on while the app shows. This and the two settings below are kept in
+        /// the app's settings across starts; each change raises PropertyChanged.
+        /// </summary>
+        public bool KeepScreenOn
+        {
+            get => Setting(nameof(KeepScreenOn));
+            set => SetSetting(value);
+        }
+
+        public bool OpenPlayerOnTuneIn
+        {
+            get => Setting(nameof(OpenPlayerOnTuneIn));
+            set => SetSetting(value);
+        }
+
+        public bool DisplayNowPlayingInfo
+        {
+            get => Setting(nameof(DisplayNowPlayingInfo));
+            set => SetSetting(value);
+        }
+
+        /// <summary>
+        /// The subscriptions on sale, from the server; null until loaded. Reading it starts the
+        /// load (again after a failure), which raises InAppProducts when done.
+        /// </summary>
+        [CanBeNull]
+        public List<IxsaZoAPI.Product> InAppProducts
+        {
+            get
+            {
+                if (inAppProducts == null && (productsLoading == null || productsLoading.IsCompleted))
+                {
+                    productsLoading = LoadInAppProducts();
+                }
+                return inAppProducts;
+            }
+        }
 
         public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
 
@@ -365,6 +410,31 @@ namespace IxsaZo
         {
             await EnsureChannelsLoaded();
             await LoadUpcomingEvents();
+        }
+
+        private static bool Setting(string key)
+        {
+            return SettingsStorage.ApplicationSettings.TryGetValue(key, out bool value) && value;
+        }
+
+        private void SetSetting(bool value, [CallerMemberName] string key = null)
+        {
+            SettingsStorage.ApplicationSettings[key] = value;
+            SettingsStorage.ApplicationSettings.Save();
+            OnPropertyChanged(key);
+        }
+
+        private async Task LoadInAppProducts()
+        {
+            try
+            {
+                inAppProducts = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => Api.GetProducts(CancellationToken.None));
+                OnPropertyChanged(nameof(InAppProducts));
+            }
+            catch (Exception e)
+            {
+                logger.WarnException("Products not loaded", e);
+            }
         }
 
         private async Task LoadChannels()

@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 
 namespace Server
@@ -15,13 +16,13 @@ namespace Server
         }
 
         /// <summary>
-        /// Starts a server on a free port and returns it with its base URI.
+        /// Starts a server on a free port and returns it with its base URI and its store.
         /// </summary>
-        public static async Task<(WebApplication App, Uri Uri)> StartAsync()
+        public static async Task<(WebApplication App, Uri Uri, Store Store)> StartAsync()
         {
             var app = Build(new[] {"--urls", "http://127.0.0.1:0"}, true);
             await app.StartAsync();
-            return (app, new Uri(app.Urls.First() + "/"));
+            return (app, new Uri(app.Urls.First() + "/"), app.Services.GetRequiredService<Store>());
         }
 
         private static WebApplication Build(string[] args, bool quiet)
@@ -29,12 +30,14 @@ namespace Server
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions {Args = args, ContentRootPath = AppContext.BaseDirectory});
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             if (quiet) builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            var app = builder.Build();
             var store = Store.Load(System.IO.Path.Combine(AppContext.BaseDirectory, "data"));
+            builder.Services.AddSingleton(store);
+            var app = builder.Build();
             MemberRoutes.Map(app, store);
             ChannelRoutes.Map(app, store);
             ShowRoutes.Map(app, store);
             StreamRoutes.Map(app, store);
+            AccountRoutes.Map(app, store);
             return app;
         }
     }

@@ -16,14 +16,20 @@ namespace Server
         public readonly List<string> SocialUids = new List<string>();
         public readonly List<long> FavoriteChannelIds = new List<long>();
         public readonly Dictionary<string, HashSet<long>> Follows = new Dictionary<string, HashSet<long>>();
+        public readonly List<JsonObject> Subscriptions = new List<JsonObject>();
 
         public bool HasPassword(string password) => PasswordHash != null && PasswordHash == Store.Hash(Salt, password);
+
+        /// <summary>
+        /// A subscription is active while its status says so and its last day has not passed.
+        /// </summary>
+        public static bool IsActive(JsonObject subscription) => (string) subscription["status"] == "active" && DateTime.Parse((string) subscription["expires_on"]) >= DateTime.UtcNow.Date;
 
         public JsonObject ToJson() => new JsonObject
         {
             ["id"] = Id, ["api_key"] = ApiKey, ["first_name"] = FirstName, ["last_name"] = LastName, ["email"] = Email,
             ["network_favorite_channels"] = new JsonArray(FavoriteChannelIds.Select((id, i) => (JsonNode) new JsonObject {["channel_id"] = id, ["position"] = i}).ToArray()),
-            ["subscriptions"] = new JsonArray()
+            ["subscriptions"] = new JsonArray(Subscriptions.Select(s => s.DeepClone()).ToArray())
         };
     }
 
@@ -52,11 +58,13 @@ namespace Server
             var store = new Store(dataFolder);
             foreach (var seed in store.Seed("members").AsArray())
             {
-                store.Members.Add(new Member
+                var member = new Member
                 {
                     Id = (long) seed["id"], Email = (string) seed["email"], FirstName = (string) seed["first_name"], LastName = (string) seed["last_name"],
                     ApiKey = (string) seed["api_key"], Salt = (string) seed["salt"], PasswordHash = (string) seed["password_sha256"]
-                });
+                };
+                member.Subscriptions.AddRange(seed["subscriptions"]?.AsArray().Select(s => s.DeepClone().AsObject()) ?? Enumerable.Empty<JsonObject>());
+                store.Members.Add(member);
             }
             return store;
         }

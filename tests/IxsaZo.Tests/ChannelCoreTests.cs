@@ -14,7 +14,7 @@ namespace IxsaZo.Tests
 {
     public class ChannelCoreTests
     {
-        private static async Task<IxsaZoApplication> NewMemberApp()
+        internal static async Task<IxsaZoApplication> NewMemberApp()
         {
             var app = NewApp();
             app.MemberSession = await app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);

@@ -12,14 +12,27 @@ namespace IxsaZo.Tests
     {
         public const string SeedEmail = "seed@ixsazo.example", SeedPassword = "letmein42";
 
+        private static global::Server.Store store;
+
         private static readonly Lazy<Uri> uri = new Lazy<Uri>(() =>
         {
             var server = global::Server.Program.StartAsync().GetAwaiter().GetResult();
+            store = server.Store;
             Environment.SetEnvironmentVariable("IXSAZO_API_URI", server.Uri.AbsoluteUri);
             return server.Uri;
         });
 
         public static Uri Start() => uri.Value;
+
+        /// <summary>The started server's state, for what only a test may do (make a member premium).</summary>
+        public static global::Server.Store Store
+        {
+            get
+            {
+                Start();
+                return store;
+            }
+        }
 
         /// <summary>A core app with a fresh data folder, on the started server.</summary>
         public static IxsaZoApplication NewApp(IxsaZoAPI.MemberSession session = null)

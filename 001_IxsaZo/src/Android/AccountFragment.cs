@@ -129,6 +129,12 @@ namespace IxsaZo.Android
 			return rootView;
 		}
 
+		public override void OnDestroyView()
+		{
+			base.OnDestroyView();
+			accountViewModel.Dispose();
+		}
+
 		public override void OnActivityResult(int requestCode, Result resultCode, Intent data)
 		{
 			base.OnActivityResult(requestCode, resultCode, data);
@@ -388,7 +394,7 @@ namespace IxsaZo.Android
 
 		private void StartEmailIntent(object sender, EventArgs e)
 		{
-			var intent = new Intent(Intent.ActionSendto, global::Android.Net.Uri.FromParts("mailto", "support@radio.example", null));
+			var intent = new Intent(Intent.ActionSendto, global::Android.Net.Uri.FromParts("mailto", Config.Instance.SupportEmailAddress, null));
 			Activity.StartActivity(Intent.CreateChooser(intent, "Send Email Using: "));
 		}
 	}

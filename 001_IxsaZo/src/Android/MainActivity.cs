@@ -1,7 +1,10 @@
 using System;
+using System.ComponentModel;
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using IxsaZo.Api;
 using IxsaZo.Logging;
@@ -47,6 +50,14 @@ namespace IxsaZo.Android
             }
 
             FragmentManager.BeginTransaction().Replace(Resource.Id.contentFrameLayout, NewSection(NavRes.KeyChannels)).Commit();
+            App.PropertyChanged += AppOnPropertyChanged;
+            AppOnPropertyChanged(App, new PropertyChangedEventArgs(nameof(App.KeepScreenOn)));
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            App.PropertyChanged -= AppOnPropertyChanged;
         }
 
         protected override async void OnResume()
@@ -128,8 +139,7 @@ namespace IxsaZo.Android
         }
 
         /// <summary>
-        /// The screen of a section; null for those whose screens are not built yet (premium,
-        /// account).
+        /// The screen of a section.
         /// </summary>
         private static ContentFragment NewSection(string key)
         {
@@ -139,8 +149,29 @@ namespace IxsaZo.Android
                     return new ChannelNavigatorFragment();
                 case NavRes.KeyRadioShows:
                     return new RadioShowsFragment();
+                case NavRes.KeyPremium:
+                    return new PremiumFragment();
+                case NavRes.KeyAccount:
+                    return new AccountFragment();
                 default:
                     return null;
+            }
+        }
+
+        /// <summary>
+        /// The window follows KeepScreenOn; at log out (no member session) the tour takes the
+        /// place of every screen.
+        /// </summary>
+        private void AppOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(App.KeepScreenOn))
+            {
+                if (App.KeepScreenOn) Window.AddFlags(WindowManagerFlags.KeepScreenOn);
+                else Window.ClearFlags(WindowManagerFlags.KeepScreenOn);
+            }
+            else if (e.PropertyName == nameof(App.MemberSession) && App.MemberSession == null)
+            {
+                StartActivity(new Intent(this, typeof(TourFragmentActivity)).AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask));
             }
         }
     }

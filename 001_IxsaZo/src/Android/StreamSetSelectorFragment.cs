@@ -71,6 +71,12 @@ namespace IxsaZo.Android
             return rootView;
         }
 
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            viewModel.Dispose();
+        }
+
         public override void OnResume()
         {
             base.OnResume();

@@ -14,5 +14,10 @@ namespace IxsaZo.Support
         {
             return operation(token);
         }
+
+        public static Task Perform(Func<CancellationToken, Task> operation, CancellationToken token)
+        {
+            return operation(token);
+        }
     }
 }

@@ -45,7 +45,19 @@ namespace IxsaZo.ViewModels
             this.app = app;
 
             app.PropertyChanged += OnAppPropertyChanged;
+            app.QualitySettingsManager.PropertyChanged += OnQualityChanged;
             UpdateMemberProperties();
+            app.QualitySettingsManager.EnsureLoaded();
+        }
+
+        /// <summary>
+        /// A stream set a network offers, and whether only premium members may choose it.
+        /// </summary>
+        public sealed class StreamSetOption
+        {
+            public IxsaZoAPI.StreamSet StreamSet { get; set; }
+
+            public bool Premium { get; set; }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -169,6 +181,41 @@ namespace IxsaZo.ViewModels
 			}
         }
 
+        /// <summary>
+        /// The stream set that plays over cellular; null while loading. Setting it goes through
+        /// SetQuality, so it is kept for the member.
+        /// </summary>
+        [CanBeNull]
+        public IxsaZoAPI.StreamSet CellularStreamSet
+        {
+            get { return app.QualitySettingsManager.GetStreamSet(IxsaZoApplication.NetworkType.Cellular); }
+            set { SetQuality(true, QualityOf(value, IxsaZoApplication.NetworkType.Cellular)); }
+        }
+
+        [CanBeNull]
+        public IxsaZoAPI.StreamSet WiFiStreamSet
+        {
+            get { return app.QualitySettingsManager.GetStreamSet(IxsaZoApplication.NetworkType.WiFi); }
+            set { SetQuality(false, QualityOf(value, IxsaZoApplication.NetworkType.WiFi)); }
+        }
+
+        /// <summary>
+        /// The choices for cellular; null while loading.
+        /// </summary>
+        [CanBeNull]
+        public StreamSetOption[] CellularStreamSetOptions => Options(IxsaZoApplication.NetworkType.Cellular);
+
+        [CanBeNull]
+        public StreamSetOption[] WiFiStreamSetOptions => Options(IxsaZoApplication.NetworkType.WiFi);
+
+        /// <summary>
+        /// The stream data used over each network: null, as nothing counts it (playback's
+        /// DataConsumed is empty).
+        /// </summary>
+        public long? CellularDataUsage { get; }
+
+        public long? WiFiDataUsage { get; }
+
         public void Logout()
         {
             // Keys are copied first because the background request can run after MemberSession has
@@ -208,6 +255,7 @@ namespace IxsaZo.ViewModels
         public void Dispose()
         {
             app.PropertyChanged -= OnAppPropertyChanged;
+            app.QualitySettingsManager.PropertyChanged -= OnQualityChanged;
             // Cancels any SetQuality request still pending.
             cts.Cancel();
             cts.Dispose();
@@ -236,6 +284,25 @@ namespace IxsaZo.ViewModels
                     OnPropertyChanged(nameof(DisplayNowPlayingInfo));
                     break;
             }
+        }
+
+        private void OnQualityChanged(object sender, PropertyChangedEventArgs args)
+        {
+            OnPropertyChanged(args.PropertyName + "StreamSetOptions");
+            OnPropertyChanged(args.PropertyName + "StreamSet");
+        }
+
+        private StreamSetOption[] Options(IxsaZoApplication.NetworkType network)
+        {
+            var manager = app.QualitySettingsManager;
+            return manager.GetOfferedQualities(network)?
+                .Select(quality => new StreamSetOption {StreamSet = manager.GetStreamSet(quality), Premium = quality.Premium})
+                .Where(option => option.StreamSet != null).ToArray();
+        }
+
+        private IxsaZoAPI.QualitySetting QualityOf(IxsaZoAPI.StreamSet streamSet, IxsaZoApplication.NetworkType network)
+        {
+            return app.QualitySettingsManager.GetOfferedQualities(network)?.Find(quality => quality.StreamSetId == streamSet?.Id);
         }
 
         private void UpdateMemberProperties()

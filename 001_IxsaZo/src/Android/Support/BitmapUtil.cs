@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.IO.IsolatedStorage;
+using Android.Graphics;
+
+namespace IxsaZo.Android.Support
+{
+    public static class BitmapUtil
+    {
+        /// <summary>
+        /// Decodes a picture; with fit, one larger than width x height is scaled down into that box,
+        /// keeping its ratio. Null when the data is no picture.
+        /// </summary>
+        public static Bitmap MemorySafeBitmapDecode(byte[] data, int width, int height, bool fit)
+        {
+            var bitmap = BitmapFactory.DecodeByteArray(data, 0, data.Length);
+            var scale = bitmap == null || !fit ? 1 : Math.Min(Math.Min((float) width / bitmap.Width, (float) height / bitmap.Height), 1);
+            return scale < 1 ? Bitmap.CreateScaledBitmap(bitmap, (int) (bitmap.Width * scale), (int) (bitmap.Height * scale), true) : bitmap;
+        }
+
+        public static Bitmap MemorySafeBitmapDecode(string path, int width, int height, bool fit)
+        {
+            return MemorySafeBitmapDecode(File.ReadAllBytes(path), width, height, fit);
+        }
+
+        /// <summary>
+        /// The picture of an "isostore:" URI (a file of the app's isolated storage), fitted into
+        /// width x height; null when the file is gone.
+        /// </summary>
+        public static Bitmap ImageFromLocalUri(this Uri uri, int width, int height)
+        {
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                if (!store.FileExists(uri.AbsolutePath))
+                    return null;
+                using (var stream = store.OpenFile(uri.AbsolutePath, FileMode.Open))
+                using (var data = new MemoryStream())
+                {
+                    stream.CopyTo(data);
+                    return MemorySafeBitmapDecode(data.ToArray(), width, height, true);
+                }
+            }
+        }
+    }
+}
