@@ -131,11 +131,11 @@ namespace IxsaZo.Tests
             Section(3);
             Device.Tap("EditAvatarText");
             Device.Menu("TakeNewPhoto");
-            Assert.Contains("ImageView #AvatarImage (image 192x144)", Device.Screen());
+            Assert.Contains("ImageView #AvatarImage (image 192x192)", Device.Screen());
 
             SignInTests.Start(data);
             Section(3);
-            Assert.Contains("ImageView #AvatarImage (image 192x144)", Device.Screen());
+            Assert.Contains("ImageView #AvatarImage (image 192x192)", Device.Screen());
         }
 
         [Fact]

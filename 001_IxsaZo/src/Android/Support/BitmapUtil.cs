@@ -8,19 +8,27 @@ namespace IxsaZo.Android.Support
     public static class BitmapUtil
     {
         /// <summary>
-        /// Decodes a picture; with fit, one larger than width x height is scaled down into that box,
-        /// keeping its ratio. Null when the data is no picture.
+        /// Decodes a picture and scales it to fit inside width by height, keeping the aspect ratio (a smaller
+        /// one stays as it is), or to exactly that size. Null when the data is no picture.
         /// </summary>
-        public static Bitmap MemorySafeBitmapDecode(byte[] data, int width, int height, bool fit)
+        public static Bitmap MemorySafeBitmapDecode(byte[] data, int width, int height, bool keepAspectRatio)
         {
             var bitmap = BitmapFactory.DecodeByteArray(data, 0, data.Length);
-            var scale = bitmap == null || !fit ? 1 : Math.Min(Math.Min((float) width / bitmap.Width, (float) height / bitmap.Height), 1);
+            if (bitmap == null)
+            {
+                return null;
+            }
+            if (!keepAspectRatio)
+            {
+                return Bitmap.CreateScaledBitmap(bitmap, width, height, true);
+            }
+            var scale = Math.Min((float) width / bitmap.Width, (float) height / bitmap.Height);
             return scale < 1 ? Bitmap.CreateScaledBitmap(bitmap, (int) (bitmap.Width * scale), (int) (bitmap.Height * scale), true) : bitmap;
         }
 
-        public static Bitmap MemorySafeBitmapDecode(string path, int width, int height, bool fit)
+        public static Bitmap MemorySafeBitmapDecode(string path, int width, int height, bool keepAspectRatio)
         {
-            return MemorySafeBitmapDecode(File.ReadAllBytes(path), width, height, fit);
+            return MemorySafeBitmapDecode(File.ReadAllBytes(path), width, height, keepAspectRatio);
         }
 
         /// <summary>
