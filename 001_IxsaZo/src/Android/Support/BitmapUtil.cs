@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.IO.IsolatedStorage;
 using Android.Graphics;
 
 namespace IxsaZo.Android.Support
@@ -23,12 +26,36 @@ namespace IxsaZo.Android.Support
             }
             options.InJustDecodeBounds = false;
             var bitmap = BitmapFactory.DecodeByteArray(data, 0, data.Length, options);
-            var scale = System.Math.Min((float) width / bitmap.Width, (float) height / bitmap.Height);
+            var scale = Math.Min((float) width / bitmap.Width, (float) height / bitmap.Height);
             if (!keepAspectRatio)
             {
                 return Bitmap.CreateScaledBitmap(bitmap, width, height, true);
             }
             return scale < 1 ? Bitmap.CreateScaledBitmap(bitmap, (int) (bitmap.Width * scale), (int) (bitmap.Height * scale), true) : bitmap;
+        }
+
+        public static Bitmap MemorySafeBitmapDecode(string path, int width, int height, bool keepAspectRatio)
+        {
+            return MemorySafeBitmapDecode(File.ReadAllBytes(path), width, height, keepAspectRatio);
+        }
+
+        /// <summary>
+        /// The picture of an "isostore:" URI (a file of the app's isolated storage), fitted into
+        /// width x height; null when the file is gone.
+        /// </summary>
+        public static Bitmap ImageFromLocalUri(this Uri uri, int width, int height)
+        {
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                if (!store.FileExists(uri.AbsolutePath))
+                    return null;
+                using (var stream = store.OpenFile(uri.AbsolutePath, FileMode.Open))
+                using (var data = new MemoryStream())
+                {
+                    stream.CopyTo(data);
+                    return MemorySafeBitmapDecode(data.ToArray(), width, height, true);
+                }
+            }
         }
     }
 }
