@@ -9,6 +9,7 @@ using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
+using IxsaZo.Playback;
 using StandIn;
 using Xunit;
 using static IxsaZo.Tests.ServerHost;
@@ -122,6 +123,10 @@ namespace IxsaZo.Tests
             SignInTests.Start(data);
             Section(3);
             Assert.Equal(("Standard: MP3 at 64 kbit/s", "Premium: MP3 at 128 kbit/s"), (Text("CellQualityText"), Text("WifiQualityText")));
+            // Playback on Wi-Fi asks for the channel's stream of the picked set.
+            App.AudioPlayer.PlayChannel(App.AllChannels[0], AudioPlayer.ChannelListContext.All, null);
+            PlaybackTests.Until(() => App.AudioPlayer.NextStreamUri() != null);
+            Assert.Contains("/streams/premium/", App.AudioPlayer.NextStreamUri().AbsolutePath);
         }
 
         [Fact]

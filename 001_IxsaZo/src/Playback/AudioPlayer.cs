@@ -30,7 +30,6 @@ namespace IxsaZo.Playback
         private ChannelListContext listContext;
         private IxsaZoAPI.ChannelFilter channelFilter;
         private int nextStream;
-        private Task<List<IxsaZoAPI.StreamSet>> streamSetsLoading;
 
         public AudioPlayer(IxsaZoApplication app)
         {
@@ -148,7 +147,7 @@ namespace IxsaZo.Playback
             Track = null;
             CurrentPlaybackTime = null;
             UpdateCurrentEvent();
-            EnsureStreamSetsLoaded();
+            app.QualitySettingsManager.EnsureLoaded();
             State = PlayerState.Buffering;
             Play();
         }
@@ -164,13 +163,13 @@ namespace IxsaZo.Playback
         }
 
         /// <summary>
-        /// The current channel's streams in the stream set heard now, in turn, with the member's key; null when
-        /// there is no channel or member, or the stream sets are not loaded yet.
+        /// The current channel's streams in the member's stream set for the active network, in turn, with the
+        /// member's key; null when there is no channel or member, or the stream sets are not loaded yet.
         /// </summary>
         public Uri NextStreamUri()
         {
-            var loading = EnsureStreamSetsLoaded();
-            var streamSet = loading.Status == TaskStatus.RanToCompletion ? StreamSetHeardOn(app.ActiveNetworkType, loading.Result) : null;
+            app.QualitySettingsManager.EnsureLoaded();
+            var streamSet = app.QualitySettingsManager.GetStreamSet(app.ActiveNetworkType);
             var streams = streamSet?.StreamList?.Channels?.FirstOrDefault(c => c.Id == CurrentChannel?.Id)?.Streams;
             var apiKey = app.MemberSession?.Member?.ApiKey;
             if (streams == null || streams.Count == 0 || apiKey == null)
@@ -219,23 +218,6 @@ namespace IxsaZo.Playback
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
-        /// <summary>
-        /// The network's default set, the first that the server lists, until the member can choose one.
-        /// </summary>
-        private static IxsaZoAPI.StreamSet StreamSetHeardOn(IxsaZoApplication.NetworkType network, List<IxsaZoAPI.StreamSet> streamSets)
-        {
-            return streamSets.FirstOrDefault();
-        }
-
-        private Task<List<IxsaZoAPI.StreamSet>> EnsureStreamSetsLoaded()
-        {
-            if (streamSetsLoading == null || streamSetsLoading.IsFaulted)
-            {
-                streamSetsLoading = IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => app.Api.GetStreamSets(CancellationToken.None));
-            }
-            return streamSetsLoading;
         }
 
         private void SkipChannel(int step)
