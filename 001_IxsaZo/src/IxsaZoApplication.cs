@@ -34,6 +34,7 @@ namespace IxsaZo
         private Task favoritesSaving = Task.CompletedTask;
         private int trackUpdaters;
         private CancellationTokenSource trackUpdates;
+        private NetworkType activeNetworkType = NetworkType.WiFi;
 
         public IxsaZoApplication(string dataFolder)
         {
@@ -49,6 +50,13 @@ namespace IxsaZo
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
             AudioPlayer = new AudioPlayer(this);
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
+        }
+
+        public enum NetworkType
+        {
+            Unavailable,
+            Cellular = 1,
+            WiFi = 2
         }
 
         public static IxsaZoApplication Instance { get; private set; }
@@ -71,6 +79,19 @@ namespace IxsaZo
         /// This network airs shows, so channel pages list their events.
         /// </summary>
         public bool NetworkHasShows => true;
+
+        /// <summary>
+        /// The network the device is on: Wi-Fi until the platform tells otherwise.
+        /// </summary>
+        public NetworkType ActiveNetworkType
+        {
+            get => activeNetworkType;
+            set
+            {
+                activeNetworkType = value;
+                OnPropertyChanged();
+            }
+        }
 
         /// <summary>
         /// Null when signed out. Every assignment is saved and raises PropertyChanged.

@@ -34,6 +34,7 @@ namespace Server
             MemberRoutes.Map(app, store);
             ChannelRoutes.Map(app, store);
             ShowRoutes.Map(app, store);
+            StreamRoutes.Map(app, store);
             return app;
         }
     }

@@ -203,9 +203,17 @@ namespace IxsaZo.Api
             public List<Channel> Channels { get; set; }
         }
 
+        /// <summary>
+        /// One channel's stream URIs in a stream set, to be tried in turn.
+        /// </summary>
         [DataContract]
         public class ChannelStreams
         {
+            [DataMember(Name = "id")]
+            public long Id { get; set; }
+
+            [DataMember(Name = "streams")]
+            public List<Uri> Streams { get; set; }
         }
 
         [DataContract]

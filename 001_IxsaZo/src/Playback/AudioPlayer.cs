@@ -10,7 +10,7 @@ namespace IxsaZo.Playback
     /// leaves the player Buffering: the stream itself, its tracks and the moves to Playing and
     /// Idle come with playback.
     /// </summary>
-    public class AudioPlayer : BaseAudioPlayer, INotifyPropertyChanged
+    public partial class AudioPlayer : BaseAudioPlayer, INotifyPropertyChanged
     {
         private readonly IxsaZoApplication app;
         private PlayerState state;
