@@ -45,11 +45,13 @@ namespace IxsaZo
                 memberSession = Serialization.FromJson<IxsaZoAPI.MemberSession>(File.ReadAllText(memberSessionPath));
             }
             Api = new IxsaZoAPI(Config.ApiUri);
+            Api.MemberSessionKey = memberSession?.Key;
             Instance = this;
             ListenHistoryManager = new ListenHistoryManager(this);
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
             AudioPlayer = new AudioPlayer(this);
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
+            FollowedPlaylistsModel = new FollowedItemsModel<IxsaZoAPI.Playlist>(this, "playlist");
         }
 
         public enum NetworkType
@@ -72,6 +74,8 @@ namespace IxsaZo
         public ScheduledEventMonitor ScheduledEventMonitor { get; }
 
         public FollowedItemsModel<IxsaZoAPI.Show> FollowedShowsModel { get; }
+
+        public FollowedItemsModel<IxsaZoAPI.Playlist> FollowedPlaylistsModel { get; }
 
         public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
 
@@ -104,6 +108,7 @@ namespace IxsaZo
             {
                 var otherMember = value?.Member?.Id != memberSession?.Member?.Id;
                 memberSession = value;
+                Api.MemberSessionKey = value?.Key;
                 if (value == null)
                 {
                     File.Delete(memberSessionPath);

@@ -35,6 +35,9 @@ namespace Server
             ChannelRoutes.Map(app, store);
             ShowRoutes.Map(app, store);
             StreamRoutes.Map(app, store);
+            PlaylistRoutes.Map(app, store);
+            SearchRoutes.Map(app, store);
+            SkipRoutes.Map(app, store);
             return app;
         }
     }

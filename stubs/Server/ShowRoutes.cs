@@ -16,7 +16,7 @@ namespace Server
         {
             var channels = store.Channels;
             var shows = store.Seed("shows").AsArray().Select(s => s.AsObject()).ToList();
-            var followable = new Dictionary<string, HashSet<long>> {["show"] = shows.Select(s => (long) s["id"]).ToHashSet()};
+            var followable = new Dictionary<string, HashSet<long>> {["show"] = shows.Select(s => (long) s["id"]).ToHashSet(), ["playlist"] = store.Playlists.Keys.ToHashSet()};
 
             // Events not yet ended that start in the next 48 hours, by start.
             app.MapGet("/events", (HttpRequest request) => Results.Json(ChannelRoutes.Array(Events(shows, channels, request).Select(e => e.Json))));
@@ -52,6 +52,16 @@ namespace Server
             }
         }
 
+        public static JsonObject ShowJson(JsonObject show, JsonObject channel, HttpRequest request) => new JsonObject
+        {
+            ["id"] = (long) show["id"], ["name"] = (string) show["name"], ["slug"] = (string) show["slug"],
+            ["artists_tagline"] = (string) show["artists_tagline"], ["description"] = (string) show["description"],
+            ["description_html"] = $"<p>{show["description"]}</p>",
+            ["images"] = ChannelRoutes.Images(request, ("default", $"shows/{show["slug"]}"), ("horizontal_banner", $"shows/{show["slug"]}-banner")),
+            ["channels"] = new JsonArray(ChannelRoutes.ChannelJson(channel, request)),
+            ["human_readable_schedule"] = new JsonArray($"Every {show["every_hours"]} hours")
+        };
+
         /// <summary>
         /// A show airs every every_hours hours from first_hour (UTC) of the epoch's first day, for minutes
         /// minutes. An event's id is the show id times 10^7 plus the hour it starts, counted from the epoch.
@@ -72,15 +82,7 @@ namespace Server
                     {
                         ["id"] = (long) show["id"] * 10_000_000 + start / 3600,
                         ["start_at"] = DateTimeOffset.FromUnixTimeSeconds(start), ["end_at"] = DateTimeOffset.FromUnixTimeSeconds(start + length),
-                        ["show"] = new JsonObject
-                        {
-                            ["id"] = (long) show["id"], ["name"] = (string) show["name"], ["slug"] = (string) show["slug"],
-                            ["artists_tagline"] = (string) show["artists_tagline"], ["description"] = (string) show["description"],
-                            ["description_html"] = $"<p>{show["description"]}</p>",
-                            ["images"] = ChannelRoutes.Images(request, ("default", $"shows/{show["slug"]}"), ("horizontal_banner", $"shows/{show["slug"]}-banner")),
-                            ["channels"] = new JsonArray(ChannelRoutes.ChannelJson(channel, request)),
-                            ["human_readable_schedule"] = new JsonArray($"Every {show["every_hours"]} hours")
-                        }
+                        ["show"] = ShowJson(show, channel, request)
                     }));
                 }
             }

@@ -14,24 +14,6 @@ namespace IxsaZo.Tests
 {
     public class ChannelCoreTests
     {
-        private static async Task<IxsaZoApplication> NewMemberApp()
-        {
-            var app = NewApp();
-            app.MemberSession = await app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);
-            return app;
-        }
-
-        private static async Task Until(Func<Task<bool>> condition)
-        {
-            for (var waited = 0; !await condition(); waited += 50)
-            {
-                Assert.True(waited < 10000, "timed out");
-                await Task.Delay(50);
-            }
-        }
-
-        private static Task Until(Func<bool> condition) => Until(() => Task.FromResult(condition()));
-
         [Fact]
         public async Task FavoritesKeepTheirOrderAndRemovalsOnTheServer()
         {

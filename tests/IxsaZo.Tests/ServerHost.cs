@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using IxsaZo.Api;
+using Xunit;
 
 namespace IxsaZo.Tests
 {
@@ -27,5 +30,25 @@ namespace IxsaZo.Tests
             Start();
             return new IxsaZoApplication(Path.Combine(Path.GetTempPath(), "ixsazo-tests", Guid.NewGuid().ToString("N"))) {MemberSession = session};
         }
+
+        /// <summary>A core app signed in as a new member.</summary>
+        public static async Task<IxsaZoApplication> NewMemberApp()
+        {
+            var app = NewApp();
+            app.MemberSession = await app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);
+            return app;
+        }
+
+        /// <summary>Waits, at most ten seconds, until the condition holds.</summary>
+        public static async Task Until(Func<Task<bool>> condition)
+        {
+            for (var waited = 0; !await condition(); waited += 50)
+            {
+                Assert.True(waited < 10000, "timed out");
+                await Task.Delay(50);
+            }
+        }
+
+        public static Task Until(Func<bool> condition) => Until(() => Task.FromResult(condition()));
     }
 }

@@ -278,6 +278,8 @@ namespace IxsaZo.Api
         [DataContract]
         public class TrackWithContext
         {
+            [DataMember(Name = "track")]
+            public Track Track { get; set; }
         }
 
         [DataContract]

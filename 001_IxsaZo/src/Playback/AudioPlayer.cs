@@ -42,7 +42,7 @@ namespace IxsaZo.Playback
         /// <summary>
         /// The track heard now, from the stream's metadata; null until playback brings it.
         /// </summary>
-        public IxsaZoAPI.Track Track { get; }
+        public IxsaZoAPI.Track Track { get; private set; }
 
         /// <summary>
         /// The show event airing on the current channel, if any.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IxsaZo.Api;
 using Newtonsoft.Json;
 
 namespace IxsaZo.Support
@@ -50,6 +51,19 @@ namespace IxsaZo.Support
         public static T DeepClone<T>(this T value)
         {
             return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(value));
+        }
+
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items) action(item);
+        }
+
+        /// <summary>
+        /// The whole track may be played on demand: its content is fully accessible and has audio.
+        /// </summary>
+        public static bool CanPlayOnDemand(this IxsaZoAPI.Track track)
+        {
+            return track.ContentAccessibility == IxsaZoAPI.ContentAccessibility.Full && track.GetTrackUri() != null;
         }
     }
 }
