@@ -49,6 +49,7 @@ namespace IxsaZo
             }
             SettingsStorage.Open(Path.Combine(dataFolder, "settings.json"));
             Api = new IxsaZoAPI(Config.ApiUri);
+            Api.MemberSessionKey = memberSession?.Key;
             Instance = this;
             ListenHistoryManager = new ListenHistoryManager(this);
             ScheduledEventMonitor = new ScheduledEventMonitor(this);
@@ -56,6 +57,7 @@ namespace IxsaZo
             FollowedShowsModel = new FollowedItemsModel<IxsaZoAPI.Show>(this, "show");
             EventReminder = new EventReminder(Path.Combine(dataFolder, "event_reminders.json"));
             QualitySettingsManager = new QualitySettingsManager(this);
+            FollowedPlaylistsModel = new FollowedItemsModel<IxsaZoAPI.Playlist>(this, "playlist");
         }
 
         public enum NetworkType
@@ -126,6 +128,7 @@ namespace IxsaZo
                 return inAppProducts;
             }
         }
+        public FollowedItemsModel<IxsaZoAPI.Playlist> FollowedPlaylistsModel { get; }
 
         public Uri WebsiteUri => IxsaZoAPI.WebsiteBaseUri;
 
@@ -158,6 +161,7 @@ namespace IxsaZo
             {
                 var otherMember = value?.Member?.Id != memberSession?.Member?.Id;
                 memberSession = value;
+                Api.MemberSessionKey = value?.Key;
                 if (value == null)
                 {
                     File.Delete(memberSessionPath);

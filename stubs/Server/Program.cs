@@ -38,6 +38,9 @@ namespace Server
             ShowRoutes.Map(app, store);
             StreamRoutes.Map(app, store);
             AccountRoutes.Map(app, store);
+            PlaylistRoutes.Map(app, store);
+            SearchRoutes.Map(app, store);
+            SkipRoutes.Map(app, store);
             return app;
         }
     }

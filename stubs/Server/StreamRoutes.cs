@@ -62,6 +62,29 @@ namespace Server
         }
 
         /// <summary>
+        /// A track's whole audio, as long as the track: MPEG-1 Layer III frames of silence at 64 kbit/s.
+        /// </summary>
+        public static byte[] Mpeg(long seconds)
+        {
+            var frame = Frame(64);
+            // 48000 samples a second, 1152 a frame.
+            var frames = (int) (seconds * 48000 / 1152);
+            var audio = new byte[frames * frame.Length];
+            for (var i = 0; i < frames; i++) frame.CopyTo(audio, i * frame.Length);
+            return audio;
+        }
+
+        /// <summary>
+        /// A frame of mono silence at 48 kHz: 1152 samples in 144 × bit rate / sample rate bytes, header first, the rest zero.
+        /// </summary>
+        private static byte[] Frame(int kbps)
+        {
+            var frame = new byte[3 * kbps];
+            new byte[] {0xFF, 0xFB, (byte) (Array.IndexOf(Layer3Kbps, kbps) << 4 | 1 << 2), 0xC0}.CopyTo(frame, 0);
+            return frame;
+        }
+
+        /// <summary>
         /// Sends MPEG-1 Layer III frames of mono silence at 48 kHz at their bit rate until the client leaves. A client
         /// that asks with Icy-MetaData: 1 gets a metadata block after every MetaInterval bytes of audio: the track
         /// playing now as StreamTitle='Artist - Title'; when it changed, else an empty block.
@@ -73,9 +96,7 @@ namespace Server
             response.ContentType = "audio/mpeg";
             response.Headers["icy-br"] = kbps.ToString();
             if (withMetadata) response.Headers["icy-metaint"] = MetaInterval.ToString();
-            // A frame carries 1152 samples: 144 bytes per kbit/s at 48 kHz, header first, the rest zero.
-            var frame = new byte[3 * kbps];
-            new byte[] {0xFF, 0xFB, (byte) (Array.IndexOf(Layer3Kbps, kbps) << 4 | 1 << 2), 0xC0}.CopyTo(frame, 0);
+            var frame = Frame(kbps);
             var clock = Stopwatch.StartNew();
             long sent = 0;
             int untilMetadata = MetaInterval, frameOffset = 0;

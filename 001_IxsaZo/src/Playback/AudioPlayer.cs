@@ -154,6 +154,8 @@ namespace IxsaZo.Playback
 
         public void Play()
         {
+            // Outside the channels, playing again starts with the track in the player.
+            streamedTrack = null;
             PlaybackRequested?.Invoke(this, true);
         }
 
@@ -164,10 +166,15 @@ namespace IxsaZo.Playback
 
         /// <summary>
         /// The current channel's streams in the member's stream set for the active network, in turn, with the
-        /// member's key; null when there is no channel or member, or the stream sets are not loaded yet.
+        /// member's key; null when there is no channel or member, or the stream sets are not loaded yet. Outside
+        /// the channels, the audio of the track in the player (NextTrackStreamUri).
         /// </summary>
         public Uri NextStreamUri()
         {
+            if (Context == PlayerContext.Playlist || Context == PlayerContext.Track)
+            {
+                return NextTrackStreamUri();
+            }
             app.QualitySettingsManager.EnsureLoaded();
             var streamSet = app.QualitySettingsManager.GetStreamSet(app.ActiveNetworkType);
             var streams = streamSet?.StreamList?.Channels?.FirstOrDefault(c => c.Id == CurrentChannel?.Id)?.Streams;
