@@ -38,11 +38,13 @@ for (string line; (line = Console.ReadLine()) != null;)
             "network" => Device.Network(w[1]),
             "notification" => Device.Notification(Num(1, 0), w.Length > 2 ? string.Join(' ', w.Skip(2)) : null),
             "focus" => Device.AudioFocus(w[1]),
+            "widget" => w.Length == 1 ? Print(Device.WidgetScreen()) : w[1] == "add" ? Device.AddWidget(w.ElementAtOrDefault(2))
+                : w[1] == "tap" ? Device.TapWidget(w[2], Num(3, 0)) : throw new ArgumentException("widget, widget add [PROVIDER] or widget tap ID [WIDGET]"),
             "wait" => Wait(Num(1, 0)),
             _ => throw new ArgumentException("unknown command " + w[0])
         };
         if (idle == null) break;
-        if (w[0] != "screen" && w[0] != "notifications" && w[0] != "alarms") Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
+        if (w[0] != "screen" && w[0] != "notifications" && w[0] != "alarms" && !(w[0] == "widget" && w.Length == 1)) Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
     }
     catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
     {

@@ -177,12 +177,17 @@ namespace StandIn
             (SystemService(Context.AudioService, App) as Android.Media.AudioManager).Holder?.OnAudioFocusChange(focus);
         });
 
-        // Sets the network ("wifi", "cellular" or "none") and tells the app as a phone does.
+        // Sets the network ("wifi", "cellular" or "none") and tells the app as a phone does; then the connections over the
+        // network before are cut.
         public static bool Network(string kind) => Act(() =>
         {
             NetworkKind = kind == "wifi" ? ConnectivityType.Wifi : kind == "cellular" ? ConnectivityType.Mobile
                 : kind == "none" ? null : throw new ArgumentException("wifi, cellular or none");
             Broadcast(new Intent("android.net.conn.CONNECTIVITY_CHANGE"));
+            var before = connections;
+            connections = new System.Threading.CancellationTokenSource();
+            if (NetworkKind == null) connections.Cancel();
+            before.Cancel();
         });
 
         public static IList<string> Notifications()

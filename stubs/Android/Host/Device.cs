@@ -33,6 +33,7 @@ namespace StandIn
         internal static readonly Dictionary<IServiceConnection, Service> Bound = new Dictionary<IServiceConnection, Service>();
         internal static readonly Dictionary<string, Java.Lang.Object> SystemServices = new Dictionary<string, Java.Lang.Object>();
         internal static ConnectivityType? NetworkKind = ConnectivityType.Wifi;
+        static System.Threading.CancellationTokenSource connections = new System.Threading.CancellationTokenSource();
         internal static Android.Appwidget.AppWidgetManager Widgets;
         internal static PopupMenu Popup;
         internal static Android.Views.Menu ContextMenu;
@@ -43,6 +44,10 @@ namespace StandIn
         public static string DataDir => Path.GetFullPath(System.Environment.GetEnvironmentVariable("ANDROID_DATA") ?? ".device");
 
         public static Activity Activity => Stack.LastOrDefault();
+
+        // The connections over the device's network, for the stand-ins that connect (the native HTTP handler): cancelled
+        // when the network changes or goes, and cancelled from the start without a network.
+        public static System.Threading.CancellationToken Connections => connections.Token;
         public static IReadOnlyList<Intent> Sent => SentIntents;
 
         internal static Looper Main => Looper.Main;
@@ -65,6 +70,7 @@ namespace StandIn
             Package = File.Exists(manifest) ? (string)XDocument.Load(manifest).Root.Attribute("package") : app.GetName().Name.ToLowerInvariant();
             Res = new Resources(app, Path.Combine(dir, "Resources"));
             NetworkKind = ConnectivityType.Wifi;
+            connections = new System.Threading.CancellationTokenSource();
             Widgets = new Android.Appwidget.AppWidgetManager();
             Looper.Main = new Looper();
             var launcher = Classes<Activity>().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
