@@ -66,6 +66,7 @@ namespace IxsaZo.Android
 			public const int NotificationIconSize = 2131166910;
 			public const int transparent_list_header_height = 2131168910;
 			public const int profile_edit_size = 2131167910;
+			public const int tile_widget_width = 2131175911;
 		}
 		public partial class Drawable
 		{
@@ -91,6 +92,10 @@ namespace IxsaZo.Android
 			public const int MediaStopIcon = 2131952631;
 			public const int MediaPreviousIcon = 2131952632;
 			public const int MediaNextIcon = 2131952633;
+			public const int ic_widget_play = 2131961634;
+			public const int ic_widget_pause = 2131961635;
+			public const int ic_widget_stop = 2131961636;
+			public const int ic_advertisement = 2131961637;
 		}
 		public partial class Id
 		{
@@ -230,6 +235,10 @@ namespace IxsaZo.Android
 			public const int streamsetRadioButton = 2131364960;
 			public const int subscriptionBadgeImageView = 2131364961;
 			public const int streamsetList = 2131364962;
+			public const int start_button = 2131372952;
+			public const int track_info_layout = 2131372953;
+			public const int tile_widget_play_button = 2131372954;
+			public const int player_artwork_imageview = 2131372955;
 		}
 		public partial class Layout
 		{
@@ -263,6 +272,7 @@ namespace IxsaZo.Android
 			public const int StreamSetSelector = 2131560662;
 			public const int SpinnerItem = 2131560663;
 			public const int StreamSetSelectorRow = 2131560664;
+			public const int widget_tile = 2131568664;
 		}
 		public partial class Color
 		{

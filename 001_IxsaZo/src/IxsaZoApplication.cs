@@ -147,8 +147,19 @@ namespace IxsaZo
             {
                 activeNetworkType = value;
                 OnPropertyChanged();
+                OnPropertyChanged(nameof(IsOffline));
             }
         }
+
+        /// <summary>
+        /// The device has no network (ActiveNetworkType Unavailable); raised with ActiveNetworkType.
+        /// </summary>
+        public bool IsOffline => ActiveNetworkType == NetworkType.Unavailable;
+
+        /// <summary>
+        /// The app's ads: none play, as no ad network is joined.
+        /// </summary>
+        public AdManager AdManager { get; } = new AdManager();
 
         /// <summary>
         /// Null when signed out. Every assignment is saved and raises PropertyChanged.
@@ -333,7 +344,8 @@ namespace IxsaZo
 
         /// <summary>
         /// Shows these favourites at once and saves them after the saves before; a failed save is
-        /// logged, and the next refresh shows the server's favourites again.
+        /// logged, and the next refresh shows the server's favourites again. The push service gets
+        /// the channels starred or unstarred.
         /// </summary>
         internal void SaveFavoriteChannels(List<IxsaZoAPI.Channel> channels)
         {
@@ -342,7 +354,10 @@ namespace IxsaZo
             {
                 return;
             }
+            var before = FavoriteChannels ?? new List<IxsaZoAPI.Channel>();
             FavoriteChannels = channels;
+            channels.Where(c => before.All(b => b.Id != c.Id)).ForEach(c => PushNotificationHelper.ToggleFavoriteChannel(c, true));
+            before.Where(b => channels.All(c => c.Id != b.Id)).ForEach(b => PushNotificationHelper.ToggleFavoriteChannel(b, false));
             favoritesSaving = SaveFavoriteChannelIds(favoritesSaving, member, channels.Select(c => c.Id).ToList());
         }
 

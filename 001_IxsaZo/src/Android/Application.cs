@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Concurrent;
+using System.ComponentModel;
 using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
+using Android.Net;
 using Android.Runtime;
 using IxsaZo.Android.Playback;
+using IxsaZo.Android.Widgets;
 using IxsaZo.Api;
 using IxsaZo.Logging;
+using IxsaZo.Support;
+using Push;
 
 namespace IxsaZo.Android
 {
@@ -29,6 +34,8 @@ namespace IxsaZo.Android
 
         public IxsaZoApplication App { get; private set; }
 
+        public InterstitialAdDispatcher InterstitialAdDispatcher { get; } = new InterstitialAdDispatcher();
+
         public override void OnCreate()
         {
             base.OnCreate();
@@ -39,6 +46,32 @@ namespace IxsaZo.Android
                 SendBroadcast(new Intent(this, typeof(ReminderBroadcastReceiver)).SetAction(ReminderService.ActionUpdate));
             App.AudioPlayer.PlaybackRequested += (sender, play) =>
                 StartService(new Intent(play ? PlaybackService.ActionPlay : PlaybackService.ActionStop).SetPackage(PackageName));
+            UpdateNetworkType();
+            PushNotificationHelper.Adapter = new PushNotificationAdapter();
+            App.PropertyChanged += AppOnPropertyChanged;
+            App.AudioPlayer.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName != nameof(App.AudioPlayer.CurrentPlaybackTime))
+                {
+                    UpdateWidgets();
+                }
+            };
+            PushNotificationHelper.FinishedLaunching();
+        }
+
+        /// <summary>
+        /// Sets the core app's network from the device's active network: none, or one not connected,
+        /// is offline.
+        /// </summary>
+        public void UpdateNetworkType()
+        {
+            var network = ((ConnectivityManager) GetSystemService(ConnectivityService)).ActiveNetworkInfo;
+            var type = network?.IsConnected != true ? IxsaZoApplication.NetworkType.Unavailable
+                : network.Type == ConnectivityType.Wifi ? IxsaZoApplication.NetworkType.WiFi : IxsaZoApplication.NetworkType.Cellular;
+            if (type != App.ActiveNetworkType)
+            {
+                App.ActiveNetworkType = type;
+            }
         }
 
         /// <summary>
@@ -59,6 +92,28 @@ namespace IxsaZo.Android
             return null;
         }
 
+        private void AppOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            switch (e.PropertyName)
+            {
+                case nameof(App.MemberSession):
+                    PushNotificationHelper.UpdateMemberType();
+                    UpdateWidgets();
+                    break;
+                case nameof(App.IsOffline):
+                    UpdateWidgets();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The tile widgets show the member, the network and the player: each change updates them.
+        /// </summary>
+        private void UpdateWidgets()
+        {
+            SendBroadcast(BaseWidgetProvider.GetExplicitUpdateIntent<TileWidgetProvider>(this));
+        }
+
         private async void LoadChannelArt(IxsaZoAPI.Channel channel)
         {
             try
@@ -71,6 +126,13 @@ namespace IxsaZo.Android
                 logger.WarnException("Channel art not loaded", e);
                 channelArt.TryRemove(channel.Id, out _);
             }
+        }
+
+        /// <summary>
+        /// The push service's client, as the push helper calls it.
+        /// </summary>
+        private sealed class PushNotificationAdapter : PushClient, IPushNotificationAdapter
+        {
         }
     }
 }

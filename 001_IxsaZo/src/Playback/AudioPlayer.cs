@@ -69,6 +69,7 @@ namespace IxsaZo.Playback
             private set
             {
                 track = value;
+                LastPlayingTrack = value ?? LastPlayingTrack;
                 OnPropertyChanged();
                 TrackImage = null;
                 LoadTrackImage(value);

@@ -21,6 +21,12 @@ namespace IxsaZo.Playback
             Track
         }
 
+        public enum PlaybackDeviceType
+        {
+            Local,
+            Googlecast
+        }
+
         public enum ChannelListContext
         {
             All,

@@ -17,6 +17,21 @@ namespace IxsaZo.Support
             Show
         }
 
+        public enum WidgetType
+        {
+            TileWidget
+        }
+
+        public enum TuneInOrigins
+        {
+            TileWidget
+        }
+
+        /// <summary>
+        /// The extra of a widget's intent that names the TuneInOrigins it comes from.
+        /// </summary>
+        public const string FlurryExtrasName = "flurry_origin";
+
         public static class FollowEvent
         {
             /// <summary>
@@ -28,6 +43,17 @@ namespace IxsaZo.Support
                 {
                     {"origin", origin.ToString()},
                     {"item", item.ToString()}
+                });
+            }
+        }
+
+        public static class WidgetCreatedEvent
+        {
+            public static void LogEvent(WidgetType widget)
+            {
+                Analytics.LogEvent("widget created", "parameters", new Dictionary<string, string>
+                {
+                    {"widget", widget.ToString()}
                 });
             }
         }

@@ -3,6 +3,7 @@ using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
 using IxsaZo.Api;
+using IxsaZo.Support;
 
 namespace IxsaZo.ViewModels
 {
@@ -25,6 +26,7 @@ namespace IxsaZo.ViewModels
             try
             {
                 app.MemberSession = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => app.Api.CreateMember(email, password, socialId, CancellationToken.None));
+                PushNotificationHelper.UserCompletedSignupWithinApp();
                 return Tuple.Create(app.MemberSession, true);
             }
             catch (IxsaZoAPI.HttpRequestExceptionWithErrors e) when (e.HttpExceptionStatusCode == HttpStatusCode.Conflict)

@@ -161,10 +161,10 @@ namespace IxsaZo.Android.Widgets
 
         protected PendingIntent BuildMediaKeyPendingIntent(Keycode keyCode)
         {
-            var buttonDown = new Intent(AndroidApp, typeof(BroadcastReceivers.MusicIntentReceiver));
+            var buttonDown = new Intent(AndroidApp, typeof(Playback.MusicIntentReceiver));
 
             buttonDown.SetAction(Intent.ActionMediaButton);
-            buttonDown.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(KeyEventActions.Down, keyCode));
+            buttonDown.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(KeyEventActions.Up, keyCode));
             buttonDown.PutExtra(FlurryHelper.FlurryExtrasName, (int) FlurryTuneInOrigin);
 
             // These intents differ only in their extras. Using the key code as the request code
