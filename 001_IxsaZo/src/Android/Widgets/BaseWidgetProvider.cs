@@ -75,6 +75,8 @@ namespace IxsaZo.Android.Widgets
             // Both conditions must hold: a video midroll is due and its dialog is on screen.
             InAdState = App.AdManager.ShouldPlayVideoMidroll && AndroidApp.InterstitialAdDispatcher.MidrollDialogIsShown;
             DataUpdated(context);
+            // The views are built: the view model of this update lets go of the app's events.
+            ViewModel.Dispose();
         }
 
         protected abstract void DataUpdated(Context context);
