@@ -70,17 +70,19 @@ namespace Android.OS
             }
         }
 
-        // True once the queue is empty, nothing runs and no HTTP request is in flight, quietly for 40 ms, or for a
-        // second while an async void method of the app is still pending (one that waits on a long timer); false when
-        // timeoutMs passes first.
+        // True once the queue is empty, nothing runs and no HTTP request is in flight, quietly for 40 ms, or, while an
+        // async void method of the app is still pending (one that waits on a long timer), for a second or until a second
+        // has passed (playback posts its progress every second); false when timeoutMs passes first.
         internal bool Idle(int timeoutMs)
         {
-            var end = Stopwatch.GetTimestamp() + timeoutMs * Stopwatch.Frequency / 1000;
+            var start = Stopwatch.GetTimestamp();
+            var end = start + timeoutMs * Stopwatch.Frequency / 1000;
             lock (queue)
                 while (true)
                 {
                     var quiet = (Stopwatch.GetTimestamp() - Interlocked.Read(ref touched)) * 1000 / Stopwatch.Frequency;
-                    if (queue.Count == 0 && !busy && HttpWatch.Active == 0 && quiet >= (ops == 0 ? 40 : 1000)) return true;
+                    var waited = (Stopwatch.GetTimestamp() - start) * 1000 / Stopwatch.Frequency;
+                    if (queue.Count == 0 && !busy && HttpWatch.Active == 0 && quiet >= (ops == 0 ? 40 : Math.Max(40, 1000 - waited))) return true;
                     var left = (end - Stopwatch.GetTimestamp()) * 1000 / Stopwatch.Frequency;
                     if (left <= 0) return false;
                     Monitor.Wait(queue, (int)Math.Min(left, 20));
