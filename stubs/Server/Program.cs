@@ -41,6 +41,7 @@ namespace Server
             PlaylistRoutes.Map(app, store);
             SearchRoutes.Map(app, store);
             SkipRoutes.Map(app, store);
+            VoteRoutes.Map(app, store);
             return app;
         }
     }

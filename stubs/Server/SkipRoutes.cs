@@ -52,7 +52,7 @@ namespace Server
             });
         }
 
-        private static IResult BySession(Store store, string key, out Member member)
+        internal static IResult BySession(Store store, string key, out Member member)
         {
             member = key != null && store.Sessions.TryGetValue(key, out var session) ? session.Member : null;
             return member == null ? MemberRoutes.Error(401, "session_key", "This session has ended; please log in again.") : null;

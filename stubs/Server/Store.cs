@@ -17,6 +17,7 @@ namespace Server
         public readonly List<long> FavoriteChannelIds = new List<long>();
         public readonly Dictionary<string, HashSet<long>> Follows = new Dictionary<string, HashSet<long>>();
         public readonly List<JsonObject> Subscriptions = new List<JsonObject>();
+        public readonly Dictionary<long, bool> TrackVotes = new Dictionary<long, bool>();
 
         public bool HasPassword(string password) => PasswordHash != null && PasswordHash == Store.Hash(Salt, password);
 
