@@ -60,12 +60,33 @@ namespace IxsaZo.Android
 			public const int unsubscribed = 2131888869;
 			public const int title_cellular = 2131888870;
 			public const int title_wifi = 2131888871;
+			public const int sleep_timer_title = 2131895888;
+			public const int player_overflow_listen = 2131895889;
+			public const int player_share_channel_message = 2131895890;
+			public const int player_share_track_subject_format = 2131895891;
+			public const int player_share_track_message_format = 2131895892;
+			public const int player_share_chooser_title = 2131895893;
+			public const int player_channel_dj_credit = 2131895894;
+			public const int playlist_preview = 2131895895;
+			public const int removing_favorite = 2131895896;
+			public const int saving_favorite = 2131895897;
+			public const int copied_to_clipboard = 2131895898;
+			public const int track_copied_toast = 2131895899;
 		}
 		public partial class Dimension
 		{
 			public const int NotificationIconSize = 2131166910;
 			public const int transparent_list_header_height = 2131168910;
 			public const int profile_edit_size = 2131167910;
+			public const int player_expanded_topbar_height = 2131174911;
+			public const int player_collapsed_topbar_height = 2131174912;
+			public const int player_expanded_control_margin = 2131174913;
+			public const int player_collapsed_control_margin = 2131174914;
+			public const int player_expanded_content_margin = 2131174915;
+			public const int player_ad_banner_height = 2131174916;
+			public const int art_stack_height = 2131174917;
+			public const int player_expanded_track_title_margin = 2131174918;
+			public const int player_actions_negative_margin = 2131174919;
 		}
 		public partial class Drawable
 		{
@@ -91,6 +112,16 @@ namespace IxsaZo.Android
 			public const int MediaStopIcon = 2131952631;
 			public const int MediaPreviousIcon = 2131952632;
 			public const int MediaNextIcon = 2131952633;
+			public const int ic_play = 2131960634;
+			public const int ic_stop = 2131960635;
+			public const int ic_like = 2131960636;
+			public const int ic_like_selected = 2131960637;
+			public const int ic_dislike = 2131960638;
+			public const int ic_dislike_selected = 2131960639;
+			public const int ic_favorite = 2131960640;
+			public const int ic_favorite_highlight = 2131960641;
+			public const int ic_overflow = 2131960642;
+			public const int ic_overflow_selected = 2131960643;
 		}
 		public partial class Id
 		{
@@ -230,6 +261,38 @@ namespace IxsaZo.Android
 			public const int streamsetRadioButton = 2131364960;
 			public const int subscriptionBadgeImageView = 2131364961;
 			public const int streamsetList = 2131364962;
+			public const int playerTopbarRelativeLayout = 2131371953;
+			public const int playerExpandRelativeLayout = 2131371954;
+			public const int playerPlayerCollapseIconImageView = 2131371955;
+			public const int playerOverlayView = 2131371956;
+			public const int playerControlRelativeLayout = 2131371957;
+			public const int playerProgressBar = 2131371958;
+			public const int playerChannelNameSpacerView = 2131371959;
+			public const int playerChannelNameTextView = 2131371960;
+			public const int playerNowPlayingTextView = 2131371961;
+			public const int playerChannelDirectorTextView = 2131371962;
+			public const int playerChannelControlsRelativeLayout = 2131371963;
+			public const int playerFavoriteRelativeLayout = 2131371964;
+			public const int playerFavoriteIconImageView = 2131371965;
+			public const int playerChannelInfoRelativeLayout = 2131371966;
+			public const int playerArtworkStackView = 2131371967;
+			public const int playerArtistTextView = 2131371968;
+			public const int playerTitleTextView = 2131371969;
+			public const int playerActionsLinearLayout = 2131371970;
+			public const int playerShareRelativeLayout = 2131371971;
+			public const int playerLikeRelativeLayout = 2131371972;
+			public const int playerLikeIconImageView = 2131371973;
+			public const int playerDislikeRelativeLayout = 2131371974;
+			public const int playerDislikeIconImageView = 2131371975;
+			public const int playerOverflowRelativeLayout = 2131371976;
+			public const int playerOverflowIconImageView = 2131371977;
+			public const int playerSleepTimerImageView = 2131371978;
+			public const int playerSleepTimerTextView = 2131371979;
+			public const int playerAdBannerRelativeLayout = 2131371980;
+			public const int playerBannerAdMoPubView = 2131371981;
+			public const int playerBannerPlaceholderImageView = 2131371982;
+			public const int playerOverflowListen = 2131371983;
+			public const int playerOverflowSleepTimer = 2131371984;
 		}
 		public partial class Layout
 		{
@@ -263,6 +326,7 @@ namespace IxsaZo.Android
 			public const int StreamSetSelector = 2131560662;
 			public const int SpinnerItem = 2131560663;
 			public const int StreamSetSelectorRow = 2131560664;
+			public const int Player = 2131567664;
 		}
 		public partial class Color
 		{
@@ -276,12 +340,16 @@ namespace IxsaZo.Android
 			public const int orange = 2131102519;
 			public const int accent_color = 2131102520;
 			public const int title_text_color = 2131102521;
+			public const int player_expanded = 2131109521;
+			public const int player_collapsed = 2131109522;
+			public const int player_selected = 2131109523;
 		}
 		public partial class Menu
 		{
 			public const int favorites_menu = 2131623947;
 			public const int favorites = 2131623948;
 			public const int avatar_popup = 2131625949;
+			public const int PlayerOverflow = 2131631950;
 		}
 		public partial class Attribute
 		{
@@ -312,6 +380,8 @@ namespace IxsaZo.Android
 			public const int inactiveDayTextSize = 2132020176;
 			public const int indicatorLineHeight = 2132020177;
 			public const int indicatorLineColor = 2132020178;
+			public const int circularProgressBar_strokeColor = 2132026179;
+			public const int circularProgressBar_strokeWidth = 2132026180;
 		}
 		public partial class Styleable
 		{
@@ -320,6 +390,9 @@ namespace IxsaZo.Android
 			public const int SortableListView_deleteAreaWidth = 1;
 			public const int SortableListView_normalItemHeight = 2;
 			public static int[] DatePagerView = new int[] { 2132020155, 2132020156, 2132020157, 2132020158, 2132020159, 2132020160, 2132020161, 2132020162, 2132020163, 2132020164, 2132020165, 2132020166, 2132020167, 2132020168, 2132020169, 2132020170, 2132020171, 2132020172, 2132020173, 2132020174, 2132020175, 2132020176, 2132020177, 2132020178 };
+			public static int[] CircularProgressBar = new int[] { 2132026179, 2132026180 };
+			public const int CircularProgressBar_circularProgressBar_strokeColor = 0;
+			public const int CircularProgressBar_circularProgressBar_strokeWidth = 1;
 		}
 	}
 }

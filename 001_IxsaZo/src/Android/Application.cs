@@ -13,7 +13,8 @@ namespace IxsaZo.Android
 {
     /// <summary>
     /// The app's Android application, made before any screen: it makes the core app, which keeps its
-    /// data in the app's files folder, and plays through PlaybackService what the player asks for.
+    /// data in the app's files folder, and plays through PlaybackService what the player asks for
+    /// (a play, a stop, the fade-out at the sleep timer's end).
     /// </summary>
     [Application]
     public class Application : global::Android.App.Application
@@ -39,6 +40,8 @@ namespace IxsaZo.Android
                 SendBroadcast(new Intent(this, typeof(ReminderBroadcastReceiver)).SetAction(ReminderService.ActionUpdate));
             App.AudioPlayer.PlaybackRequested += (sender, play) =>
                 StartService(new Intent(play ? PlaybackService.ActionPlay : PlaybackService.ActionStop).SetPackage(PackageName));
+            App.AudioPlayer.FadeOutStopRequested += (sender, e) =>
+                StartService(new Intent(PlaybackService.ActionFadeOutStop).SetPackage(PackageName));
         }
 
         /// <summary>

@@ -13,8 +13,11 @@ using IxsaZo.Playback;
 namespace IxsaZo.Android
 {
     /// <summary>
-    /// The signed-in member's screen: the content screens over a bar of the sections (NavRes keys).
-    /// A section or a screen opened from one goes on the back stack, so the back key returns.
+    /// The signed-in member's screen: the content screens over the player and a bar of the sections
+    /// (NavRes keys). A section or a screen opened from one goes on the back stack, so the back key
+    /// returns. The player is collapsed under the content, or expanded over all of it until the back
+    /// key or its top bar collapses it; the intent's extra PlayerFragment.ExtraInitialExpandedState
+    /// opens it expanded.
     /// </summary>
     [Activity(Label = "@string/network_name", ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : BaseActivity, ActionBar.IOnNavigationListener
@@ -26,8 +29,27 @@ namespace IxsaZo.Android
         private readonly Logger logger = LogManager.GetLogger("MainActivity");
         private LinearLayout navigationLinearLayout;
         private ContentFragment currentFragment;
+        private PlayerFragment playerFragment;
+        private PlayerState playerStatus = PlayerState.Collapsed;
 
-        public PlayerState PlayerStatus { get; set; } = PlayerState.Collapsed;
+        /// <summary>
+        /// Expanding hides the content and the sections; the player's change ends at once.
+        /// </summary>
+        public PlayerState PlayerStatus
+        {
+            get => playerStatus;
+            set
+            {
+                playerStatus = value;
+                var expanded = value == PlayerState.Expanded;
+                FindViewById(Resource.Id.contentFrameLayout).Visibility = navigationLinearLayout.Visibility = expanded ? ViewStates.Gone : ViewStates.Visible;
+                if (playerFragment.IsViewCreated())
+                {
+                    playerFragment.ToggleExpandedForMain(expanded);
+                    playerFragment.TransitionEnded();
+                }
+            }
+        }
 
         /// <summary>
         /// Set before leaving for the purchase page: the next resume reloads the member session.
@@ -50,6 +72,8 @@ namespace IxsaZo.Android
             }
 
             FragmentManager.BeginTransaction().Replace(Resource.Id.contentFrameLayout, NewSection(NavRes.KeyChannels)).Commit();
+            playerFragment = new PlayerFragment {Arguments = Intent.Extras};
+            FragmentManager.BeginTransaction().Replace(Resource.Id.playerFrameLayout, playerFragment).Commit();
             App.PropertyChanged += AppOnPropertyChanged;
             AppOnPropertyChanged(App, new PropertyChangedEventArgs(nameof(App.KeepScreenOn)));
         }
@@ -90,8 +114,15 @@ namespace IxsaZo.Android
             }
         }
 
+        /// <summary>
+        /// Opens the screen, collapsing the player over it.
+        /// </summary>
         public void NavigateTo(ContentFragment fragment)
         {
+            if (PlayerStatus == PlayerState.Expanded)
+            {
+                PlayerStatus = PlayerState.Collapsed;
+            }
             FragmentManager.BeginTransaction().Replace(Resource.Id.contentFrameLayout, fragment).AddToBackStack(fragment.Key).Commit();
         }
 
@@ -111,6 +142,16 @@ namespace IxsaZo.Android
             {
                 App.AudioPlayer.PlayChannel(channel, listContext, filter);
             }
+        }
+
+        public override void OnBackPressed()
+        {
+            if (PlayerStatus == PlayerState.Expanded)
+            {
+                PlayerStatus = PlayerState.Collapsed;
+                return;
+            }
+            base.OnBackPressed();
         }
 
         public bool OnNavigationItemSelected(int itemPosition, long itemId)

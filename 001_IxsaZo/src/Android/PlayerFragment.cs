@@ -816,7 +816,7 @@ namespace IxsaZo.Android
                     // if not the last track, start a bg task to fetch the image
                     if (!isLastTrack)
                     {
-                        if (track.HasArtwork)
+                        if (track.HasDefaultArtwork)
                         {
                             artworkToFetch.Add(new Tuple<IxsaZoAPI.Track, ArtworkStackView.Tile>(track, tile));
                         }
@@ -828,6 +828,21 @@ namespace IxsaZo.Android
                         }
                     }
                 }
+            }
+
+            foreach (var (track, tile) in artworkToFetch)
+            {
+                try
+                {
+                    byte[] image = await app.App.Api.GetProportionallyScaledImage(track.DefaultImageUrlString, screenWidth, CancellationToken.None);
+                    tile.Image = BitmapUtil.MemorySafeBitmapDecode(image, screenWidth, screenHeight, true);
+                }
+                catch (Exception e)
+                {
+                    logger.WarnException("Artwork not loaded: " + track.TrackTitle, e);
+                }
+                tile.Pending = false;
+                artworkStackView.UpdateTile(tile);
             }
         }
 
@@ -842,7 +857,7 @@ namespace IxsaZo.Android
             playerNowPlayingTextView.SetText(viewModel.PlayingTrack.TrackTitle, TextView.BufferType.Normal);
 
             // time bar
-            playerProgressBar.Max = viewModel.PlayingTrack.RawLength;
+            playerProgressBar.Max = viewModel.PlayingTrack.RawLength ?? 0;
         }
 
         private void UpdateCurrentTrack()
@@ -856,8 +871,8 @@ namespace IxsaZo.Android
             }
 
             playerArtistTextView.SetText(track.Artist.Name, TextView.BufferType.Normal);
-            // Title is used when it has text. Otherwise TrackTitle is used.
-            playerTitleTextView.SetText(string.IsNullOrEmpty(track.Title) ? track.TrackTitle : track.Title, TextView.BufferType.Normal);
+            // DisplayTitle is used when it has text. Otherwise TrackTitle is used.
+            playerTitleTextView.SetText(string.IsNullOrEmpty(track.DisplayTitle) ? track.TrackTitle : track.DisplayTitle, TextView.BufferType.Normal);
         }
 
         private void UpdateProgress()
@@ -983,7 +998,7 @@ namespace IxsaZo.Android
             ClipboardManager clipboard = (ClipboardManager)Activity.GetSystemService(Context.ClipboardService);
             clipboard.PrimaryClip = ClipData.NewPlainText(
                 Resources.GetString(Resource.String.copied_to_clipboard, viewModel.CurrentChannel.Name),
-                viewModel.CurrentTrack.Artist.Name + " - " + viewModel.CurrentTrack.Title);
+                viewModel.CurrentTrack.Artist.Name + " - " + viewModel.CurrentTrack.DisplayTitle);
             Toast.MakeText(Activity, Resource.String.track_copied_toast, ToastLength.Long).Show();
         }
 
@@ -995,7 +1010,7 @@ namespace IxsaZo.Android
                     MainActivity mainActivity = (MainActivity) Activity;
                     // Without an active network type this goes to the account page, not the stream
                     // set selector.
-                    if (app.App.ActiveNetworkType == Network.None)
+                    if (app.App.ActiveNetworkType == IxsaZoApplication.NetworkType.Unavailable)
                     {
                         mainActivity.NavigateTo("account");
                         return;

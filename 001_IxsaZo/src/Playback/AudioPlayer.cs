@@ -273,7 +273,15 @@ namespace IxsaZo.Playback
                 return channel.CurrentTrack.Track;
             }
             var played = app.ListenHistoryManager.GetChannelHistory(channel)?.LastOrDefault(t => t.Track == title);
-            return played == null ? null : new IxsaZoAPI.Track
+            return played == null ? null : TrackOf(played);
+        }
+
+        /// <summary>
+        /// The track of an entry of a channel's history.
+        /// </summary>
+        internal static IxsaZoAPI.Track TrackOf(IxsaZoAPI.TrackMetadata played)
+        {
+            return new IxsaZoAPI.Track
             {
                 Id = played.TrackId ?? 0, DisplayArtist = played.DisplayArtist, DisplayTitle = played.DisplayTitle, RawLength = played.RawLength,
                 Images = played.Images, Artist = new IxsaZoAPI.Artist {Name = played.DisplayArtist}

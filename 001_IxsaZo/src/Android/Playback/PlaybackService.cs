@@ -483,6 +483,7 @@ namespace IxsaZo.Android.Playback {
                 : string.Empty;
 
             var notificationIntent = new Intent(ApplicationContext, typeof (MainActivity));
+            notificationIntent.PutExtra(PlayerFragment.ExtraInitialExpandedState, true);
             PendingIntent pendingNotificationIntent = PendingIntent.GetActivity(ApplicationContext, 0,
                 notificationIntent, PendingIntentFlags.UpdateCurrent);
 

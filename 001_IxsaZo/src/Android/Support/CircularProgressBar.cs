@@ -75,7 +75,6 @@ namespace IxsaZo.Android.Support
         {
             // -90 degrees starts the sweep at the top rather than at three o'clock.
             canvas.DrawArc(rect, -90.0f, progressAngle, useCenter: false, paint: paint);
-            canvas.Restore();
         }
     }
 }
