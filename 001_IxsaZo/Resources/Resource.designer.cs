@@ -72,6 +72,7 @@ namespace IxsaZo.Android
 			public const int saving_favorite = 2131895897;
 			public const int copied_to_clipboard = 2131895898;
 			public const int track_copied_toast = 2131895899;
+			public const int pf_ronda_seven_bold_font_path = 2131895900;
 		}
 		public partial class Dimension
 		{
