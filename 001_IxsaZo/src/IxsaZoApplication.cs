@@ -430,8 +430,13 @@ namespace IxsaZo
         /// </summary>
         internal async Task RefreshUpcomingEvents()
         {
+            // The first load of the channels loads the events too.
+            var loaded = channelsLoading != null && !channelsLoading.IsFaulted;
             await EnsureChannelsLoaded();
-            await LoadUpcomingEvents();
+            if (loaded)
+            {
+                await LoadUpcomingEvents();
+            }
         }
 
         private static bool Setting(string key)
@@ -527,6 +532,15 @@ namespace IxsaZo
                 // WhenAny ends the wait at the stop without throwing.
                 await Task.WhenAny(Task.Delay(TrackUpdateInterval, token));
             }
+        }
+
+        /// <summary>
+        /// An asset kept on the device (a channel's artwork) is there now: raises LocalAssetUris, on which
+        /// the player and playback pick it up.
+        /// </summary>
+        internal void LocalAssetsChanged()
+        {
+            OnPropertyChanged("LocalAssetUris");
         }
 
         [NotifyPropertyChangedInvocator]

@@ -11,7 +11,6 @@ namespace Server
         public static void Map(WebApplication app, Store store)
         {
             var products = store.Seed("products");
-            var streamSets = store.Seed("streamsets").AsArray();
 
             // Log out: the session ends; only its member's API key may end it.
             app.MapDelete("/member_sessions/{key}", (string key, string api_key) =>
@@ -39,9 +38,9 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (session_key == null || !store.Sessions.TryGetValue(session_key, out var session) || session.Member.Id != id)
+                    if (MemberRoutes.BySession(store, session_key, out var member) is IResult refused || member.Id != id)
                         return MemberRoutes.Error(401, "session_key", "This session has ended; please log in again.");
-                    var active = session.Member.Subscriptions.Where(Member.IsActive).OrderBy(s => (string) s["expires_on"]).LastOrDefault();
+                    var active = member.Subscriptions.Where(Member.IsActive).OrderBy(s => (string) s["expires_on"]).LastOrDefault();
                     return Results.Json(active?.DeepClone());
                 }
             });
@@ -51,7 +50,7 @@ namespace Server
             // Each network offers every stream set, the premium ones marked: only premium members may choose them.
             app.MapGet("/quality_settings", () =>
             {
-                JsonArray Offered() => ChannelRoutes.Array(streamSets.Select(set => new JsonObject {["stream_set_id"] = (long) set["id"], ["premium"] = (bool) set["premium"]}));
+                JsonArray Offered() => ChannelRoutes.Array(store.StreamSets.Select(set => new JsonObject {["stream_set_id"] = (long) set["id"], ["premium"] = (bool) set["premium"]}));
                 return Results.Json(new JsonObject {["cellular"] = Offered(), ["wifi"] = Offered()});
             });
         }

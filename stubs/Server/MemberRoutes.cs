@@ -99,10 +99,9 @@ namespace Server
             {
                 lock (store)
                 {
-                    var key = Text(body, "session_key");
-                    if (key == null || !store.Sessions.TryGetValue(key, out var session)) return Error(401, "session_key", "This session has ended; please log in again.");
+                    if (BySession(store, Text(body, "session_key"), out var member) is IResult refused) return refused;
                     var token = Store.NewKey();
-                    store.SsoTokens[token] = (session.Member, DateTime.UtcNow.AddMinutes(10));
+                    store.SsoTokens[token] = (member, DateTime.UtcNow.AddMinutes(10));
                     return Results.Json(new JsonObject {["token"] = token}, statusCode: 201);
                 }
             });
@@ -137,6 +136,15 @@ namespace Server
         {
             member = store.Members.FirstOrDefault(m => m.Id == id && apiKey != null && m.ApiKey == apiKey);
             return member == null ? Error(401, "api_key", "Unknown member or API key.") : null;
+        }
+
+        /// <summary>
+        /// Null when key is a session's; otherwise the refusal.
+        /// </summary>
+        internal static IResult BySession(Store store, string key, out Member member)
+        {
+            member = key != null && store.Sessions.TryGetValue(key, out var session) ? session.Member : null;
+            return member == null ? Error(401, "session_key", "This session has ended; please log in again.") : null;
         }
 
         private static string Text(JsonObject body, string name) => body?[name] is JsonValue value && value.TryGetValue(out string text) ? text : null;

@@ -14,7 +14,7 @@ namespace Server
 
         public static void Map(WebApplication app, Store store)
         {
-            var shows = store.Seed("shows").AsArray().Select(s => s.AsObject()).ToList();
+            var shows = store.Shows;
 
             // Each kind's hits in seed order: a hit has the query, in any case, in one of the named fields.
             Dictionary<string, IEnumerable<JsonObject>> Hits(string q, HttpRequest request)

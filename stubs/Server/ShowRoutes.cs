@@ -15,7 +15,7 @@ namespace Server
         public static void Map(WebApplication app, Store store)
         {
             var channels = store.Channels;
-            var shows = store.Seed("shows").AsArray().Select(s => s.AsObject()).ToList();
+            var shows = store.Shows;
             var followable = new Dictionary<string, HashSet<long>> {["show"] = shows.Select(s => (long) s["id"]).ToHashSet(), ["playlist"] = store.Playlists.Keys.ToHashSet()};
 
             // Events not yet ended that start in the next 48 hours, by start.

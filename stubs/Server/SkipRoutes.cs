@@ -28,7 +28,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (BySession(store, session_key, out var member) is IResult refused) return refused;
+                    if (MemberRoutes.BySession(store, session_key, out var member) is IResult refused) return refused;
                     var (skips, ends) = Current(member);
                     return Results.Json(new JsonObject
                     {
@@ -43,19 +43,13 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (BySession(store, session_key, out var member) is IResult refused) return refused;
+                    if (MemberRoutes.BySession(store, session_key, out var member) is IResult refused) return refused;
                     var (skips, ends) = Current(member);
                     if (skips >= limit) return MemberRoutes.Error(403, "skips", "No skips are left in this window.");
                     windows[member] = (skips + 1, ends);
                     return Results.Json(new JsonObject {["skips_remaining"] = limit - skips - 1, ["expires_at"] = ends}, statusCode: 201);
                 }
             });
-        }
-
-        internal static IResult BySession(Store store, string key, out Member member)
-        {
-            member = key != null && store.Sessions.TryGetValue(key, out var session) ? session.Member : null;
-            return member == null ? MemberRoutes.Error(401, "session_key", "This session has ended; please log in again.") : null;
         }
     }
 }

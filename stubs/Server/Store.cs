@@ -35,12 +35,13 @@ namespace Server
     }
 
     /// <summary>
-    /// Members (with their favourites and follows), sessions, SSO tokens and the seed channels, tracks and playlists by id. Route handlers lock the store while they use it.
+    /// Members (with their favourites and follows), sessions, SSO tokens, the seed channels, tracks and playlists by id, and the seed stream sets and shows. Route handlers lock the store while they use it.
     /// </summary>
     public class Store
     {
         public readonly Dictionary<long, JsonObject> Channels;
         public readonly Dictionary<long, JsonObject> Tracks, Playlists;
+        public readonly List<JsonObject> StreamSets, Shows;
         public readonly List<Member> Members = new List<Member>();
         public readonly Dictionary<string, (string Id, Member Member)> Sessions = new Dictionary<string, (string, Member)>();
         public readonly Dictionary<string, (Member Member, DateTime Expires)> SsoTokens = new Dictionary<string, (Member, DateTime)>();
@@ -52,6 +53,8 @@ namespace Server
             Channels = Seed("channels").AsArray().Select(c => c.AsObject()).ToDictionary(c => (long) c["id"]);
             Tracks = Seed("tracks").AsArray().Select(t => t.AsObject()).ToDictionary(t => (long) t["id"]);
             Playlists = Seed("playlists").AsArray().Select(p => p.AsObject()).ToDictionary(p => (long) p["id"]);
+            StreamSets = Seed("streamsets").AsArray().Select(s => s.AsObject()).ToList();
+            Shows = Seed("shows").AsArray().Select(s => s.AsObject()).ToList();
         }
 
         /// <summary>

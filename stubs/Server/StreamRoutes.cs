@@ -26,8 +26,7 @@ namespace Server
 
         public static void Map(WebApplication app, Store store)
         {
-            var sets = store.Seed("streamsets").AsArray().Select(s => s.AsObject()).ToList();
-            var tracks = store.Seed("tracks").AsArray().Select(t => t.AsObject()).ToDictionary(t => (long) t["id"]);
+            var sets = store.StreamSets;
 
             app.MapGet("/streamsets", (HttpRequest request) => Results.Json(ChannelRoutes.Array(sets.Select(set => new JsonObject
             {
@@ -48,15 +47,15 @@ namespace Server
                 var streamSet = sets.FirstOrDefault(s => (string) s["key"] == set);
                 var stream = store.Channels.Values.FirstOrDefault(c => (string) c["key"] == channel);
                 if (streamSet == null || stream == null) return MemberRoutes.Error(404, "stream", "No such stream.");
-                JsonNode subscriptions;
+                bool? premium;
                 lock (store)
                 {
-                    subscriptions = store.Members.FirstOrDefault(m => api_key != null && m.ApiKey == api_key)?.ToJson()["subscriptions"];
+                    premium = store.Members.FirstOrDefault(m => api_key != null && m.ApiKey == api_key)?.Subscriptions.Any(Member.IsActive);
                 }
-                if (subscriptions == null) return MemberRoutes.Error(401, "api_key", "Unknown API key.");
-                if ((bool) streamSet["premium"] && subscriptions.AsArray().All(s => (string) s["status"] != "active"))
+                if (premium == null) return MemberRoutes.Error(401, "api_key", "Unknown API key.");
+                if ((bool) streamSet["premium"] && premium == false)
                     return MemberRoutes.Error(403, "api_key", "This stream is for premium members.");
-                await Send(context, () => ChannelRoutes.Played(stream, tracks).First().Track, (int) streamSet["bitrate"]);
+                await Send(context, () => ChannelRoutes.Played(stream, store.Tracks).First().Track, (int) streamSet["bitrate"]);
                 return Results.Empty;
             });
         }

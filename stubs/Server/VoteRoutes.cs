@@ -15,7 +15,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (SkipRoutes.BySession(store, session_key, out var member) is IResult refused) return refused;
+                    if (MemberRoutes.BySession(store, session_key, out var member) is IResult refused) return refused;
                     var trackId = (long?) body?["track_id"] ?? 0;
                     bool up = (bool?) body?["up"] == true, down = (bool?) body?["down"] == true;
                     if (!store.Tracks.ContainsKey(trackId)) return MemberRoutes.Error(422, "track_id", "No such track.");

@@ -12,13 +12,10 @@ namespace IxsaZo.Tests
 {
     public class AccountCoreTests
     {
-        private static Task<IxsaZoAPI.MemberSession> NewMember(IxsaZoApplication app) => app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);
-
         [Fact]
         public async Task TheActiveSubscriptionAndThePurchasePageFollowTheServerUntilTheSessionEnds()
         {
-            var app = NewApp();
-            app.MemberSession = await NewMember(app);
+            var app = await NewMemberApp();
             var session = app.MemberSession;
             var fetched = new List<(IxsaZoAPI.Subscription Subscription, Exception Error)>();
             var active = new ActiveSubscriptionViewModel(app) {CompletionHandler = (subscription, error) => fetched.Add((subscription, error))};
@@ -41,8 +38,7 @@ namespace IxsaZo.Tests
         [Fact]
         public async Task AQualityIsKeptPerMemberAndNetworkAndAffectsPlaybackOnlyOnTheActiveNetwork()
         {
-            var app = NewApp();
-            app.MemberSession = await NewMember(app);
+            var app = await NewMemberApp();
             var manager = app.QualitySettingsManager;
             await manager.EnsureLoaded();
             var premium = manager.GetOfferedQualities(IxsaZoApplication.NetworkType.WiFi).Single(q => q.Premium);
@@ -54,7 +50,8 @@ namespace IxsaZo.Tests
             Assert.Null(manager.GetStreamSet(IxsaZoApplication.NetworkType.Cellular));
 
             var first = app.MemberSession;
-            app.MemberSession = await NewMember(app);
+            // Another member on the same app (a second app would open its own settings).
+            app.MemberSession = await app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);
             Assert.Equal("free", manager.GetStreamSet(IxsaZoApplication.NetworkType.WiFi).Key);
             app.MemberSession = first;
             Assert.Equal("premium", manager.GetStreamSet(IxsaZoApplication.NetworkType.WiFi).Key);

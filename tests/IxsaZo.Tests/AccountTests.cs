@@ -90,12 +90,7 @@ namespace IxsaZo.Tests
 
             Assert.Equal("TourFragmentActivity", Device.Activity.GetType().Name);
             // The app does not wait for the server's answer.
-            bool Alive() { lock (Store) return Store.Sessions.ContainsKey(key); }
-            for (var waited = 0; Alive(); waited += 50)
-            {
-                Assert.True(waited < 10000, "the session lives on");
-                Thread.Sleep(50);
-            }
+            PlaybackTests.Until(() => { lock (Store) return !Store.Sessions.ContainsKey(key); });
             SignInTests.Start(data);
             Assert.Equal("TourFragmentActivity", Device.Activity.GetType().Name);
         }
@@ -124,9 +119,13 @@ namespace IxsaZo.Tests
             Section(3);
             Assert.Equal(("Standard: MP3 at 64 kbit/s", "Premium: MP3 at 128 kbit/s"), (Text("CellQualityText"), Text("WifiQualityText")));
             // Playback on Wi-Fi asks for the channel's stream of the picked set.
-            App.AudioPlayer.PlayChannel(App.AllChannels[0], AudioPlayer.ChannelListContext.All, null);
-            PlaybackTests.Until(() => App.AudioPlayer.NextStreamUri() != null);
-            Assert.Contains("/streams/premium/", App.AudioPlayer.NextStreamUri().AbsolutePath);
+            Section(0);
+            Device.Tap("sortableListView", 0);
+            PlaybackTests.Until(() => App.AudioPlayer.State == BaseAudioPlayer.PlayerState.Playing);
+            Uri next = null;
+            Device.Activity.RunOnUiThread(() => next = App.AudioPlayer.NextStreamUri());
+            PlaybackTests.Until(() => next != null);
+            Assert.Contains("/streams/premium/", next.AbsolutePath);
         }
 
         [Fact]

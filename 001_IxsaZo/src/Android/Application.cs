@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;
+using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -11,6 +12,7 @@ using IxsaZo.Android.Playback;
 using IxsaZo.Android.Widgets;
 using IxsaZo.Api;
 using IxsaZo.Logging;
+using IxsaZo.Playback;
 using IxsaZo.Support;
 using Push;
 
@@ -24,6 +26,13 @@ namespace IxsaZo.Android
     [Application]
     public class Application : global::Android.App.Application
     {
+        // What the tile widget shows of the player.
+        private static readonly string[] WidgetPlayerProperties =
+        {
+            nameof(AudioPlayer.State), nameof(AudioPlayer.Track), nameof(AudioPlayer.CurrentChannel), nameof(AudioPlayer.CurrentPlaylist),
+            nameof(AudioPlayer.Context), nameof(AudioPlayer.CurrentEvent)
+        };
+
         private readonly Logger logger = LogManager.GetLogger("Application");
         private readonly ConcurrentDictionary<long, Bitmap> channelArt = new ConcurrentDictionary<long, Bitmap>();
 
@@ -54,7 +63,7 @@ namespace IxsaZo.Android
             App.PropertyChanged += AppOnPropertyChanged;
             App.AudioPlayer.PropertyChanged += (sender, e) =>
             {
-                if (e.PropertyName != nameof(App.AudioPlayer.CurrentPlaybackTime))
+                if (WidgetPlayerProperties.Contains(e.PropertyName))
                 {
                     UpdateWidgets();
                 }
@@ -123,6 +132,7 @@ namespace IxsaZo.Android
             {
                 var image = await App.Api.GetProportionallyScaledImage(channel.DefaultImageUrlString, Resources.DisplayMetrics.WidthPixels, CancellationToken.None);
                 channelArt[channel.Id] = BitmapFactory.DecodeByteArray(image, 0, image.Length);
+                App.LocalAssetsChanged();
             }
             catch (Exception e)
             {

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using IxsaZo.Annotations;
 using IxsaZo.Api;
 using IxsaZo.Logging;
+using IxsaZo.Streaming;
 using IxsaZo.Support;
 
 namespace IxsaZo.ViewModels
@@ -209,12 +210,11 @@ namespace IxsaZo.ViewModels
         public StreamSetOption[] WiFiStreamSetOptions => Options(IxsaZoApplication.NetworkType.WiFi);
 
         /// <summary>
-        /// The stream data used over each network: null, as nothing counts it (playback's
-        /// DataConsumed is empty).
+        /// The bytes of stream data used over each network since the start (DataUseCounter).
         /// </summary>
-        public long? CellularDataUsage { get; }
+        public long? CellularDataUsage => app.DataUseCounter[DataUseCounter.UsageType.Cellular];
 
-        public long? WiFiDataUsage { get; }
+        public long? WiFiDataUsage => app.DataUseCounter[DataUseCounter.UsageType.WiFi];
 
         public void Logout()
         {

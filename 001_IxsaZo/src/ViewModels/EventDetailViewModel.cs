@@ -18,8 +18,7 @@ namespace IxsaZo.ViewModels
         {
             this.app = app;
             Event = new UpcomingEvent(@event, app);
-            PropertyChangedEventHandler onReminder = ReminderOnPropertyChanged;
-            app.EventReminder.PropertyChanged += onReminder.MakeWeak(handler => app.EventReminder.PropertyChanged -= handler);
+            app.EventReminder.WeakOnPropertyChanged(ReminderOnPropertyChanged);
         }
 
         /// <summary>

@@ -21,9 +21,8 @@ namespace IxsaZo.ViewModels
         public EventsListViewModel(IxsaZoApplication app)
         {
             this.app = app;
-            PropertyChangedEventHandler onApp = AppOnPropertyChanged, onReminder = ReminderOnPropertyChanged;
-            app.PropertyChanged += onApp.MakeWeak(handler => app.PropertyChanged -= handler);
-            app.EventReminder.PropertyChanged += onReminder.MakeWeak(handler => app.EventReminder.PropertyChanged -= handler);
+            app.WeakOnPropertyChanged(AppOnPropertyChanged);
+            app.EventReminder.WeakOnPropertyChanged(ReminderOnPropertyChanged);
             if (app.FavoriteChannels == null)
             {
                 _ = app.RefreshFavoriteChannels();

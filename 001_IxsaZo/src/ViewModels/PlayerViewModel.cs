@@ -31,9 +31,8 @@ namespace IxsaZo.ViewModels
         public PlayerViewModel(IxsaZoApplication app)
         {
             this.app = app;
-            PropertyChangedEventHandler onApp = AppOnPropertyChanged, onPlayer = AudioPlayerOnPropertyChanged;
-            app.PropertyChanged += onApp.MakeWeak(handler => app.PropertyChanged -= handler);
-            app.AudioPlayer.PropertyChanged += onPlayer.MakeWeak(handler => app.AudioPlayer.PropertyChanged -= handler);
+            app.WeakOnPropertyChanged(AppOnPropertyChanged);
+            app.AudioPlayer.WeakOnPropertyChanged(AudioPlayerOnPropertyChanged);
             if (app.FavoriteChannels == null)
             {
                 _ = app.RefreshFavoriteChannels();

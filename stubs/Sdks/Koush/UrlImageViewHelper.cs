@@ -10,7 +10,7 @@ namespace Koush
 {
     public static class UrlImageViewHelper
     {
-        static readonly HttpClient Http = new HttpClient();
+        static readonly HttpClient Http = new HttpClient(new ModernHttpClient.NativeMessageHandler());
 
         // The URL each view waits for: a view given another URL meanwhile (a reused list row) keeps the later one.
         static readonly ConditionalWeakTable<ImageView, string> Wanted = new ConditionalWeakTable<ImageView, string>();

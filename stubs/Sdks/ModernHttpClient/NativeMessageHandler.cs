@@ -17,7 +17,12 @@ namespace ModernHttpClient
             {
                 network.ThrowIfCancellationRequested();
                 var response = await base.SendAsync(request, sending.Token);
-                network.Register(response.Dispose);
+                // Weakly: a response the app let go is not kept until the network changes.
+                var held = new System.WeakReference<HttpResponseMessage>(response);
+                network.Register(() =>
+                {
+                    if (held.TryGetTarget(out var open)) open.Dispose();
+                });
                 return response;
             }
             catch (System.OperationCanceledException) when (network.IsCancellationRequested && !cancellationToken.IsCancellationRequested)

@@ -168,7 +168,6 @@ namespace Android.Media
         }
 
         public int AudioSessionId { get; }
-        internal float Volume { get; private set; } = 1;
 
         public int PlaybackHeadPosition
         {
@@ -200,11 +199,8 @@ namespace Android.Media
 
         public void Release() => Stop();
 
-        public int SetVolume(float gain)
-        {
-            Volume = gain;
-            return 0;
-        }
+        // The stand-in plays no sound: any volume is taken.
+        public int SetVolume(float gain) => 0;
 
         public int Write(byte[] audioData, int offsetInBytes, int sizeInBytes)
         {
