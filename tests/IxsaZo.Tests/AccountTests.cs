@@ -17,22 +17,8 @@ using static IxsaZo.Tests.ServerHost;
 namespace IxsaZo.Tests
 {
     /// <summary>The account, stream quality and premium screens and in-app billing on the device stand-in, against the backend stand-in.</summary>
-    public class AccountTests : IDisposable
+    public class AccountTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
-        public AccountTests()
-        {
-            ServerHost.Start();
-        }
-
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
-        }
-
-        static IxsaZoApplication App => IxsaZoApplication.Instance;
         static string Text(string id, int index = 0) => ((TextView)Device.Find(id, index)).Text;
         static void Section(int index) => Device.Tap("navItemLabel", index);
 

@@ -11,20 +11,11 @@ using Xunit;
 namespace IxsaZo.Tests
 {
     /// <summary>The main screen's channel screens on the device stand-in, against the backend stand-in.</summary>
-    public class ChannelTests : IDisposable
+    public class ChannelTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
         public ChannelTests()
         {
-            ServerHost.Start();
             SignInTests.SignUp(data);
-        }
-
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
         }
 
         static List<string> Rows(string id = "channel_item_name")

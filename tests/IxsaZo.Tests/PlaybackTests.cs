@@ -14,23 +14,13 @@ using Xunit;
 namespace IxsaZo.Tests
 {
     /// <summary>Playback on the device stand-in, of the channels' streams on the backend stand-in.</summary>
-    public class PlaybackTests : IDisposable
+    public class PlaybackTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
         public PlaybackTests()
         {
-            ServerHost.Start();
             SignInTests.SignUp(data);
         }
 
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
-        }
-
-        static IxsaZoApplication App => IxsaZoApplication.Instance;
         static AudioPlayer Player => App.AudioPlayer;
 
         internal static void Until(Func<bool> condition)

@@ -15,23 +15,13 @@ using static IxsaZo.Tests.PlaybackTests;
 namespace IxsaZo.Tests
 {
     /// <summary>The player screen on the device stand-in, tuned in to a channel of the backend stand-in.</summary>
-    public class PlayerTests : IDisposable
+    public class PlayerTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
         public PlayerTests()
         {
-            ServerHost.Start();
             SignInTests.SignUp(data);
         }
 
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
-        }
-
-        static IxsaZoApplication App => IxsaZoApplication.Instance;
         static AudioPlayer Player => App.AudioPlayer;
         static string Text(string id) => ((TextView)Device.Find(id)).Text;
         static Server.Member Member => ServerHost.Store.Members.Single(m => m.Id == App.MemberSession.Member.Id);

@@ -12,23 +12,13 @@ using Xunit;
 namespace IxsaZo.Tests
 {
     /// <summary>The radio shows screens and the show reminders on the device stand-in, against the backend stand-in.</summary>
-    public class RadioShowTests : IDisposable
+    public class RadioShowTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
         public RadioShowTests()
         {
-            ServerHost.Start();
             SignInTests.SignUp(data);
         }
 
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
-        }
-
-        static IxsaZoApplication App => IxsaZoApplication.Instance;
 
         static List<string> Rows(string id = "ShowTitleTextView")
         {

@@ -11,22 +11,8 @@ using static IxsaZo.Tests.PlaybackTests;
 namespace IxsaZo.Tests
 {
     /// <summary>The tile widget, the network and the push tags on the device stand-in, against the backend stand-in.</summary>
-    public class WidgetTests : IDisposable
+    public class WidgetTests : DeviceTests
     {
-        readonly string data = Directory.CreateTempSubdirectory().FullName;
-
-        public WidgetTests()
-        {
-            ServerHost.Start();
-        }
-
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(data, true);
-        }
-
-        static IxsaZoApplication App => IxsaZoApplication.Instance;
 
         static void TuneIn()
         {
