@@ -34,7 +34,8 @@ namespace IxsaZo.Tests
         {
             var app = NewApp();
             var key = (await app.Api.CreateMemberSession(SeedEmail, SeedPassword, CancellationToken.None)).Member.ApiKey;
-            var playing = (await app.Api.GetCurrentTracks(CancellationToken.None)).Single(t => t.ChannelKey == "techno").Track.TrackTitle;
+            async Task<string> Playing() => (await app.Api.GetCurrentTracks(CancellationToken.None)).Single(t => t.ChannelKey == "techno").Track.TrackTitle;
+            var before = await Playing();
             var provider = new Provider(new Uri(Start(), "streams/free/nosuch?api_key=" + key), new Uri(Start(), "streams/free/techno?api_key=" + key));
             using var connection = new SeamlessIcecastConnection(provider);
             var titles = new List<string>();
@@ -45,7 +46,8 @@ namespace IxsaZo.Tests
             for (var read = 0; read < audio.Length;) read += await connection.ReadAsync(audio, read, audio.Length - read, CancellationToken.None);
             // Frames of 192 bytes at 64 kbit/s, each with its header: a metadata byte left in would shift the rest.
             for (var i = 0; i < audio.Length; i += 192) Assert.Equal(new byte[] {0xFF, 0xFB, 0x54, 0xC0}, audio.Skip(i).Take(4));
-            Assert.Contains(playing, titles);
+            // The track may change while the stream is read.
+            Assert.Contains(titles[0], new[] {before, await Playing()});
             Assert.True(provider.Consumed > audio.Length);
         }
 
