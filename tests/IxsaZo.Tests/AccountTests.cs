@@ -19,12 +19,11 @@ namespace IxsaZo.Tests
     /// <summary>The account, stream quality and premium screens and in-app billing on the device stand-in, against the backend stand-in.</summary>
     public class AccountTests : DeviceTests
     {
-        static string Text(string id, int index = 0) => ((TextView)Device.Find(id, index)).Text;
         static void Section(int index) => Device.Tap("navItemLabel", index);
 
         void LogInAsSeed()
         {
-            SignInTests.Start(data);
+            Start(data);
             Device.Tap("existing_button");
             Device.Type("loginEmail", SeedEmail);
             Device.Type("loginPassword", SeedPassword);
@@ -58,7 +57,7 @@ namespace IxsaZo.Tests
             Device.Tap("AutoLockScreenSwitch");
             Assert.Contains("window keeps the screen on", Device.Screen());
 
-            SignInTests.Start(data);
+            Start(data);
             Assert.Contains("window keeps the screen on", Device.Screen());
             Section(3);
             Assert.False(((Switch)Device.Find("AutoLockScreenSwitch")).Checked);
@@ -76,15 +75,15 @@ namespace IxsaZo.Tests
 
             Assert.Equal("TourFragmentActivity", Device.Activity.GetType().Name);
             // The app does not wait for the server's answer.
-            PlaybackTests.Until(() => { lock (Store) return !Store.Sessions.ContainsKey(key); });
-            SignInTests.Start(data);
+            Until(() => { lock (Store) return !Store.Sessions.ContainsKey(key); });
+            Start(data);
             Assert.Equal("TourFragmentActivity", Device.Activity.GetType().Name);
         }
 
         [Fact]
         public void AFreeMembersPremiumPickIsRefusedAndAPremiumMembersPickIsKeptForItsNetworkAcrossStarts()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             Section(3);
             Device.Tap("WifiQuality");
             Assert.Contains("navigation: Cellular | [Wi-Fi]", Device.Screen());
@@ -101,29 +100,29 @@ namespace IxsaZo.Tests
             Device.Tap("streamsetList", 1);
             Assert.Equal("Premium: MP3 at 128 kbit/s", Text("WifiQualityText"));
 
-            SignInTests.Start(data);
+            Start(data);
             Section(3);
             Assert.Equal(("Standard: MP3 at 64 kbit/s", "Premium: MP3 at 128 kbit/s"), (Text("CellQualityText"), Text("WifiQualityText")));
             // Playback on Wi-Fi asks for the channel's stream of the picked set.
             Section(0);
             Device.Tap("sortableListView", 0);
-            PlaybackTests.Until(() => App.AudioPlayer.State == BaseAudioPlayer.PlayerState.Playing);
+            Until(() => App.AudioPlayer.State == BaseAudioPlayer.PlayerState.Playing);
             Uri next = null;
             Device.Activity.RunOnUiThread(() => next = App.AudioPlayer.NextStreamUri());
-            PlaybackTests.Until(() => next != null);
+            Until(() => next != null);
             Assert.Contains("/streams/premium/", next.AbsolutePath);
         }
 
         [Fact]
         public void ANewPhotoBecomesTheAvatarAndStaysAcrossStarts()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             Section(3);
             Device.Tap("EditAvatarText");
             Device.Menu("TakeNewPhoto");
             Assert.Contains("ImageView #AvatarImage (image 192x192)", Device.Screen());
 
-            SignInTests.Start(data);
+            Start(data);
             Section(3);
             Assert.Contains("ImageView #AvatarImage (image 192x192)", Device.Screen());
         }
@@ -141,7 +140,7 @@ namespace IxsaZo.Tests
             using (var http = new HttpClient())
                 Assert.Contains("Signed in as " + SeedEmail, await http.GetStringAsync(page));
 
-            SignInTests.SignUp(Path.Combine(data, "other"));
+            SignUp(Path.Combine(data, "other"));
             Section(2);
             Assert.NotNull(Device.Find("PremiumNeverPremiumLinearLayout"));
             var ends = GivePremium(App.MemberSession.Member.Id);
@@ -154,7 +153,7 @@ namespace IxsaZo.Tests
         [Fact]
         public async Task APurchaseThroughTheInAppPurchaseManagerIsAnsweredUnpaidAndLeavesTheMemberFree()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             var manager = new InAppPurchaseManager(Device.Activity);
             Device.Idle();
             Assert.Equal(new[] { ("premium_monthly", "$4.99"), ("premium_yearly", "$49.99") }, manager.AvailableSubscriptions.Select(p => (p.ProductId, p.Price)));

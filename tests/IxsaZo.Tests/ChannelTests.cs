@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.Views;
 using Android.Widget;
 using StandIn;
@@ -15,21 +14,10 @@ namespace IxsaZo.Tests
     {
         public ChannelTests()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
         }
 
-        static List<string> Rows(string id = "channel_item_name")
-        {
-            var rows = new List<string>();
-            for (View v; (v = Device.Find(id, rows.Count)) != null;) rows.Add(((TextView)v).Text);
-            return rows;
-        }
-
-        static void AddFavorite(int row)
-        {
-            Device.LongTap("sortableListView", row);
-            Device.Menu("favorites_menu_add");
-        }
+        static List<string> Rows() => Rows("channel_item_name");
 
         [Fact]
         public void WithoutFavoritesAllIsShownAndALongPressAddsOneToTheFavoritesTabWhoseEditMenuStaysWithIt()
@@ -60,7 +48,7 @@ namespace IxsaZo.Tests
             Assert.Equal(new[] {"Ambient", "Chillout"}, Rows());
             Device.Back();
 
-            SignInTests.Start(data);
+            Start(data);
             Assert.Contains("tabs: [Favourites] | All | Styles", Device.Screen());
             Assert.Equal(new[] {"Ambient", "Chillout"}, Rows());
         }
@@ -72,7 +60,7 @@ namespace IxsaZo.Tests
             Device.Tap("styles_list_view", 1);
             Assert.Equal(new[] {"Deep House", "Techno"}, Rows());
 
-            string Playing() => "Now playing: " + IxsaZoApplication.Instance.Api.GetCurrentTracks(CancellationToken.None).Result.Single(t => t.ChannelKey == "techno").Track.TrackTitle;
+            string Playing() => "Now playing: " + ServerHost.Playing(App, "techno");
             var before = Playing();
             Device.Tap("channel_item_info", 1);
             Assert.Equal("Techno", Device.Activity.ActionBar.Title);

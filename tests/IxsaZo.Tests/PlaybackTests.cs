@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Android.Content;
 using Android.Media;
 using Android.Views;
@@ -18,28 +17,20 @@ namespace IxsaZo.Tests
     {
         public PlaybackTests()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
         }
 
         static AudioPlayer Player => App.AudioPlayer;
 
-        internal static void Until(Func<bool> condition)
-        {
-            for (var end = DateTime.UtcNow.AddSeconds(30); !condition(); Thread.Sleep(100))
-                Assert.True(DateTime.UtcNow < end, "timed out");
-        }
-
         static void Key(KeyEventActions action) => Device.Broadcast(Intent.ActionMediaButton, new Dictionary<string, string> { ["KEY_EVENT"] = action + ":MediaPlayPause" });
-
-        static string Playing(string channelKey) => App.Api.GetCurrentTracks(CancellationToken.None).Result.Single(t => t.ChannelKey == channelKey).Track.TrackTitle;
 
         [Fact]
         public void TappingAChannelPlaysItsStreamWithItsTitleAsTheTrackUntilTheNotificationStopsIt()
         {
-            var before = Playing("lounge");
+            var before = ServerHost.Playing(App, "lounge");
             Device.Tap("sortableListView", 1);
             Until(() => Player.State == BaseAudioPlayer.PlayerState.Playing && Player.Track != null);
-            Assert.Contains(Player.Track.TrackTitle, new[] { before, Playing("lounge") });
+            Assert.Contains(Player.Track.TrackTitle, new[] { before, ServerHost.Playing(App, "lounge") });
             Assert.NotEqual(0, Player.Track.Id);
             Assert.Equal("#1 Lounge: " + Player.Track.TrackTitle + " [Previous] [Stop] [Next]", Device.Notifications().Single());
             Assert.Equal(1, Server.StreamRoutes.Listeners);

@@ -10,7 +10,6 @@ using IxsaZo.Api;
 using IxsaZo.Playback;
 using StandIn;
 using Xunit;
-using static IxsaZo.Tests.PlaybackTests;
 
 namespace IxsaZo.Tests
 {
@@ -19,11 +18,10 @@ namespace IxsaZo.Tests
     {
         public PlayerTests()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
         }
 
         static AudioPlayer Player => App.AudioPlayer;
-        static string Text(string id) => ((TextView)Device.Find(id)).Text;
         static Server.Member Member => ServerHost.Store.Members.Single(m => m.Id == App.MemberSession.Member.Id);
 
         static void TuneInAndExpand()

@@ -16,16 +16,11 @@ namespace IxsaZo.Tests
     {
         public RadioShowTests()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
         }
 
 
-        static List<string> Rows(string id = "ShowTitleTextView")
-        {
-            var rows = new List<string>();
-            for (View v; (v = Device.Find(id, rows.Count)) != null;) rows.Add(((TextView)v).Text);
-            return rows;
-        }
+        static List<string> Rows() => Rows("ShowTitleTextView");
 
         // The shows of the app's events that start on the day (midnight UTC, as the date pager keeps it), by start.
         static List<string> Shows(DateTimeOffset day, long channelId = 0) => App.UpcomingEvents
@@ -37,8 +32,7 @@ namespace IxsaZo.Tests
         [Fact]
         public void TheScheduleListsADaysShowsAndOnMyChannelsKeepsTheFavouritesShows()
         {
-            Device.LongTap("sortableListView", 3);
-            Device.Menu("favorites_menu_add");
+            AddFavorite(3);
             Device.Tap("navItemLabel", 1);
             var today = new DateTimeOffset(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0, TimeSpan.Zero);
             Assert.Contains("navigation: [All shows] | On my channels | Reminders set", Device.Screen());
@@ -71,7 +65,7 @@ namespace IxsaZo.Tests
             Assert.Contains($"#{first.Id} {first.Show.Name}: On air now on {first.Show.Channel.Name}", Device.Notifications());
 
             var alarms = Device.AlarmList();
-            SignInTests.Start(data);
+            Start(data);
             Assert.Empty(Device.AlarmList());
             Device.Broadcast(Intent.ActionBootCompleted);
             Assert.Equal(alarms, Device.AlarmList());

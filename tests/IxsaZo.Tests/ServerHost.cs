@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using IxsaZo.Api;
@@ -51,6 +52,9 @@ namespace IxsaZo.Tests
             app.MemberSession = await app.Api.CreateMember($"{Guid.NewGuid():N}@example.org", "secret42", null, CancellationToken.None);
             return app;
         }
+
+        /// <summary>The title of the track that the server says the channel plays now.</summary>
+        public static string Playing(IxsaZoApplication app, string channelKey) => app.Api.GetCurrentTracks(CancellationToken.None).Result.Single(t => t.ChannelKey == channelKey).Track.TrackTitle;
 
         /// <summary>Waits, at most ten seconds, until the condition holds.</summary>
         public static async Task Until(Func<Task<bool>> condition)

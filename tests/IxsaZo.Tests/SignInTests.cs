@@ -9,51 +9,13 @@ using static IxsaZo.Tests.ServerHost;
 namespace IxsaZo.Tests
 {
     /// <summary>The start and sign-in screens of the app on the device stand-in, against the backend stand-in.</summary>
-    public class SignInTests : IDisposable
+    public class SignInTests : DeviceTests
     {
-        readonly string root = Directory.CreateTempSubdirectory().FullName;
         int devices;
 
-        public SignInTests()
-        {
-            ServerHost.Start();
-        }
-
-        public void Dispose()
-        {
-            Device.Stop();
-            Directory.Delete(root, true);
-        }
-
-        string Fresh() => Path.Combine(root, (++devices).ToString());
-
-        internal static void Start(string data)
-        {
-            Environment.SetEnvironmentVariable("ANDROID_DATA", data);
-            SignIn.Sdk.Register();
-            Device.Start(typeof(IxsaZo.Android.Application).Assembly);
-        }
-
-        /// <summary>Signs up a new member on a fresh device, who lands on the main screen.</summary>
-        internal static void SignUp(string data)
-        {
-            SignUp(data, NewEmail());
-            Device.Tap("FreeUpsellButton");
-        }
-
-        static void SignUp(string data, string email)
-        {
-            Start(data);
-            Device.Tap("free_button");
-            Device.Tap("option_email");
-            Device.Type("signup_email_input", email);
-            Device.Type("signup_password_input", "secret1");
-            Device.Tap("signup_button");
-        }
+        string Fresh() => Path.Combine(data, (++devices).ToString());
 
         static string Screen => Device.Activity.GetType().Name;
-        static string Text(string id) => (Device.Find(id) as TextView)?.Text;
-        static string NewEmail() => Guid.NewGuid().ToString("N") + "@example.org";
 
         static void Identity(string data, string provider, string email)
         {

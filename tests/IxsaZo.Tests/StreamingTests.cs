@@ -34,8 +34,7 @@ namespace IxsaZo.Tests
         {
             var app = NewApp();
             var key = (await app.Api.CreateMemberSession(SeedEmail, SeedPassword, CancellationToken.None)).Member.ApiKey;
-            async Task<string> Playing() => (await app.Api.GetCurrentTracks(CancellationToken.None)).Single(t => t.ChannelKey == "techno").Track.TrackTitle;
-            var before = await Playing();
+            var before = Playing(app, "techno");
             var provider = new Provider(new Uri(Start(), "streams/free/nosuch?api_key=" + key), new Uri(Start(), "streams/free/techno?api_key=" + key));
             using var connection = new SeamlessIcecastConnection(provider);
             var titles = new List<string>();
@@ -47,7 +46,7 @@ namespace IxsaZo.Tests
             // Frames of 192 bytes at 64 kbit/s, each with its header: a metadata byte left in would shift the rest.
             for (var i = 0; i < audio.Length; i += 192) Assert.Equal(new byte[] {0xFF, 0xFB, 0x54, 0xC0}, audio.Skip(i).Take(4));
             // The track may change while the stream is read.
-            Assert.Contains(titles[0], new[] {before, await Playing()});
+            Assert.Contains(titles[0], new[] {before, Playing(app, "techno")});
             Assert.True(provider.Consumed > audio.Length);
         }
 

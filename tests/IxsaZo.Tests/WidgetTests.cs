@@ -6,7 +6,6 @@ using IxsaZo.Streaming;
 using Push;
 using StandIn;
 using Xunit;
-using static IxsaZo.Tests.PlaybackTests;
 
 namespace IxsaZo.Tests
 {
@@ -23,7 +22,7 @@ namespace IxsaZo.Tests
         [Fact]
         public void SignedOutTheTileShowsItsStartButtonWhichOpensTheAppAtItsStart()
         {
-            SignInTests.Start(data);
+            Start(data);
             Device.AddWidget();
             Device.Back();
             Assert.Null(Device.Activity);
@@ -36,7 +35,7 @@ namespace IxsaZo.Tests
         [Fact]
         public void SignedInAndTunedInTheTileShowsThePlayingStateAndItsTrackAreaStopsAndPlaysAgain()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             Device.AddWidget();
             TuneIn();
             Until(() => Device.WidgetScreen().Contains("#tile_widget_play_button @drawable/ic_widget_stop"));
@@ -53,7 +52,7 @@ namespace IxsaZo.Tests
         [Fact]
         public void NetworkNoneThenWifiSetTheAppOfflineAndBackWithTheWiFiStreamSet()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             TuneIn();
 
             Device.Network("none");
@@ -70,12 +69,11 @@ namespace IxsaZo.Tests
         [Fact]
         public void SigningInSetsThePushTagsOfAFreeMemberAndFavouritingAChannelAddsItsTag()
         {
-            SignInTests.SignUp(data);
+            SignUp(data);
             Assert.Equal(App.MemberSession.Member.Email, PushService.NamedUser);
             Assert.Equal(new[] { "Free User", "Mobile Sign Up" }, PushService.UserTags["User Tags"].OrderBy(t => t));
 
-            Device.LongTap("sortableListView", 1);
-            Device.Menu("favorites_menu_add");
+            AddFavorite(1);
             Until(() => PushService.UserTags["User Tags"].Count == 3);
             Assert.Contains("Starred Channel Lounge", PushService.UserTags["User Tags"]);
         }
