@@ -17,6 +17,14 @@ for (string line; (line = Console.ReadLine()) != null;)
     if (w.Length == 0) continue;
     int Num(int i, int otherwise) => w.Length > i ? int.Parse(w[i]) : otherwise;
     Dictionary<string, string> Extras() => w.Skip(2).Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.ElementAtOrDefault(1) ?? "");
+    // A command that prints answers with what it printed, the others with ok.
+    var printed = false;
+    bool? Print(string text)
+    {
+        Console.Write(text);
+        printed = true;
+        return true;
+    }
     try
     {
         var idle = w[0] switch
@@ -44,7 +52,7 @@ for (string line; (line = Console.ReadLine()) != null;)
             _ => throw new ArgumentException("unknown command " + w[0])
         };
         if (idle == null) break;
-        if (w[0] != "screen" && w[0] != "notifications" && w[0] != "alarms" && !(w[0] == "widget" && w.Length == 1)) Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
+        if (!printed) Console.WriteLine(idle == true ? "ok" : "ok (the app is still busy)");
     }
     catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
     {
@@ -56,12 +64,6 @@ for (string line; (line = Console.ReadLine()) != null;)
     }
 }
 Device.Stop();
-
-static bool? Print(string text)
-{
-    Console.Write(text);
-    return true;
-}
 
 static bool? Wait(int ms)
 {

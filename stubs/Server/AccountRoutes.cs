@@ -17,7 +17,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (!store.Sessions.TryGetValue(key, out var session)) return MemberRoutes.Error(404, "session_key", "This session has ended; please log in again.");
+                    if (!store.Sessions.TryGetValue(key, out var session)) return MemberRoutes.SessionEnded(404);
                     if (session.Member.ApiKey != api_key) return MemberRoutes.Error(401, "api_key", "Unknown member or API key.");
                     store.Sessions.Remove(key);
                     return Results.NoContent();
@@ -38,8 +38,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    if (MemberRoutes.BySession(store, session_key, out var member) is IResult refused || member.Id != id)
-                        return MemberRoutes.Error(401, "session_key", "This session has ended; please log in again.");
+                    if (MemberRoutes.BySession(store, session_key, out var member) != null || member.Id != id) return MemberRoutes.SessionEnded(401);
                     var active = member.Subscriptions.Where(Member.IsActive).OrderBy(s => (string) s["expires_on"]).LastOrDefault();
                     return Results.Json(active?.DeepClone());
                 }

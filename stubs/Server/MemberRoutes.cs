@@ -77,7 +77,7 @@ namespace Server
             {
                 lock (store)
                 {
-                    return store.Sessions.ContainsKey(key) ? Results.Json(store.SessionJson(key)) : Error(404, "session_key", "This session has ended; please log in again.");
+                    return store.Sessions.ContainsKey(key) ? Results.Json(store.SessionJson(key)) : SessionEnded(404);
                 }
             });
 
@@ -144,7 +144,7 @@ namespace Server
         internal static IResult BySession(Store store, string key, out Member member)
         {
             member = key != null && store.Sessions.TryGetValue(key, out var session) ? session.Member : null;
-            return member == null ? Error(401, "session_key", "This session has ended; please log in again.") : null;
+            return member == null ? SessionEnded(401) : null;
         }
 
         private static string Text(JsonObject body, string name) => body?[name] is JsonValue value && value.TryGetValue(out string text) ? text : null;
@@ -155,6 +155,8 @@ namespace Server
             foreach (var name in names.Where(name => string.IsNullOrWhiteSpace(Text(body, name)))) errors[name] = "This field is required.";
             return errors.Count == 0 ? null : Results.Json(new JsonObject {["errors"] = errors}, statusCode: 422);
         }
+
+        internal static IResult SessionEnded(int status) => Error(status, "session_key", "This session has ended; please log in again.");
 
         internal static IResult Error(int status, string field, string message) => Results.Json(new JsonObject {["errors"] = new JsonObject {[field] = message}}, statusCode: status);
     }

@@ -35,7 +35,8 @@ namespace Server
                 var overview = new JsonObject();
                 foreach (var (type, hits) in Hits(q, request))
                 {
-                    overview[type] = new JsonObject {["total"] = hits.Count(), ["items"] = ChannelRoutes.Array(hits.Take(OverviewSize))};
+                    var all = hits.ToList();
+                    overview[type] = new JsonObject {["total"] = all.Count, ["items"] = ChannelRoutes.Array(all.Take(OverviewSize))};
                 }
                 return Results.Json(overview);
             });
