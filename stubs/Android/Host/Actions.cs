@@ -43,14 +43,17 @@ namespace StandIn
         static View Need(string id, int index = 0) => Find(id, index) ?? throw new ArgumentException("No visible view #" + id + (index > 0 ? " " + index : ""));
         static T Need<T>(string id) where T : View => Need(id) as T ?? throw new ArgumentException("#" + id + " is no " + typeof(T).Name);
 
+        // A dialog's buttons by their which (-1, -2, -3).
+        static readonly string[] DialogButtons = { "positive", "negative", "neutral" };
+
         // A tap on the view with that id, or on row ROW of a list (or the ROW-th view with the id). The pseudo-ids
         // "tabs" and "navigation" pick an action bar tab or navigation item, "dialog" an item and "positive",
         // "negative", "neutral" a button of the dialog on top.
         public static bool Tap(string id, int row = -1) => Act(() =>
         {
             var d = Dialogs.LastOrDefault();
-            var button = Array.IndexOf(new[] { "neutral", "negative", "positive" }, id) - 3;
-            if (d != null && (id == "dialog" || button > -4)) { d.Click(id == "dialog" ? row : button); return; }
+            var button = -1 - Array.IndexOf(DialogButtons, id);
+            if (d != null && (id == "dialog" || button < 0)) { d.Click(id == "dialog" ? row : button); return; }
             if (d != null) throw new ArgumentException("A dialog is showing: tap dialog ROW, positive, negative or neutral");
             var bar = (Activity ?? throw new ArgumentException("No activity")).ActionBar;
             if (id == "tabs") { bar.SelectTab(bar.Tabs.ElementAtOrDefault(row) ?? throw new ArgumentException("No tab " + row)); return; }
@@ -59,10 +62,9 @@ namespace StandIn
             for (var v = Target(id, row).View; v != null; v = v.ParentGroup)
             {
                 if (v.ParentGroup is AdapterView && !v.Clickable) return;
-                if (!v.Clickable && !(v is CompoundButton)) continue;
+                if (!v.Clickable) continue;
                 if (!v.Enabled || v.DispatchTouch(new MotionEvent(MotionEventActions.Down, 0, 0, v.Left, v.Top))
                     | v.DispatchTouch(new MotionEvent(MotionEventActions.Up, 0, 0, v.Left, v.Top))) return;
-                (v as CompoundButton)?.Toggle();
                 v.PerformClick();
                 return;
             }
@@ -225,7 +227,7 @@ namespace StandIn
                 {
                     s.AppendLine("dialog" + (d.Title == null ? "" : " \"" + d.Title + "\"") + (d.Message == null ? "" : ": " + d.Message));
                     for (var i = 0; i < (d.Items?.Length ?? 0); i++) s.AppendLine("  [" + i + "] " + d.Items[i]);
-                    foreach (var b in d.Buttons) s.AppendLine("  " + (b.Key == -1 ? "positive" : b.Key == -2 ? "negative" : "neutral") + " \"" + b.Value.Text + "\"");
+                    foreach (var b in d.Buttons) s.AppendLine("  " + DialogButtons[-1 - b.Key] + " \"" + b.Value.Text + "\"");
                 }
                 foreach (var t in Toasts) s.AppendLine("toast \"" + t + "\"");
                 lock (SentIntents) foreach (var i in SentIntents.Skip(sentMark)) s.AppendLine("intent " + i);
@@ -241,7 +243,7 @@ namespace StandIn
 
         static string Name(int id) => Res.Name(id)?.Substring(3) ?? id.ToString();
 
-        static string Texts(View v) => string.Join(" ", Tree(v, 0).Select(t => t.View).OfType<TextView>().Select(t => t.Text).Where(t => t != ""));
+        static string Texts(View v) => string.Join(" ", Visible(v).OfType<TextView>().Select(t => t.Text).Where(t => t != ""));
 
         static string Line(View v)
         {

@@ -19,6 +19,9 @@ namespace StandIn
     public static partial class Device
     {
         internal static Assembly AppAssembly;
+        // The app's types; and those of the app, what it brings along (the stand-ins of other apps' services among
+        // them) and the device's own classes. Read once at the start.
+        static Type[] appTypes, installedTypes;
         internal static Application App;
         internal static Resources Res;
         internal static string Package;
@@ -65,6 +68,8 @@ namespace StandIn
         {
             Stop();
             AppAssembly = app;
+            appTypes = app.GetTypes();
+            installedTypes = new[] { app, typeof(View).Assembly }.Concat(app.GetReferencedAssemblies().Select(Assembly.Load)).Distinct().SelectMany(a => a.GetTypes()).ToArray();
             var dir = Path.GetDirectoryName(app.Location);
             var manifest = Path.Combine(dir, "Properties", "AndroidManifest.xml");
             Package = File.Exists(manifest) ? (string)XDocument.Load(manifest).Root.Attribute("package") : app.GetName().Name.ToLowerInvariant();
@@ -148,10 +153,7 @@ namespace StandIn
         static IEnumerable<View> Visible(View root) => Tree(root, 0).Select(t => t.View);
 
         internal static IEnumerable<Type> Classes<T>(bool installed = false) =>
-            (installed ? Installed : new[] { AppAssembly }).SelectMany(a => a.GetTypes()).Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract);
-
-        // The app and what it brings along (the stand-ins of other apps' services among them), and the device's own classes.
-        static IEnumerable<Assembly> Installed => new[] { AppAssembly, typeof(View).Assembly }.Concat(AppAssembly.GetReferencedAssemblies().Select(Assembly.Load));
+            (installed ? installedTypes : appTypes).Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract);
 
         // A class by name: for views a short name of Android.Widget or Android.Views, else a full name in any case (the
         // Java form of a support class too); for components also the app's class whose name ends the given one.
@@ -162,8 +164,8 @@ namespace StandIn
                 if (Found.TryGetValue((name, view), out var found)) return found;
                 var own = typeof(View).Assembly;
                 return Found[(name, view)] = view && !name.Contains('.') ? own.GetType("Android.Widget." + name) ?? own.GetType("Android.Views." + name)
-                    : Installed.SelectMany(a => a.GetTypes()).FirstOrDefault(t => string.Equals(t.FullName, name, StringComparison.OrdinalIgnoreCase))
-                    ?? (view ? null : AppAssembly.GetTypes().FirstOrDefault(t => name.EndsWith("." + t.Name, StringComparison.OrdinalIgnoreCase)));
+                    : installedTypes.FirstOrDefault(t => string.Equals(t.FullName, name, StringComparison.OrdinalIgnoreCase))
+                    ?? (view ? null : appTypes.FirstOrDefault(t => name.EndsWith("." + t.Name, StringComparison.OrdinalIgnoreCase)));
             }
         }
 

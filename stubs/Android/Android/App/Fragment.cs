@@ -98,12 +98,12 @@ namespace Android.App
         internal void Commit(FragmentTransaction t)
         {
             pending.Add(t);
-            Device.Post(() => Execute());
+            Device.Post(Execute);
         }
 
-        internal bool Execute()
+        internal void Execute()
         {
-            if (Host.Level == 0 || pending.Count == 0) return false;
+            if (Host.Level == 0 || pending.Count == 0) return;
             var ts = pending.ToArray();
             pending.Clear();
             foreach (var t in ts)
@@ -111,7 +111,6 @@ namespace Android.App
                 t.Run();
                 if (t.Back) back.Add(t);
             }
-            return true;
         }
 
         internal bool PopBack()

@@ -49,9 +49,9 @@ namespace Android.Views
         public event EventHandler<TouchEventArgs> Touch;
 
         public void SetOnClickListener(IOnClickListener l) => clickListener = l;
-        internal bool Clickable => Click != null || clickListener != null;
+        internal virtual bool Clickable => Click != null || clickListener != null;
 
-        public bool PerformClick()
+        public virtual bool PerformClick()
         {
             if (!Clickable) return false;
             Click?.Invoke(this, EventArgs.Empty);

@@ -93,8 +93,16 @@ namespace Android.Widget
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        // What a tap does before the click: a check box or switch turns over, a radio button turns on.
+        // A click first turns a check box or switch over, or a radio button on.
         internal virtual void Toggle() => Checked = !Checked;
+
+        internal override bool Clickable => true;
+
+        public override bool PerformClick()
+        {
+            Toggle();
+            return base.PerformClick();
+        }
 
         public class CheckedChangeEventArgs : EventArgs
         {
