@@ -33,6 +33,7 @@ namespace IxsaZo
         private List<IxsaZoAPI.Event> upcomingEvents;
         private Task channelsLoading;
         private Task favoritesSaving = Task.CompletedTask;
+        private Task favoritesLoading;
         private int trackUpdaters;
         private CancellationTokenSource trackUpdates;
         private NetworkType activeNetworkType = NetworkType.WiFi;
@@ -182,6 +183,10 @@ namespace IxsaZo
                     File.WriteAllText(memberSessionPath, JsonConvert.SerializeObject(value));
                 }
                 OnPropertyChanged();
+                if (otherMember)
+                {
+                    favoritesLoading = null;
+                }
                 if (otherMember && favoriteChannels != null)
                 {
                     FavoriteChannels = null;
@@ -312,6 +317,18 @@ namespace IxsaZo
                 channelsLoading = LoadChannels();
             }
             return channelsLoading;
+        }
+
+        /// <summary>
+        /// Loads the member's favourites unless they are loaded or loading for this member.
+        /// </summary>
+        internal Task EnsureFavoriteChannelsLoaded()
+        {
+            if (FavoriteChannels == null && (favoritesLoading == null || favoritesLoading.IsCompleted))
+            {
+                favoritesLoading = RefreshFavoriteChannels();
+            }
+            return favoritesLoading ?? Task.CompletedTask;
         }
 
         /// <summary>
@@ -484,10 +501,7 @@ namespace IxsaZo
 
         private async void ChangeFavorites(Action<List<IxsaZoAPI.Channel>> change)
         {
-            if (FavoriteChannels == null)
-            {
-                await RefreshFavoriteChannels();
-            }
+            await EnsureFavoriteChannelsLoaded();
             if (FavoriteChannels == null)
             {
                 return;

@@ -55,7 +55,7 @@ namespace IxsaZo
             var now = DateTimeOffset.Now;
             var events = app.UpcomingEvents ?? new List<IxsaZoAPI.Event>();
             var airing = events
-                .Where(e => e.StartAt <= now && now < e.EndAt && e.Show?.Channel != null)
+                .Where(e => e.IsAiringAt(now) && e.Show?.Channel != null)
                 .GroupBy(e => e.Show.Channel.Id)
                 .ToDictionary(g => g.Key, g => g.First());
             var changed = airing.Count != CurrentlyAiringOnChannels.Count

@@ -76,7 +76,7 @@ namespace IxsaZo
             ? $"{Event.StartAt.Value.ToLocalTime().ToString("H:mm", CultureInfo.InvariantCulture)} - {Event.EndAt.Value.ToLocalTime().ToString("H:mm", CultureInfo.InvariantCulture)}"
             : string.Empty;
 
-        public bool AiringNow => Event.StartAt <= DateTimeOffset.Now && DateTimeOffset.Now < Event.EndAt;
+        public bool AiringNow => Event.IsAiringAt(DateTimeOffset.Now);
 
         public string PreferredBannerImageUrlTemplate => Event.Show?.PreferredBannerImageUrlTemplate;
 

@@ -83,9 +83,6 @@ namespace IxsaZo.Api
             }
 
             [IgnoreDataMember]
-            public bool HasArtwork => Images?.Count > 0;
-
-            [IgnoreDataMember]
             public string DefaultImageUrlString => Images != null && Images.TryGetValue("default", out string url) ? url : null;
 
             [IgnoreDataMember]
@@ -273,6 +270,8 @@ namespace IxsaZo.Api
 
             [DataMember(Name = "end_at")]
             public DateTimeOffset? EndAt { get; set; }
+
+            public bool IsAiringAt(DateTimeOffset time) => StartAt <= time && time < EndAt;
         }
 
         [DataContract]

@@ -7,6 +7,7 @@ using System.Threading;
 using IxsaZo.Annotations;
 using IxsaZo.Api;
 using IxsaZo.Logging;
+using IxsaZo.Support;
 
 namespace IxsaZo.ViewModels
 {
@@ -25,7 +26,7 @@ namespace IxsaZo.ViewModels
         public ChannelsViewModel(IxsaZoApplication app)
         {
             this.app = app;
-            app.PropertyChanged += AppOnPropertyChanged;
+            app.WeakOnPropertyChanged(AppOnPropertyChanged);
             Load();
         }
 
@@ -72,7 +73,6 @@ namespace IxsaZo.ViewModels
 
         public void Dispose()
         {
-            app.PropertyChanged -= AppOnPropertyChanged;
             cancellation.Cancel();
         }
 
@@ -81,10 +81,7 @@ namespace IxsaZo.ViewModels
             try
             {
                 await app.EnsureChannelsLoaded();
-                if (app.FavoriteChannels == null)
-                {
-                    RefreshFavorites();
-                }
+                _ = app.EnsureFavoriteChannelsLoaded();
                 var filters = await IxsaZoAPI.DefaultRetryPolicy.ExecuteAsync(() => app.Api.GetChannelFilters(cancellation.Token));
                 filters.ForEach(filter => filter.Channels = filter.Channels.Select(c => app.GetChannel(c.Id)).Where(c => c != null).ToList());
                 ChannelFilters = filters;

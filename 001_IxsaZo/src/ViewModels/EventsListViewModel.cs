@@ -23,10 +23,7 @@ namespace IxsaZo.ViewModels
             this.app = app;
             app.WeakOnPropertyChanged(AppOnPropertyChanged);
             app.EventReminder.WeakOnPropertyChanged(ReminderOnPropertyChanged);
-            if (app.FavoriteChannels == null)
-            {
-                _ = app.RefreshFavoriteChannels();
-            }
+            _ = app.EnsureFavoriteChannelsLoaded();
             _ = app.RefreshUpcomingEvents();
         }
 

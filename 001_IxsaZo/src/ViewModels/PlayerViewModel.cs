@@ -33,10 +33,7 @@ namespace IxsaZo.ViewModels
             this.app = app;
             app.WeakOnPropertyChanged(AppOnPropertyChanged);
             app.AudioPlayer.WeakOnPropertyChanged(AudioPlayerOnPropertyChanged);
-            if (app.FavoriteChannels == null)
-            {
-                _ = app.RefreshFavoriteChannels();
-            }
+            _ = app.EnsureFavoriteChannelsLoaded();
             currentTrack = PlayingTrack;
             LoadSleepTimerOptions();
             RefreshRecentTracks();

@@ -9,11 +9,14 @@ using ModernHttpClient;
 namespace IxsaZo.Android.ProgressiveImage
 {
     /// <summary>
-    /// Loads a picture by its URL: fetches it and decodes it.
+    /// Loads a picture by its URL: fetches it and decodes it, unless it was the last one loaded.
     /// </summary>
     public class FrescoBitmapLoader
     {
         private static readonly HttpClient Http = new HttpClient(new NativeMessageHandler());
+
+        // The last picture loaded: the widget asks for the same one on each of its updates.
+        private static (string Url, Bitmap Bitmap) last;
 
         private readonly Logger logger = LogManager.GetLogger(nameof(FrescoBitmapLoader));
 
@@ -25,8 +28,15 @@ namespace IxsaZo.Android.ProgressiveImage
         {
             try
             {
+                var cached = last;
+                if (cached.Url == url)
+                {
+                    return cached.Bitmap;
+                }
                 var data = await Http.GetByteArrayAsync(url);
-                return BitmapFactory.DecodeByteArray(data, 0, data.Length);
+                var bitmap = BitmapFactory.DecodeByteArray(data, 0, data.Length);
+                last = (url, bitmap);
+                return bitmap;
             }
             catch (HttpRequestException e)
             {
