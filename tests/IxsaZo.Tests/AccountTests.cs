@@ -108,7 +108,7 @@ namespace IxsaZo.Tests
             Device.Tap("sortableListView", 0);
             Until(() => App.AudioPlayer.State == BaseAudioPlayer.PlayerState.Playing);
             Uri next = null;
-            Device.Activity.RunOnUiThread(() => next = App.AudioPlayer.NextStreamUri());
+            Device.Activity.RunOnUiThread(async () => next = await App.AudioPlayer.NextStreamUri());
             Until(() => next != null);
             Assert.Contains("/streams/premium/", next.AbsolutePath);
         }

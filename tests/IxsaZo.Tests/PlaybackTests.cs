@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Android.Content;
 using Android.Media;
 using Android.Views;
@@ -60,6 +63,14 @@ namespace IxsaZo.Tests
         }
 
         [Fact]
+        public void ThePlayKeyWithNothingTunedInLeavesThePlayerIdle()
+        {
+            Key(KeyEventActions.Up);
+            Assert.True(Player.IsIdle);
+            Assert.Empty(Device.Notifications());
+        }
+
+        [Fact]
         public void ARefusedStreamReportsTheAuthenticationFailureAndStops()
         {
             var member = App.MemberSession.Member;
@@ -82,6 +93,51 @@ namespace IxsaZo.Tests
             Device.Notification(1, "Previous");
             Until(() => Player.State == BaseAudioPlayer.PlayerState.Playing);
             Assert.Equal("#1 Breaks", Device.Notifications().Single().Split(':')[0]);
+        }
+
+        [Fact]
+        public void StoppingAPlaylistTrackEndsItsAudioAndTimeAtOnceAndTheNextPlaylistStartsSoon()
+        {
+            var playlists = App.Api.GetCuratorPlaylists("mara-lind", 1, 15, CancellationToken.None).Result.Data;
+            Device.Activity.RunOnUiThread(() => Player.PlayPlaylist(playlists[0]));
+            Until(() => Player.IsPlaying && Player.CurrentPlaybackTime > TimeSpan.FromSeconds(2));
+            Device.Activity.RunOnUiThread(Player.Stop);
+            Until(() => Player.IsIdle);
+            Thread.Sleep(300);
+            var stoppedAt = Player.CurrentPlaybackTime;
+            Thread.Sleep(2000);
+            Assert.Equal(stoppedAt, Player.CurrentPlaybackTime);
+
+            var clock = Stopwatch.StartNew();
+            Device.Activity.RunOnUiThread(() => Player.PlayPlaylist(playlists[1]));
+            Until(() => Player.IsPlaying && Player.CurrentPlaylist == playlists[1]);
+            Assert.True(clock.Elapsed < TimeSpan.FromSeconds(10), clock.Elapsed.ToString());
+        }
+
+        [Fact]
+        public void APlaylistShowsEachTrackWhenItsAudioPlaysAndEndsOnceTheLastHasPlayedOut()
+        {
+            var playlist = App.Api.GetCuratorPlaylists("mara-lind", 1, 15, CancellationToken.None).Result.Data[0];
+            var tracks = ServerHost.Store.Playlists[playlist.Id]["tracks"].AsArray().Select(t => ServerHost.Store.Tracks[(long) t]).ToList();
+            var lengths = tracks.Select(t => (long) t["length"]).ToList();
+            tracks.ForEach(t => t["length"] = 4L);
+            try
+            {
+                var clock = Stopwatch.StartNew();
+                var changes = new ConcurrentQueue<(string, TimeSpan)>();
+                Player.PropertyChanged += (sender, e) => changes.Enqueue((e.PropertyName == "Track" ? Player.Track.Id.ToString() : e.PropertyName == "State" ? Player.State.ToString() : null, clock.Elapsed));
+                Device.Activity.RunOnUiThread(() => Player.PlayPlaylist(playlist));
+                Until(() => changes.Any(c => c.Item1 == "Playing") && Player.IsIdle);
+
+                // After the first track's audio, four seconds each, the next track's, then the end.
+                var seen = changes.Where(c => c.Item1 != null).SkipWhile(c => c.Item1 != "Playing").ToList();
+                Assert.Equal(new[] {"Playing", tracks[1]["id"].ToString(), tracks[2]["id"].ToString(), "Idle"}, seen.Select(c => c.Item1));
+                for (var i = 1; i < 4; i++) Assert.InRange((seen[i].Item2 - seen[0].Item2).TotalSeconds, 4 * i - 1, 4 * i + 3);
+            }
+            finally
+            {
+                for (var i = 0; i < tracks.Count; i++) tracks[i]["length"] = lengths[i];
+            }
         }
 
         [Fact]

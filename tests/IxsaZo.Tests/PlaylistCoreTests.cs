@@ -82,10 +82,10 @@ namespace IxsaZo.Tests
             await Until(() => app.AudioPlayer.IsInPlaylistsMode);
             Assert.Same(playlist, app.AudioPlayer.CurrentPlaylist);
             // Playback streams the track's audio, then, once it ended, the next track's.
-            var first = app.AudioPlayer.NextStreamUri();
+            var first = await app.AudioPlayer.NextStreamUri();
             Assert.Equal($"/tracks/{app.AudioPlayer.Track.Id}/audio", first.AbsolutePath);
             Assert.Equal(0xFF, (await new System.Net.Http.HttpClient().GetByteArrayAsync(first))[0]);
-            Assert.NotEqual(first, app.AudioPlayer.NextStreamUri());
+            Assert.NotEqual(first, await app.AudioPlayer.NextStreamUri());
         }
 
         [Fact]

@@ -68,7 +68,7 @@ namespace IxsaZo.Tests
             var refused = new Provider(new Uri(Start(), "streams/free/techno"), missing);
             Assert.Equal((true, false), Completion(refused));
             Assert.Equal(missing, refused.NextStreamUri());
-            Assert.Equal((false, true), Completion(new Provider(missing, missing)));
+            Assert.Equal((false, true), Completion(new Provider(missing, missing, missing)));
         }
     }
 }

@@ -10,14 +10,15 @@ namespace IxsaZo.Playback
     /// <summary>
     /// Playlists and tracks on demand: the player goes through the tracks of a playlist's routine,
     /// or through the one track, and Track is the one in the player. Each track's audio is a stream
-    /// like a channel's: outside the channels, the next stream is CurrentTrackStreamUri.
+    /// like a channel's: outside the channels, the streams are the tracks' audio in turn, and Track
+    /// moves on when the next one's audio is heard.
     /// </summary>
     public partial class AudioPlayer
     {
         private IxsaZoAPI.RadioRoutine currentPlaylistRoutine;
         private List<IxsaZoAPI.Track> queuedTracks = new List<IxsaZoAPI.Track>();
         private int queuedTrackIndex;
-        private IxsaZoAPI.Track streamedTrack;
+        private int streamedTrackIndex = -1;
 
         /// <summary>
         /// The playlist last played; it is the one in the player while IsInPlaylistsMode.
@@ -110,18 +111,25 @@ namespace IxsaZo.Playback
         }
 
         /// <summary>
+        /// The audio of a stream begins to be heard: outside the channels, a stream other than the
+        /// track in the player's is the next track's.
+        /// </summary>
+        internal void StreamHeard(Uri stream)
+        {
+            if (CurrentTrackStreamUri != null && stream != CurrentTrackStreamUri)
+            {
+                MoveToNextPlaylistTrack();
+            }
+        }
+
+        /// <summary>
         /// The audio of the track in the player; asked again after it was streamed (its audio ended or
-        /// dropped), the next track's. After the last track, playback stops and this is null.
+        /// dropped), the next track's. After the last track, null: nothing more to play.
         /// </summary>
         private Uri NextTrackStreamUri()
         {
-            if (streamedTrack != null && streamedTrack == Track && !MoveToNextPlaylistTrack())
-            {
-                Stop();
-                return null;
-            }
-            streamedTrack = Track;
-            return CurrentTrackStreamUri;
+            streamedTrackIndex = streamedTrackIndex < 0 ? queuedTrackIndex : streamedTrackIndex + 1;
+            return streamedTrackIndex < queuedTracks.Count ? queuedTracks[streamedTrackIndex].GetTrackUri() : null;
         }
     }
 }

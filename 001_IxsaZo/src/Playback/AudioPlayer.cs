@@ -19,6 +19,7 @@ namespace IxsaZo.Playback
     public partial class AudioPlayer : BaseAudioPlayer, INotifyPropertyChanged
     {
         private const int TrackImageSize = 600;
+        private static readonly TimeSpan StreamWaitInterval = TimeSpan.FromSeconds(1);
 
         private readonly IxsaZoApplication app;
         private readonly Logger logger = LogManager.GetLogger(nameof(AudioPlayer));
@@ -156,7 +157,7 @@ namespace IxsaZo.Playback
         public void Play()
         {
             // Outside the channels, playing again starts with the track in the player.
-            streamedTrack = null;
+            streamedTrackIndex = -1;
             PlaybackRequested?.Invoke(this, true);
         }
 
@@ -167,16 +168,22 @@ namespace IxsaZo.Playback
 
         /// <summary>
         /// The current channel's streams in the member's stream set for the active network, in turn, with the
-        /// member's key; null when there is no channel or member, or the stream sets are not loaded yet. Outside
-        /// the channels, the audio of the track in the player (NextTrackStreamUri).
+        /// member's key; null when there is nothing to play: no channel, member or stream. Until the stream sets
+        /// are loaded and a network is on, the stream is waited for while the player plays. Outside the channels,
+        /// the audio of the tracks in the player (NextTrackStreamUri).
         /// </summary>
-        public Uri NextStreamUri()
+        public async Task<Uri> NextStreamUri()
         {
             if (Context == PlayerContext.Playlist || Context == PlayerContext.Track)
             {
                 return NextTrackStreamUri();
             }
-            app.QualitySettingsManager.EnsureLoaded();
+            await app.QualitySettingsManager.EnsureLoaded();
+            while (!IsIdle && app.QualitySettingsManager.GetOfferedQualities(app.ActiveNetworkType) == null)
+            {
+                await Task.Delay(StreamWaitInterval);
+                await app.QualitySettingsManager.EnsureLoaded();
+            }
             var streamSet = app.QualitySettingsManager.GetStreamSet(app.ActiveNetworkType);
             var streams = streamSet?.StreamList?.Channels?.FirstOrDefault(c => c.Id == CurrentChannel?.Id)?.Streams;
             var apiKey = app.MemberSession?.Member?.ApiKey;

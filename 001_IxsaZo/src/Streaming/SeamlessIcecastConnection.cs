@@ -16,9 +16,10 @@ namespace IxsaZo.Streaming
     /// <summary>
     /// An Icecast stream, heard through ReadAsync. Each stream URI that the provider gives is asked with Icy-MetaData: 1; its
     /// audio is split from the icy-metaint metadata blocks, and each new StreamTitle is raised as Metadata once the
-    /// audio before it has been read. When a stream drops, the next URI follows at once, with the audio received so far
-    /// still to be read. Complete ends the connection when a stream is refused (401, 403: an authentication failure)
-    /// or when MaximumAttempts in a row bring no audio (the playback should restart).
+    /// audio before it has been read, as is StreamStarted where each stream's audio begins. When a stream ends or drops,
+    /// the next URI follows at once, with the audio received so far still to be read; when the provider has none, the
+    /// connection ends once that audio has been read. Complete ends the connection when a stream is refused (401, 403:
+    /// an authentication failure) or when MaximumAttempts in a row bring no audio (the playback should restart).
     /// </summary>
     public class SeamlessIcecastConnection : IDisposable
     {
@@ -32,7 +33,7 @@ namespace IxsaZo.Streaming
         private readonly IStreamProvider provider;
         private readonly HttpClient httpClient = new HttpClient(new NativeMessageHandler());
         private readonly CancellationTokenSource closing = new CancellationTokenSource();
-        // Audio (byte[]) and titles (string) in stream order.
+        // Audio (byte[]), titles (string) and the start of each stream (its Uri) in stream order.
         private readonly Channel<object> received = Channel.CreateBounded<object>(64);
         private readonly Stopwatch sincePeriodic = Stopwatch.StartNew();
         private byte[] audio;
@@ -51,7 +52,7 @@ namespace IxsaZo.Streaming
             IxsaZoApplication.NetworkType ActiveNetworkType { get; }
 
             /// <summary>
-            /// The stream to ask next; null when there is none now.
+            /// The stream to ask next; null when there is nothing more to play.
             /// </summary>
             Uri NextStreamUri();
 
@@ -64,6 +65,11 @@ namespace IxsaZo.Streaming
         public event EventHandler<MetadataEventArgs> Metadata;
 
         public event EventHandler Periodic;
+
+        /// <summary>
+        /// Raised in ReadAsync, like Metadata, where the audio of the stream asked with this URI begins.
+        /// </summary>
+        internal event EventHandler<Uri> StreamStarted;
 
         /// <summary>
         /// Raised on a background thread; then ReadAsync gives the audio received and ends with 0. Not raised when the
@@ -82,6 +88,14 @@ namespace IxsaZo.Streaming
         public TimeSpan BufferredDuration => TimeSpan.FromSeconds((double) Interlocked.Read(ref bufferedBytes) / bytesPerSecond);
 
         /// <summary>
+        /// The bit rate of the audio read, as its frames give it; before that, the stream's icy-br header or DefaultKbps.
+        /// </summary>
+        internal int Kbps
+        {
+            set => bytesPerSecond = value * 125;
+        }
+
+        /// <summary>
         /// Starts receiving, until the token is cancelled or the connection is disposed.
         /// </summary>
         public void Open(CancellationToken token)
@@ -94,6 +108,7 @@ namespace IxsaZo.Streaming
         /// </summary>
         public async Task<int> ReadAsync(byte[] buffer, int offset, int count, CancellationToken token)
         {
+            token.ThrowIfCancellationRequested();
             while (audio == null || audioOffset == audio.Length)
             {
                 if (!received.Reader.TryRead(out var item))
@@ -106,6 +121,10 @@ namespace IxsaZo.Streaming
                 else if (item is string streamTitle)
                 {
                     Metadata?.Invoke(this, new MetadataEventArgs(streamTitle));
+                }
+                else if (item is Uri stream)
+                {
+                    StreamStarted?.Invoke(this, stream);
                 }
                 else
                 {
@@ -144,7 +163,11 @@ namespace IxsaZo.Streaming
                     try
                     {
                         uri = provider.NextStreamUri();
-                        using var request = new HttpRequestMessage(HttpMethod.Get, uri ?? throw new InvalidOperationException("No stream to play"));
+                        if (uri == null)
+                        {
+                            break;
+                        }
+                        using var request = new HttpRequestMessage(HttpMethod.Get, uri);
                         request.Headers.Add("Icy-MetaData", "1");
                         using var response = await httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, token).ConfigureAwait(false);
                         if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
@@ -153,7 +176,8 @@ namespace IxsaZo.Streaming
                             break;
                         }
                         response.EnsureSuccessStatusCode();
-                        bytesPerSecond = (Header(response, "icy-br") ?? DefaultKbps) * 125;
+                        bytesPerSecond = Header(response, "icy-br") * 125 ?? bytesPerSecond;
+                        await received.Writer.WriteAsync(uri, token).ConfigureAwait(false);
                         await Demux(await response.Content.ReadAsStreamAsync(token).ConfigureAwait(false), Header(response, "icy-metaint") ?? 0, token).ConfigureAwait(false);
                         logger.Info("Stream {0} ended", uri);
                     }

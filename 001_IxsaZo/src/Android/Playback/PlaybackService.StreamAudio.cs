@@ -27,7 +27,8 @@ namespace IxsaZo.Android.Playback {
         ///     audio frames, decoded by MediaCodec and written as 16-bit PCM into an AudioTrack that holds at most
         ///     MaximumSecondsToBufferIntoAudioTrack. A fade-out lowers the volume to nothing over fadeDuration, and
         ///     while another app may sound over us it is ducked. Between reads it waits on this thread, so StartAudio
-        ///     gets the task at once.
+        ///     gets the task at once. The player is told of each stream when its audio starts to be heard, after the
+        ///     audio the track holds before it; when the connection ends, the track plays out and playback stops.
         /// </summary>
         private async Task StreamAudio() {
             CancellationToken token = playbackCancellationTokenSource.Token;
@@ -41,6 +42,11 @@ namespace IxsaZo.Android.Playback {
                     connection.Metadata += ConnectionOnMetadata;
                     connection.Periodic += ConnectionOnPeriodic;
                     connection.Complete += ConnectionComplete;
+                    connection.StreamStarted += (sender, stream) => handler.PostDelayed(() => {
+                        if (!token.IsCancellationRequested) {
+                            app.AudioPlayer.StreamHeard(stream);
+                        }
+                    }, (long) (hardwareAudioBufferSeconds * 1000));
                     connection.Open(token);
 
                     var input = new byte[16384];
@@ -57,7 +63,7 @@ namespace IxsaZo.Android.Playback {
 
                         lock (onlyStreamOneAtATime) {
                             while (filled - offset >= 4) {
-                                int frameLength = MpegFrameLength(input, offset, out int frameSampleRate, out int frameChannels);
+                                int frameLength = MpegFrameLength(input, offset, out int frameSampleRate, out int frameChannels, out int frameKbps);
                                 if (frameLength == 0) {
                                     // Not a frame header: the next byte may start one.
                                     offset++;
@@ -68,6 +74,8 @@ namespace IxsaZo.Android.Playback {
                                     break;
                                 }
 
+                                connection.Kbps = frameKbps;
+
                                 if (codec == null) {
                                     codec = MediaCodec.CreateDecoderByType(MpegAudioType);
                                     codec.Configure(MediaFormat.CreateAudioFormat(MpegAudioType, frameSampleRate, frameChannels), null, null, MediaCodecConfigFlags.None);
@@ -75,9 +83,9 @@ namespace IxsaZo.Android.Playback {
                                 }
 
                                 int inputIndex;
-                                while ((inputIndex = codec.DequeueInputBuffer(CodecTimeoutMicroseconds)) < 0) {
+                                do {
                                     token.ThrowIfCancellationRequested();
-                                }
+                                } while ((inputIndex = codec.DequeueInputBuffer(CodecTimeoutMicroseconds)) < 0);
 
                                 ByteBuffer inputBuffer = codec.GetInputBuffer(inputIndex);
                                 inputBuffer.Clear();
@@ -143,6 +151,16 @@ namespace IxsaZo.Android.Playback {
                         Buffer.BlockCopy(input, offset, input, 0, filled - offset);
                         filled -= offset;
                     }
+
+                    while (audioTrack != null && audioTrack.PlaybackHeadPosition < framesWritten) {
+                        await Task.Delay(100, token);
+                    }
+
+                    handler.Post(() => {
+                        if (!token.IsCancellationRequested) {
+                            Stop();
+                        }
+                    });
                 }
             }
             catch (OperationCanceledException) {
@@ -169,9 +187,9 @@ namespace IxsaZo.Android.Playback {
             }
         }
 
-        // The length of the MPEG audio Layer III frame whose 4-byte header starts at offset, with its sample rate and
-        // channel count; 0 when no such header is there.
-        private static int MpegFrameLength(byte[] data, int offset, out int sampleRate, out int channels) {
+        // The length of the MPEG audio Layer III frame whose 4-byte header starts at offset, with its sample rate, channel
+        // count and bit rate; 0 when no such header is there.
+        private static int MpegFrameLength(byte[] data, int offset, out int sampleRate, out int channels, out int kbps) {
             int header = data[offset] << 24 | data[offset + 1] << 16 | data[offset + 2] << 8 | data[offset + 3];
             // 3 is MPEG-1, 2 MPEG-2, 0 MPEG-2.5.
             int version = header >> 19 & 3;
@@ -179,13 +197,13 @@ namespace IxsaZo.Android.Playback {
             int sampleRateIndex = header >> 10 & 3;
             sampleRate = sampleRateIndex < 3 ? Mpeg1SampleRates[sampleRateIndex] >> (version == 3 ? 0 : version == 2 ? 1 : 2) : 0;
             channels = (header >> 6 & 3) == 3 ? 1 : 2;
+            kbps = bitRateIndex < 15 ? (version == 3 ? Mpeg1Kbps : Mpeg2Kbps)[bitRateIndex] : 0;
 
             if ((header >> 21 & 0x7FF) != 0x7FF || version == 1 || (header >> 17 & 3) != 1 || bitRateIndex == 0 || bitRateIndex == 15 ||
                 sampleRate == 0) {
                 return 0;
             }
 
-            int kbps = (version == 3 ? Mpeg1Kbps : Mpeg2Kbps)[bitRateIndex];
             return (version == 3 ? 144000 : 72000) * kbps / sampleRate + (header >> 9 & 1);
         }
     }

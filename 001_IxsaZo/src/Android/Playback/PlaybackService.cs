@@ -350,7 +350,7 @@ namespace IxsaZo.Android.Playback {
             var queue = new BlockingCollection<Uri>(1);
 
             // A capacity of one is enough because exactly one value is ever added.
-            handler.Post(() => queue.Add(app.AudioPlayer.NextStreamUri()));
+            handler.Post(async () => queue.Add(await app.AudioPlayer.NextStreamUri()));
 
             Uri uri = queue.Take();
             queue.Dispose();
@@ -750,6 +750,11 @@ namespace IxsaZo.Android.Playback {
             }
 
             if (app.MemberSession == null) {
+                return;
+            }
+
+            // With nothing tuned in, there is nothing to play.
+            if (app.AudioPlayer.CurrentChannel == null && app.AudioPlayer.CurrentTrackStreamUri == null) {
                 return;
             }
 

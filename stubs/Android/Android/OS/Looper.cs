@@ -145,6 +145,13 @@ namespace Android.OS
             return true;
         }
 
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            var g = generation;
+            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => looper.Post(() => { if (g == generation) action(); }));
+            return true;
+        }
+
         public void RemoveCallbacksAndMessages(Java.Lang.Object token) => generation++;
     }
 }
