@@ -6,6 +6,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using IxsaZo.Android;
+using IxsaZo.Android.Support;
 using StandIn;
 using Xunit;
 
@@ -22,10 +23,18 @@ namespace IxsaZo.Tests
 
         static List<string> Rows() => Rows("ShowTitleTextView");
 
-        // The shows of the app's events that start on the day (midnight UTC, as the date pager keeps it), by start.
+        // The shows of the app's events that start on the local day (midnight at offset zero, as the date pager keeps it), by start.
         static List<string> Shows(DateTimeOffset day, long channelId = 0) => App.UpcomingEvents
-            .Where(e => e.StartAt >= day && e.StartAt < day.AddDays(1) && (channelId == 0 || e.Show.Channel.Id == channelId))
+            .Where(e => e.StartAt?.ToLocalTime().Date == day.Date && (channelId == 0 || e.Show.Channel.Id == channelId))
             .Select(e => e.Show.Name).ToList();
+
+        // A swipe to the left over the date tiles selects the next day.
+        static void NextDay()
+        {
+            Device.Touch("datePagerView", MotionEventActions.Down, 400, 50);
+            Device.Touch("datePagerView", MotionEventActions.Move, 200, 50);
+            Device.Touch("datePagerView", MotionEventActions.Up, 200, 50);
+        }
 
         static List<string> AlarmEventIds() => Device.AlarmList().Select(a => a.Split(ReminderService.EventId + "=")[1]).ToList();
 
@@ -38,10 +47,7 @@ namespace IxsaZo.Tests
             Assert.Contains("navigation: [All shows] | On my channels | Reminders set", Device.Screen());
             Assert.Equal(Shows(today), Rows());
 
-            // A swipe to the left over the date tiles selects the next day.
-            Device.Touch("datePagerView", MotionEventActions.Down, 400, 50);
-            Device.Touch("datePagerView", MotionEventActions.Move, 200, 50);
-            Device.Touch("datePagerView", MotionEventActions.Up, 200, 50);
+            NextDay();
             Assert.Equal(Shows(today.AddDays(1)), Rows());
 
             Device.Tap("navigation", 1);
@@ -49,6 +55,30 @@ namespace IxsaZo.Tests
             Assert.NotEmpty(Rows());
             Assert.Equal(Shows(today.AddDays(1), deepHouse.Id), Rows());
             Assert.All(Rows("ChannelNameTextView"), name => Assert.Equal(deepHouse.Name, name));
+        }
+
+        [Fact]
+        public void AShowAtEightInTheEveningInNewYorkIsOnThePageOfItsDayThere()
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/New_York");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Device.Tap("navItemLabel", 1);
+                // 20:00 in New York is the next day in UTC. The first show at 20:00 not yet ended: the schedule holds
+                // no other show at 20:00 before it.
+                var evening = App.UpcomingEvents.First(e => e.StartAt.Value.ToLocalTime().Hour == 20);
+                var pager = (DatePagerView)Device.Find("datePagerView");
+                // The schedule's 48 hours reach two days past today at most.
+                for (var i = 0; i < 2 && pager.SelectedDate.Date < evening.StartAt.Value.ToLocalTime().Date; i++) NextDay();
+                Until(() => Rows("ShowTimeTextView").Zip(Rows()).Any(row => row.First.StartsWith("20:00 ") && row.Second == evening.Show.Name));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]

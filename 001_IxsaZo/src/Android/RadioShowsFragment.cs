@@ -235,7 +235,7 @@ namespace IxsaZo.Android
 
         async void FilterEvents(EventFilter filter)
         {
-            var activeDate = datePagerView.SelectedDate; // local time
+            var activeDate = datePagerView.SelectedDate; // the local day, as midnight at offset zero
             // Re-selecting the same date with the same filter is ignored; RefreshEvents clears
             // lastFilterDate when the data itself changed.
             if (lastFilterDate == activeDate && activeFilter == filter)
@@ -310,7 +310,7 @@ namespace IxsaZo.Android
 
             // filter events
             var filteredEvents = new List<UpcomingEvent>(eventList.Where(
-                e => e.Event.StartAt.HasValue && e.Event.StartAt >= activeDate && e.Event.StartAt < activeDate.AddDays(1)));
+                e => e.Event.StartAt.HasValue && e.Event.StartAt.Value.ToLocalTime().Date == activeDate.Date));
 
             // update list
             var adapter = new UpcomingEventListAdapter(this, Resource.Layout.UpcomingEventListItem, filteredEvents);
@@ -324,8 +324,8 @@ namespace IxsaZo.Android
             activeFilter = filter;
 
             // setup pager
-            var startDate = eventList.Where(e => e.Event.StartAt.HasValue).Min(e => e.Event.StartAt.Value);
-            var endDate = eventList.Where(e => e.Event.StartAt.HasValue).Max(e => e.Event.StartAt.Value);
+            var startDate = eventList.Where(e => e.Event.StartAt.HasValue).Min(e => e.Event.StartAt.Value).ToLocalTime();
+            var endDate = eventList.Where(e => e.Event.StartAt.HasValue).Max(e => e.Event.StartAt.Value).ToLocalTime();
 
             // force start date to midnight (12am)
             startDate = new DateTimeOffset(startDate.Year, startDate.Month, startDate.Day, 0, 0, 0, TimeSpan.Zero);
@@ -338,7 +338,7 @@ namespace IxsaZo.Android
                 return;
             }
 
-            var delta = endDate - startDate;
+            var delta = endDate.Date - startDate.Date;
             var dates = new List<DateTimeOffset>();
             // The inclusive bound yields one date per whole day between start and end plus the
             // start day; a range of 2.5 days gives three dates.
