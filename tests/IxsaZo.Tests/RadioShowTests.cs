@@ -102,6 +102,22 @@ namespace IxsaZo.Tests
         }
 
         [Fact]
+        public void ABellTapShowsTheReminderOnEveryRowOfTheShowWithoutRebuildingTheList()
+        {
+            Device.Tap("navItemLabel", 1);
+            // Tomorrow no show is on air, so every row has its bell.
+            NextDay();
+            var adapter = ((ListView)Device.Find("upcomingShowsListView")).Adapter;
+            var show = Rows()[0];
+
+            Device.Tap("ReminderIconRelativeLayout", 0);
+            Assert.Equal(Rows().Select(name => name == show ? "Remove reminder" : "Remind me"), Rows("ReminderLabelTextView"));
+            Device.Tap("ReminderIconRelativeLayout", Rows().LastIndexOf(show));
+            Assert.All(Rows("ReminderLabelTextView"), label => Assert.Equal("Remind me", label));
+            Assert.Same(adapter, ((ListView)Device.Find("upcomingShowsListView")).Adapter);
+        }
+
+        [Fact]
         public void TheShowsDetailTogglesItsReminderAndTunesInToTheAiringShow()
         {
             Device.Tap("navItemLabel", 1);

@@ -385,6 +385,8 @@ namespace IxsaZo.Android
             // or joins the list.
             skipNextRefresh = (activeFilter != EventFilter.WithPendingNotifications);
             viewModel.ToggleEventReminders(e.UpcomingEvent);
+            // The update has set the flag of every row of the show; the rows in place show it.
+            ((UpcomingEventListAdapter)sender).NotifyDataSetChanged();
         }
 
         void EventOnTuneInClicked(object sender, UpcomingEventListAdapter.UpcomingEventClickEventArgs e)
