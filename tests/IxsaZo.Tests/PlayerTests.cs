@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -55,6 +56,17 @@ namespace IxsaZo.Tests
             Device.Back();
             Assert.Null(Device.Find("playerArtistTextView"));
             Assert.NotNull(Device.Find("contentFrameLayout"));
+        }
+
+        [Fact]
+        public void CollapsingThePlayerOpenedExpandedShowsTheChannelListWithItsTabsAsOpenedCollapsed()
+        {
+            var collapsed = Device.Screen();
+            Device.StartActivity("MainActivity", new Dictionary<string, string> {{"initialExpandedState", "true"}});
+            Assert.Null(Device.Find("contentFrameLayout"));
+            Device.Back();
+            Assert.Contains("tabs: Favourites | [All] | Styles", collapsed);
+            Assert.Equal(collapsed, Device.Screen());
         }
 
         [Fact]

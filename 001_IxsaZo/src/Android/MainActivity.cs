@@ -31,9 +31,11 @@ namespace IxsaZo.Android
         private ContentFragment currentFragment;
         private PlayerFragment playerFragment;
         private PlayerState playerStatus = PlayerState.Collapsed;
+        private bool contentResumedExpanded;
 
         /// <summary>
-        /// Expanding hides the content and the sections; the player's change ends at once.
+        /// Expanding hides the content and the sections; the player's change ends at once. Collapsing
+        /// gives the content screen the resume it skipped if it resumed under the expanded player.
         /// </summary>
         public PlayerState PlayerStatus
         {
@@ -47,6 +49,11 @@ namespace IxsaZo.Android
                 {
                     playerFragment.ToggleExpandedForMain(expanded);
                     playerFragment.TransitionEnded();
+                }
+                if (!expanded && contentResumedExpanded)
+                {
+                    currentFragment.OnPause();
+                    currentFragment.OnResume();
                 }
             }
         }
@@ -165,6 +172,7 @@ namespace IxsaZo.Android
         internal void Shown(ContentFragment fragment)
         {
             currentFragment = fragment;
+            contentResumedExpanded = playerStatus == PlayerState.Expanded;
             ActionBar.Title = fragment.Title;
             if (Array.IndexOf(Sections, fragment.Key) < 0)
             {
