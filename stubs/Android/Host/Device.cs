@@ -67,6 +67,9 @@ namespace StandIn
         public static bool Start(Assembly app, int timeoutMs = 10000)
         {
             Stop();
+            // The app's .NET isolated storage is kept in the data folder too: .NET puts it under XDG_DATA_HOME, read at
+            // the first store of the process.
+            System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDir);
             AppAssembly = app;
             appTypes = app.GetTypes();
             installedTypes = new[] { app, typeof(View).Assembly }.Concat(app.GetReferencedAssemblies().Select(Assembly.Load)).Distinct().SelectMany(a => a.GetTypes()).ToArray();
