@@ -42,8 +42,11 @@ namespace IxsaZo.Tests
 
             Device.Tap("playerOverlayView");
             var stack = (ArtworkStackView)Device.Find("playerArtworkStackView");
-            var history = App.ListenHistoryManager.GetChannelHistory(Player.CurrentChannel).Select(t => t.TrackId).Distinct();
-            Assert.Equal(history.OrderBy(id => id), stack.Tiles.Select(t => (long?)t.Track.Id).OrderBy(id => id));
+            // PlayerViewModel.RefreshRecentTracks may still be reloading the history into the stack.
+            IEnumerable<long?> History() => App.ListenHistoryManager.GetChannelHistory(Player.CurrentChannel)?.Select(t => t.TrackId).Distinct().OrderBy(id => id);
+            IEnumerable<long?> Tiles() => stack.Tiles.Select(t => (long?)t.Track.Id).OrderBy(id => id);
+            Until(() => History()?.SequenceEqual(Tiles()) == true);
+            Assert.Equal(History(), Tiles());
             Assert.Equal(Player.Track.Id, stack.Tiles.Last().Track.Id);
             Until(() => stack.Tiles.SkipLast(1).All(t => !t.Pending && t.Image != null));
             Assert.Equal((Player.Track.DisplayArtist, Player.Track.DisplayTitle), (Text("playerArtistTextView"), Text("playerTitleTextView")));
