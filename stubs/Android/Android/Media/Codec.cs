@@ -64,13 +64,25 @@ namespace Android.Media
         {
             if (size == 0) return;
             var frame = new Frame(input.Array.AsSpan(offset, size).ToArray());
-            var count = decoder.DecodeFrame(frame, samples, 0);
+            var channels = frame.ChannelMode == MpegChannelMode.Mono ? 1 : 2;
+            int count;
+            try
+            {
+                count = decoder.DecodeFrame(frame, samples, 0);
+            }
+            catch (Exception)
+            {
+                // A frame NLayer can't decode (cut short by the next stream's bytes, or its bit reservoir in the other
+                // stream) gives one frame of silence, as a phone's decoder does, and the next frame decodes on.
+                count = frame.SampleCount * channels;
+                Array.Clear(samples, 0, count);
+            }
             var pcm = new byte[2 * count];
             for (var i = 0; i < count; i++)
                 BitConverter.TryWriteBytes(pcm.AsSpan(2 * i), (short)Math.Clamp(samples[i] * short.MaxValue, short.MinValue, short.MaxValue));
             decoded.Enqueue(pcm);
             if (OutputFormat != null) return;
-            OutputFormat = MediaFormat.CreateAudioFormat("audio/raw", frame.SampleRate, frame.ChannelMode == MpegChannelMode.Mono ? 1 : 2);
+            OutputFormat = MediaFormat.CreateAudioFormat("audio/raw", frame.SampleRate, channels);
             formatChanged = true;
         }
 
