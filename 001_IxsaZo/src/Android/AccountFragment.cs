@@ -146,12 +146,16 @@ namespace IxsaZo.Android
 			if (requestCode.Equals(AvatarGallerySelectRequestCode) && resultCode.Equals(Result.Ok))
 			{
 				newAvatar = MediaStore.Images.Media.GetBitmap(((Context) Activity).ContentResolver, data.Data);
-				// The EXIF orientation is read from the URI's path, so this only works when that
-				// path is a readable file path.
-				newAvatar = RotateAvatar(data.Data.Path, newAvatar);
+				// The EXIF orientation is read from the image's file path, looked up from the
+				// content URI; with no path the image is left unrotated.
+				var galleryImagePath = GetGalleryImagePath(data.Data);
+				if (galleryImagePath != null)
+					newAvatar = RotateAvatar(galleryImagePath, newAvatar);
 			}
 			else if (requestCode.Equals(AvatarTakePhotoRequestCode) && resultCode.Equals(Result.Ok))
 			{
+				if (avatarFile == null)
+					avatarFile = new Java.IO.File(new Java.IO.File(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryPictures), "radio"), "member_avatar.jpg");
 				newAvatar = BitmapUtil.MemorySafeBitmapDecode(avatarFile.Path, avatarSize, avatarSize, false);
 				newAvatar = RotateAvatar(avatarFile.Path, newAvatar);
 				// The camera file only exists to carry the shot across, so it is deleted once
@@ -353,6 +357,19 @@ namespace IxsaZo.Android
 			intent.PutExtra(MediaStore.ExtraOutput, global::Android.Net.Uri.FromFile(avatarFile));
 
 			StartActivityForResult(intent, AvatarTakePhotoRequestCode);
+		}
+
+		private string GetGalleryImagePath(global::Android.Net.Uri uri)
+		{
+			if (uri.Scheme == "file")
+				return uri.Path;
+
+			using (var cursor = ((Context) Activity).ContentResolver.Query(uri, new[] { MediaStore.Images.Media.InterfaceConsts.Data }, null, null, null))
+			{
+				if (cursor == null || !cursor.MoveToFirst())
+					return null;
+				return cursor.GetString(cursor.GetColumnIndexOrThrow(MediaStore.Images.Media.InterfaceConsts.Data));
+			}
 		}
 
 		private void SelectAvatarPhotoFromGallery()

@@ -1,4 +1,4 @@
-// Stand-in of Android.Content: receivers, components, service connections, the clipboard and flags.
+// Stand-in of Android.Content: receivers, components, service connections, the clipboard, flags and the content resolver.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -64,7 +64,11 @@ namespace Android.Content
         public LabeledIntent(Intent origIntent, string sourcePackage, Java.Lang.ICharSequence nonLocalizedLabel, int icon) : base(origIntent) { }
     }
 
-    public sealed class ContentResolver : Java.Lang.Object { }
+    public sealed class ContentResolver : Java.Lang.Object
+    {
+        // This device has no content providers, so a query finds none, as Android answers for a Uri that no provider serves.
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) => null;
+    }
 
     public sealed class IntentSender : Java.Lang.Object
     {
@@ -95,5 +99,15 @@ namespace Android.Content.PM
     {
         public string Name { get; set; }
         public string PackageName { get; set; }
+    }
+}
+
+namespace Android.Database
+{
+    public interface ICursor : Android.Runtime.IJavaObject
+    {
+        int GetColumnIndexOrThrow(string columnName);
+        string GetString(int columnIndex);
+        bool MoveToFirst();
     }
 }

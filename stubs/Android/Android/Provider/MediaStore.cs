@@ -13,6 +13,11 @@ namespace Android.Provider
         {
             public static class Media
             {
+                public static class InterfaceConsts
+                {
+                    public const string Data = "_data";
+                }
+
                 public static Android.Net.Uri ExternalContentUri { get; } = Android.Net.Uri.Parse("content://media/external/images/media");
 
                 public static Bitmap GetBitmap(ContentResolver cr, Android.Net.Uri url) =>
