@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Database;
 using Android.Graphics;
 using Android.Media;
 using Android.OS;
@@ -312,10 +313,19 @@ namespace IxsaZo.Android.Fragments
                 avatarBitmap = MediaStore.Images.Media.GetBitmap(Activity.ContentResolver, data.Data);
                 // Applies the EXIF orientation of the source image, because the decoded pixels are
                 // not turned to match it.
-                avatarBitmap = RotateAvatar(data.Data.Path, avatarBitmap);
+                string galleryImagePath = GetGalleryImagePath(data.Data);
+                if (galleryImagePath != null)
+                {
+                    avatarBitmap = RotateAvatar(galleryImagePath, avatarBitmap);
+                }
             } else if (requestCode.Equals(AvatarTakePhotoRequestCode) &&
                        resultCode.Equals(Result.Ok))
             {
+                // The static file is lost if the process was restarted, so it is rebuilt from the
+                // same folder and name that TakeNewAvatarPhoto uses.
+                avatarFile = avatarFile ?? new Java.IO.File(new Java.IO.File(
+                    Environment.GetExternalStoragePublicDirectory(Environment.DirectoryPictures),
+                    Config.Instance.NetworkKey), "member_avatar.jpg");
                 // Decodes at the avatar's pixel size rather than the full camera resolution.
                 avatarBitmap = BitmapUtil.MemorySafeBitmapDecode(avatarFile.Path, avatarSize, avatarSize, false);
                 avatarBitmap = RotateAvatar(avatarFile.Path, avatarBitmap);
@@ -578,6 +588,18 @@ namespace IxsaZo.Android.Fragments
             intent.PutExtra(MediaStore.ExtraOutput, global::Android.Net.Uri.FromFile(avatarFile));
 
             StartActivityForResult(intent, AvatarTakePhotoRequestCode);
+        }
+
+        private string GetGalleryImagePath(global::Android.Net.Uri uri)
+        {
+            if (uri.Scheme == "file") return uri.Path;
+
+            string[] projection = { MediaStore.Images.Media.InterfaceConsts.Data };
+            using (ICursor cursor = Activity.ContentResolver.Query(uri, projection, null, null, null))
+            {
+                if (cursor == null || !cursor.MoveToFirst()) return null;
+                return cursor.GetString(cursor.GetColumnIndexOrThrow(projection[0]));
+            }
         }
 
         private void SelectAvatarPhotoFromGallery()
