@@ -304,6 +304,7 @@ namespace IxsaZo.Android.Fragments
 			// support infinite scroll
 			if (args.FirstVisibleItem == 0 && previousTopItemIndex > 0) {
 				// we're at the top, try to load previous page
+				previousTopItemIndex = 0;
 				LoadPreviousPage();
 				return;
 			} else {
