@@ -38,6 +38,8 @@ namespace IxsaZo.Android.Support
 		{
 		    var frameWidth = (float) (frameRight - frameLeft);
 		    var frameHeight = (float) (frameBottom - frameTop);
+		    if (Drawable == null)
+		        return base.SetFrame(frameLeft, frameTop, frameRight, frameBottom);
 		    var imageWidth = (float) Drawable.IntrinsicWidth;
 		    var imageHeight = (float) Drawable.IntrinsicHeight;
 
