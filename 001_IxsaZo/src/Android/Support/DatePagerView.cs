@@ -399,7 +399,7 @@ namespace IxsaZo.Android.Support
 
                             // At either end of the list a swipe cannot move further. break falls
                             // through to the snap back below, without animation or notification.
-                            if ((selectedIndex == 0) && dateOffset < 0)
+                            if ((selectedIndex <= 0) && dateOffset < 0)
                             {
                                 break;
                             }
