@@ -54,16 +54,18 @@ namespace IxsaZo.Android.Support
                     bitmapPaint = null;
                     bitmapShader = null;
                 }
+
+                Invalidate();
             }
         }
 
         protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
         {
             base.OnSizeChanged(w, h, oldw, oldh);
-            targetRect = new Rect(LeftPaddingOffset, TopPaddingOffset, w - RightPaddingOffset, h - BottomPaddingOffset);
+            targetRect = new Rect(PaddingLeft, PaddingTop, w - PaddingRight, h - PaddingBottom);
             // The caption band is the bottom fifth of the padded area; e.g. a 200 pixel tall tile
             // with no padding gives a band from 160 to 200.
-            gradientTargetRect = new Rect(LeftPaddingOffset, TopPaddingOffset + (h - TopPaddingOffset - BottomPaddingOffset) * 4 / 5, w - RightPaddingOffset, h - BottomPaddingOffset);
+            gradientTargetRect = new Rect(PaddingLeft, PaddingTop + (h - PaddingTop - PaddingBottom) * 4 / 5, w - PaddingRight, h - PaddingBottom);
             RecomputeBitmapTransform();
 
             // The fade runs from transparent at the band top to black a quarter of the band above

@@ -37,12 +37,11 @@ namespace Android.Views
         public int Top { get; internal set; }
         public int Width { get; internal set; }
         public int Height { get; internal set; }
+        public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
+        public int PaddingRight { get; private set; }
+        public int PaddingBottom { get; private set; }
         public int ScrollY { get; private set; }
-        protected virtual int LeftPaddingOffset => 0;
-        protected virtual int TopPaddingOffset => 0;
-        protected virtual int RightPaddingOffset => 0;
-        protected virtual int BottomPaddingOffset => 0;
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
@@ -84,7 +83,7 @@ namespace Android.Views
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
         internal virtual View Find(int id) => id == Id ? this : null;
 
-        public void SetPadding(int left, int top, int right, int bottom) => PaddingTop = top;
+        public void SetPadding(int left, int top, int right, int bottom) => (PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
         public void ScrollTo(int x, int y) => ScrollY = y;
         public void SetBackgroundColor(Color color) { }
         public void SetBackgroundResource(int resid) { }
