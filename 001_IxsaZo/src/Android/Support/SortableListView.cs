@@ -253,12 +253,12 @@ namespace IxsaZo.Android.Support {
     }
 
     private int MyPointToPosition(int x, int y) {
-      if (y < 0) {
-        // Above the list, probes half a row lower; if that hits a row past position 0, no position
-        // is reported.
-        int adjustedPosition = MyPointToPosition(x, y + itemHeightNormal/2);
+      if (y < 0 && itemHeightNormal > 0) {
+        // Above the list, probes one row lower; if that hits a row past position 0, the row
+        // before it is reported.
+        int adjustedPosition = MyPointToPosition(x, y + itemHeightNormal);
         if (adjustedPosition > 0) {
-          return -1;
+          return adjustedPosition - 1;
         }
       }
 
