@@ -202,10 +202,11 @@ namespace IxsaZo.Android {
 
             var show = item.Event.Show;
             if ( holder.ChannelNameTextView != null ) {
-                // With no channels the text is left as is. On a recycled view that is the previous
-                // row's channel name.
+                // With no channels the text is cleared, so a recycled view does not keep the
+                // previous row's channel name.
                 if (show.Channels == null || show.Channels.Count == 0) {
                     logger.Warn("Show \"{0}\" (id {1}) has no channels", show.Name, show.Id);
+                    holder.ChannelNameTextView.Text = string.Empty;
                 } else {
                     holder.ChannelNameTextView.Text = show.Channels.First().Name;
                 }

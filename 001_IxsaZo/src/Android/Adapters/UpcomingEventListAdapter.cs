@@ -189,9 +189,10 @@ namespace IxsaZo.Android.Adapters
 			if (subViews.ChannelNameTextView != null) {
 				if (show.Channels == null || show.Channels.Count == 0) {
 					logger.Warn ("Show \"{0}\" (id {1}) has no channels", show.Name, show.Id);
+					subViews.ChannelNameTextView.Text = string.Empty;
 				} else {
-					// Only the first channel is shown. With no channels, the name keeps whatever
-					// the recycled row last showed.
+					// Only the first channel is shown. With no channels, the name is cleared so a
+					// recycled row does not keep the last one.
 					subViews.ChannelNameTextView.Text = show.Channels.First ().Name;
 				}
 			}
