@@ -357,6 +357,8 @@ namespace IxsaZo.Android.ViewModels
                     break;
                 case nameof(audioPlayer.Track):
                     OnPropertyChanged(nameof(PlayingTrack));
+                    OnPropertyChanged(nameof(RelevantPlayerInfo));
+                    OnPropertyChanged(nameof(Duration));
                     break;
                 case nameof(audioPlayer.CanPause):
                     OnPropertyChanged(nameof(CanPause));
@@ -384,6 +386,9 @@ namespace IxsaZo.Android.ViewModels
                 case nameof(app.AdManager.AnyAudioAdPlaying):
                     OnPropertyChanged(nameof(SpecialState));
                     OnPropertyChanged(nameof(RelevantPlayerInfo));
+                    OnPropertyChanged(nameof(State));
+                    OnPropertyChanged(nameof(CurrentPlaybackTime));
+                    OnPropertyChanged(nameof(Duration));
                     break;
             }
         }
@@ -392,10 +397,10 @@ namespace IxsaZo.Android.ViewModels
         {
             switch (args.PropertyName)
             {
-                // Only SpecialState is raised here. State-derived values are not raised on this
-                // change.
+                // SpecialState and State are raised here.
                 case nameof(app.AdManager.AudioAdController.AudioAdPlaying):
                     OnPropertyChanged(nameof(SpecialState));
+                    OnPropertyChanged(nameof(State));
                     break;
                 case nameof(app.AdManager.AudioAdController.Duration):
                     OnPropertyChanged(nameof(Duration));
