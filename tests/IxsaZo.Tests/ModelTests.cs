@@ -120,6 +120,8 @@ namespace IxsaZo.Tests
             show.Images = new Dictionary<string, string> {{"horizontal_banner", "h"}};
             Assert.Equal("h", show.PreferredSquareImageUrlTemplate);
             Assert.Equal("channel", show.GetPreferredArtImageUrlTemplate());
+            channel.Images = null;
+            Assert.Null(show.GetPreferredArtImageUrlTemplate());
 
             show.Images = null;
             Assert.Null(show.GetPreferredArtImageUrlTemplate());

@@ -259,7 +259,7 @@ namespace IxsaZo.Api
 
                 // The channel's "default" image is used only when Images exists but lacks both
                 // types. A null Images has already returned null.
-                if (Channel != null)
+                if (Channel?.Images != null)
                 {
                     return Channel.Images.TryGetValue("default", out string url) ? url : null;
                 }
