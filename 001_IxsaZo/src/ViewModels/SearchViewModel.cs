@@ -497,6 +497,8 @@ namespace IxsaZo.ViewModels
 
 		public void Dispose()
 		{
+			audioPlayer.PropertyChanged -= AudioPlayerOnPropertyChanged;
+
 			lifecycleCts.Cancel();
 			lifecycleCts.Dispose();
 			lifecycleCts = null;
