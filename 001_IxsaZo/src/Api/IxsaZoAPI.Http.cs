@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading;
@@ -20,7 +21,7 @@ namespace IxsaZo.Api
         /// 4xx answer is the server's verdict and is not retried.
         /// </summary>
         public static readonly AsyncPolicy DefaultRetryPolicy = Policy
-            .Handle<HttpRequestException>(e => !(e is HttpRequestExceptionWithResponse r && (int?) r.HttpExceptionStatusCode < 500))
+            .Handle<HttpRequestException>(e => !(e is HttpRequestExceptionWithResponse r && r.HttpExceptionStatusCode < HttpStatusCode.InternalServerError))
             .WaitAndRetryAsync(3, attempt => TimeSpan.FromMilliseconds(500 << (attempt - 1)));
 
         private readonly HttpClient httpClient;
