@@ -86,7 +86,7 @@ namespace IxsaZo
         public async void BuyProduct(Activity activity, Product product)
         {
             var memberId = IxsaZo.Android.Application.Instance.App.MemberSession?.Member?.Id;
-            var nonce = (long) new SecureRandom().NextLong();
+            var nonce = new SecureRandom().NextLong();
             var payload = $"{{\"member_id\":{memberId},\"nonce\":{nonce}}}";
 
             PendingIntent pendingIntent;
@@ -178,7 +178,7 @@ namespace IxsaZo
                 var responseCode = ownedBundle.GetInt("RESPONSE_CODE");
                 if (responseCode != BillingResponseOk)
                 {
-                    logger.Error("GetSkuDetails failed with response code {0}", (int)responseCode);
+                    logger.Error("GetSkuDetails failed with response code {0}", responseCode);
                     return;
                 }
 

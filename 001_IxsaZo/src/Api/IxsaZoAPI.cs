@@ -681,8 +681,7 @@ namespace IxsaZo.Api
                 {
                     // Started counts whole seconds after UnixEpoch. The result is shifted to the
                     // device's local offset, which does not change the instant.
-                    var epoch = UnixEpoch;
-                    return epoch.AddSeconds(Started).ToLocalTime();
+                    return UnixEpoch.AddSeconds(Started).ToLocalTime();
                 }
 
                 [UsedImplicitly]
@@ -690,8 +689,7 @@ namespace IxsaZo.Api
                 {
                     // Subtracting DateTimeOffsets compares instants, so any offset on value is
                     // accounted for. Fractional seconds are truncated.
-                    var epoch = UnixEpoch;
-                    Started = (long) (value - epoch).TotalSeconds;
+                    Started = (long) (value - UnixEpoch).TotalSeconds;
                 }
             }
 

@@ -12,7 +12,7 @@ namespace IxsaZo.ViewModels
     /// </summary>
     public sealed class ChannelsNavigatorViewModel : IActivatingViewModel, INotifyPropertyChanged, IDisposable
     {
-        private IxsaZoApplication App => (IxsaZoApplication) IxsaZoApplication.Instance;
+        private IxsaZoApplication App => IxsaZoApplication.Instance;
 
         /// <summary>
         /// The app's favourite list wins whenever it is non-null. The member's network favourites

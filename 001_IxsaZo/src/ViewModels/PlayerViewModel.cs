@@ -256,14 +256,13 @@ namespace IxsaZo.ViewModels
         private void UpdateRecentTracks()
         {
             var history = CurrentChannel == null ? null : app.ListenHistoryManager.GetChannelHistory(CurrentChannel);
-            var tracks = (history ?? Enumerable.Empty<IxsaZoAPI.TrackMetadata>())
+            RecentTracks = (history ?? Enumerable.Empty<IxsaZoAPI.TrackMetadata>())
                 .Where(played => played.TrackId != null && played.TrackId != PlayingTrack?.Id)
                 .Select(AudioPlayer.TrackOf)
                 .Concat(PlayingTrack == null ? Enumerable.Empty<IxsaZoAPI.Track>() : new[] {PlayingTrack})
                 .Reverse().GroupBy(track => track.Id).Select(same => same.First()).Reverse()
                 .Select(track => RecentTracks.FirstOrDefault(known => known.Id == track.Id) ?? track)
                 .ToList();
-            RecentTracks = tracks;
             OnPropertyChanged(nameof(RecentTracks));
         }
 

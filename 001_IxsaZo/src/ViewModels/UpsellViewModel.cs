@@ -16,8 +16,7 @@ namespace IxsaZo.ViewModels {
         /// to AddSSOTokenToUri is always true here.
         /// </summary>
         public async Task<Uri> GetPremiumPurchasePageUri ( Uri basePremiumUri, CancellationToken token ) {
-            var uri = await App.AddSSOTokenToUri( basePremiumUri, token, true ).ConfigureAwait(false);
-            return uri;
+            return await App.AddSSOTokenToUri( basePremiumUri, token, true ).ConfigureAwait(false);
         }
     }
 }
