@@ -15,7 +15,7 @@ namespace IxsaZo
         public Action<IxsaZoAPI.Subscription, Exception> CompletionHandler;
         public bool IsLoading { get; private set; }
 
-        private CancellationTokenSource fetchCacellationTokenSource;
+        private CancellationTokenSource fetchCancellationTokenSource;
         private IxsaZoApplication app;
 
         public ActiveSubscriptionViewModel(IxsaZoApplication app)
@@ -34,11 +34,11 @@ namespace IxsaZo
                 return;
             }
 
-            fetchCacellationTokenSource = new CancellationTokenSource();
+            fetchCancellationTokenSource = new CancellationTokenSource();
             IsLoading = true;
             try
             {
-                var response = await app.Api.GetActiveSubscription(app.MemberSession.Member.Id, app.MemberSession.Key, fetchCacellationTokenSource.Token);
+                var response = await app.Api.GetActiveSubscription(app.MemberSession.Member.Id, app.MemberSession.Key, fetchCancellationTokenSource.Token);
                 ActiveSubscription = response;
 
                 CompletionHandler(response, null);
@@ -47,7 +47,7 @@ namespace IxsaZo
             {
                 // Errors that follow CancelFetch are dropped, so a cancelled fetch reports
                 // nothing.
-                if (!fetchCacellationTokenSource.IsCancellationRequested)
+                if (!fetchCancellationTokenSource.IsCancellationRequested)
                 {
                     CompletionHandler?.Invoke(null, e);
                 }
@@ -55,13 +55,13 @@ namespace IxsaZo
             finally
             {
                 IsLoading = false;
-                fetchCacellationTokenSource = null;
+                fetchCancellationTokenSource = null;
             }
         }
 
         public void CancelFetch()
         {
-            fetchCacellationTokenSource?.Cancel();
+            fetchCancellationTokenSource?.Cancel();
         }
     }
 }

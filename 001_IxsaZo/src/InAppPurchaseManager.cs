@@ -161,7 +161,7 @@ namespace IxsaZo
                 if (app.InAppProducts == null)
                     return;
 
-                var ownedBundle = await Task.Run(() =>
+                var skuDetailsBundle = await Task.Run(() =>
                 {
                     if (service == null)
                         return null;
@@ -175,14 +175,14 @@ namespace IxsaZo
                         skus);
                 });
 
-                var responseCode = ownedBundle.GetInt("RESPONSE_CODE");
+                var responseCode = skuDetailsBundle.GetInt("RESPONSE_CODE");
                 if (responseCode != BillingResponseOk)
                 {
                     logger.Error("GetSkuDetails failed with response code {0}", responseCode);
                     return;
                 }
 
-                var response = ownedBundle.GetStringArrayList("DETAILS_LIST");
+                var response = skuDetailsBundle.GetStringArrayList("DETAILS_LIST");
                 if (response == null)
                 {
                     logger.Error("GetSkuDetails didn't return any products");

@@ -85,7 +85,7 @@ namespace IxsaZo.Streaming
         /// <summary>
         /// The time of the audio received and not read yet.
         /// </summary>
-        public TimeSpan BufferredDuration => TimeSpan.FromSeconds((double) Interlocked.Read(ref bufferedBytes) / bytesPerSecond);
+        public TimeSpan BufferedDuration => TimeSpan.FromSeconds((double) Interlocked.Read(ref bufferedBytes) / bytesPerSecond);
 
         /// <summary>
         /// The bit rate of the audio read, as its frames give it; before that, the stream's icy-br header or DefaultKbps.

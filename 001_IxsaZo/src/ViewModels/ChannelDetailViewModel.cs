@@ -386,7 +386,7 @@ namespace IxsaZo.ViewModels
             }
         }
 
-        private bool RemoveCurrentTrack(IxsaZoAPI.TrackMetadata track)
+        private bool IsCurrentTrack(IxsaZoAPI.TrackMetadata track)
         {
             return track.TrackId == CurrentTrack?.Track?.Id;
         }

@@ -320,14 +320,14 @@ namespace IxsaZo.ViewModels
 		{
 			// Keys in order of preference; the first one present wins, and a show without images
 			// yields null.
-			string[] use = { "compact", "default", "di14_banner", "horizontal_banner" };
+			string[] imageTypes = { "compact", "default", "di14_banner", "horizontal_banner" };
 
 			if (show?.Images == null)
 			{
 				return null;
 			}
 
-			foreach (string s in use)
+			foreach (string s in imageTypes)
 			{
 				string template;
 				if (show.Images.TryGetValue(s, out template))

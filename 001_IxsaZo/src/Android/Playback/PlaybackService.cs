@@ -855,7 +855,7 @@ namespace IxsaZo.Android.Playback {
         private void ConnectionOnPeriodic(object sender, EventArgs e) {
             var connection = (SeamlessIcecastConnection) sender;
             double currentTimestamp = connection.CurrentTimestamp.TotalSeconds;
-            float bufferSeconds = (float) connection.BufferredDuration.TotalSeconds;
+            float bufferSeconds = (float) connection.BufferedDuration.TotalSeconds;
 
             handler.Post(() => app.AudioPlayer.PlaybackTimeUpdated(currentTimestamp));
 
