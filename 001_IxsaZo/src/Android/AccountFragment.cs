@@ -197,18 +197,18 @@ namespace IxsaZo.Android
 		/// </summary>
 		private static Uri StoreAvatar(Bitmap avatar)
 		{
-			using (var iSF = IsolatedStorageFile.GetUserStoreForApplication())
+			using (var store = IsolatedStorageFile.GetUserStoreForApplication())
 			{
-				using (var stream = iSF.CreateFile("local-profile.jpg~"))
+				using (var stream = store.CreateFile("local-profile.jpg~"))
 				{
 					// JPEG quality 85 of 0–100.
 					avatar.Compress(Bitmap.CompressFormat.Jpeg, 85, stream);
 				}
 
-				if (iSF.FileExists("local-profile.jpg"))
-					iSF.DeleteFile("local-profile.jpg");
+				if (store.FileExists("local-profile.jpg"))
+					store.DeleteFile("local-profile.jpg");
 
-				iSF.MoveFile("local-profile.jpg~", "local-profile.jpg");
+				store.MoveFile("local-profile.jpg~", "local-profile.jpg");
 			}
 
 			return new Uri("isostore:local-profile.jpg");

@@ -152,10 +152,10 @@ namespace IxsaZo.Android {
       // Captured on every pause, so a later OnSaveInstanceState writes the latest position.
       cachedListIndex = ChannelListView.FirstVisiblePosition;
 
-      var zero = ChannelListView.GetChildAt(0);
+      var firstRow = ChannelListView.GetChildAt(0);
       // This is the first row's offset from the top padding. For example, Top 10 with padding 16
       // gives -6, a row partly scrolled off. An empty list gives 0.
-      cachedListTop = (zero == null) ? 0 : (zero.Top - ChannelListView.PaddingTop);
+      cachedListTop = (firstRow == null) ? 0 : (firstRow.Top - ChannelListView.PaddingTop);
     }
 
     public override void OnSaveInstanceState(Bundle outState) {

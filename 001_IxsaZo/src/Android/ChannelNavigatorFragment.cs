@@ -121,8 +121,8 @@ namespace IxsaZo.Android
 				var initialMode = (cachedMode != null) ? cachedMode : ModeFavorites;
 				// Favorites is already the first tab added, so the tab only needs explicit
 				// selection when the restored mode differs.
-				var elective = (initialMode != ModeFavorites);
-				SetMode (initialMode, elective);
+				var selectTab = (initialMode != ModeFavorites);
+				SetMode (initialMode, selectTab);
 				// The restore only runs when both index and top offset are non-zero, so a saved
 				// position with index 0 or offset 0 is not reapplied; it also applies only when
 				// the Styles tab is the initial mode.
@@ -553,7 +553,7 @@ namespace IxsaZo.Android
 			return true;
 		}
 
-		public bool OnPrepareActionMode (ActionMode modeStyles, IMenu menu) {
+		public bool OnPrepareActionMode (ActionMode mode, IMenu menu) {
 			return false;
 		}
 
@@ -590,13 +590,13 @@ namespace IxsaZo.Android
 		{
 			public event EventHandler<StyleClickEventArgs> StyleClicked;
 
-			private readonly ChannelNavigatorFragment context;
+			private readonly ChannelNavigatorFragment fragment;
 			private readonly List<ChannelFilter> items;
 
-			public StyleListAdapter(ChannelNavigatorFragment context, List<ChannelFilter> items)
-				: base(context.Activity, Resource.Layout.style_list, items)
+			public StyleListAdapter(ChannelNavigatorFragment fragment, List<ChannelFilter> items)
+				: base(fragment.Activity, Resource.Layout.style_list, items)
 			{
-				this.context = context;
+				this.fragment = fragment;
 				this.items = items;
 			}
 
@@ -611,7 +611,7 @@ namespace IxsaZo.Android
 				}
 
 				if (holder == null) {
-					view = context.Activity.LayoutInflater.Inflate (Resource.Layout.style_list, null);
+					view = fragment.Activity.LayoutInflater.Inflate (Resource.Layout.style_list, null);
 					// Views inflated without a ViewHolder tag get one, so recycled rows skip
 					// FindViewById.
 					holder = new ViewHolder {

@@ -120,8 +120,7 @@ namespace IxsaZo.Android
                 }
                 // NewTask plus ClearTask drops the sign-in screens from the back stack, so Back
                 // cannot return to them.
-                var newTask = ActivityFlags.NewTask | ActivityFlags.ClearTask;
-                intent.AddFlags(newTask);
+                intent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
                 StartActivity(intent);
                 Finish();
             }

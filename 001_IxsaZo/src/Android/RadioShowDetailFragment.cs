@@ -32,7 +32,7 @@ namespace IxsaZo.Android {
 		private TextView showDetailTextView;
 		private RelativeLayout liveRightNowRelativeLayout;
 		private RelativeLayout remindMeRelativeLayout;
-		private ImageView remindeMeIconImageView;
+		private ImageView remindMeIconImageView;
 		private TextView remindMeActionTextView;
 		private TextView remindMeTimeTextView;
 		private RelativeLayout shareRelativeLayout;
@@ -116,7 +116,7 @@ namespace IxsaZo.Android {
 			showDetailTextView = (TextView) FindViewById (Resource.Id.showDetail);
 			liveRightNowRelativeLayout = (RelativeLayout) FindViewById (Resource.Id.liveRightNow);
 			remindMeRelativeLayout = (RelativeLayout) FindViewById (Resource.Id.remindMe);
-			remindeMeIconImageView = (ImageView) FindViewById (Resource.Id.remindMeIcon);
+			remindMeIconImageView = (ImageView) FindViewById (Resource.Id.remindMeIcon);
 			remindMeActionTextView = (TextView) FindViewById (Resource.Id.remindMeAction);
 			remindMeTimeTextView = (TextView) FindViewById (Resource.Id.remindMeTime);
 			shareRelativeLayout = (RelativeLayout) FindViewById (Resource.Id.share);
@@ -222,17 +222,17 @@ namespace IxsaZo.Android {
 
 			if (viewModel.Channel != null) {
 				if (viewModel.Event.Event.StartAt.HasValue) {
-					var spannableChannelName = viewModel.Channel.Name;
+					var channelName = viewModel.Channel.Name;
 					var formattedStartTime = viewModel.Event.Event.StartAt.Value.ToLocalTime ().ToString ("H:mm", dateFormatting);
-					var spannableString = Resources.GetString (Resource.String.showDetailOnChannelAtTime, viewModel.Event.Periodicity, formattedStartTime, spannableChannelName);
-					SpannableStringBuilder spanned = new SpannableStringBuilder (spannableString);
+					var detailText = Resources.GetString (Resource.String.showDetailOnChannelAtTime, viewModel.Event.Periodicity, formattedStartTime, channelName);
+					SpannableStringBuilder styledDetailText = new SpannableStringBuilder (detailText);
 					// Looks up the channel name inside the localized sentence so just that name
 					// gets colored. This assumes the format string keeps the name verbatim; if it
 					// is not found, IndexOf returns -1.
-					var channelNameStart = spannableString.IndexOf (spannableChannelName, StringComparison.Ordinal);
+					var channelNameStart = detailText.IndexOf (channelName, StringComparison.Ordinal);
 					var colorSpan = new global::Android.Text.Style.ForegroundColorSpan (Resources.GetColor (Resource.Color.dif_light_blue));
-					spanned.SetSpan (colorSpan, channelNameStart, channelNameStart + spannableChannelName.Length, SpanTypes.ExclusiveExclusive);
-					showDetailTextView.SetText (spanned, TextView.BufferType.Spannable);
+					styledDetailText.SetSpan (colorSpan, channelNameStart, channelNameStart + channelName.Length, SpanTypes.ExclusiveExclusive);
+					showDetailTextView.SetText (styledDetailText, TextView.BufferType.Spannable);
 					showDetailTextView.Click -= ChannelNameClicked;
 					showDetailTextView.Click += ChannelNameClicked;
 					showDetailTextView.Visibility = ViewStates.Visible;
@@ -275,7 +275,7 @@ namespace IxsaZo.Android {
 			connectRelativeLayout.Visibility = airingNow ? ViewStates.Gone : ViewStates.Visible;
 
 			var subscribed = app.EventReminder.IsSubscribedToShow (viewModel.Event.Event.Show);
-			remindeMeIconImageView.SetImageDrawable (Resources.GetDrawable (subscribed ? Resource.Drawable.remind_me : Resource.Drawable.remind_me_blue));
+			remindMeIconImageView.SetImageDrawable (Resources.GetDrawable (subscribed ? Resource.Drawable.remind_me : Resource.Drawable.remind_me_blue));
 
 			if (subscribed) {
 				remindMeActionTextView.SetText (Resource.String.remind_me_on);

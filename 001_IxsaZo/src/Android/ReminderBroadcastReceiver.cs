@@ -24,32 +24,32 @@ namespace IxsaZo.Android {
 		private readonly Logger logger = LogManager.GetLogger ("ReminderBroadcastReceiver");
 
 		public override void OnReceive (Context context, Intent intent) {
-			var t = new Intent (context, typeof (ReminderService));
+			var serviceIntent = new Intent (context, typeof (ReminderService));
 
-			// Unknown actions leave t without an action, so no service is started.
+			// Unknown actions leave serviceIntent without an action, so no service is started.
 			switch (intent.Action) {
 				case ReminderService.ActionNotify:
-					t.SetAction (intent.Action);
+					serviceIntent.SetAction (intent.Action);
 					var eventId = intent.GetIntExtra (ReminderService.EventId, 0);
 					// An event id of 0 means the extra was missing, so it is not forwarded.
 					if (eventId != 0) {
-						t.PutExtra (ReminderService.EventId, eventId);
+						serviceIntent.PutExtra (ReminderService.EventId, eventId);
 					}
 					break;
 				case ReminderService.ActionUpdate:
-					t.SetAction (intent.Action);
+					serviceIntent.SetAction (intent.Action);
 					break;
 				case Intent.ActionBootCompleted:
 				case Intent.ActionMyPackageReplaced:
 					logger.Info ("Device rebooted or application updated; re-setting reminders");
-					t.SetAction (ReminderService.ActionSetReminders);
+					serviceIntent.SetAction (ReminderService.ActionSetReminders);
 					break;
 			}
 
-			if (t.Action != null) {
+			if (serviceIntent.Action != null) {
 				// The wakeful start holds a wake lock until the service releases it, so the device
 				// can't sleep before the work runs.
-				StartWakefulService (context, t);
+				StartWakefulService (context, serviceIntent);
 			}
 		}
 	}

@@ -102,7 +102,7 @@ namespace IxsaZo.Android
             string email = null;
             string password = null;
             // Always null here, so signup is sent without a social id.
-            string noaccount = null;
+            string socialId = null;
 
             if (emailField.Text == null || emailField.Text.Length == 0)
             {
@@ -128,7 +128,7 @@ namespace IxsaZo.Android
                 {
                     SetLoading(true);
                     //take the email and existing social id if available
-                    var result = await signupModel.Signup(email, password, noaccount);
+                    var result = await signupModel.Signup(email, password, socialId);
                     SetLoading(false);
 
                     // A null result means the e-mail already belongs to an account, so the user is

@@ -229,23 +229,23 @@ namespace IxsaZo.Android
 		/// </summary>
 		private class StreamSetListAdapter : ArrayAdapter<string>
 		{
-			private readonly StreamSetSelectorFragment context;
+			private readonly StreamSetSelectorFragment fragment;
 			private readonly List<View> rowViews;
 
-			public StreamSetListAdapter(StreamSetSelectorFragment context,
+			public StreamSetListAdapter(StreamSetSelectorFragment fragment,
 				AccountViewModel.StreamSetOption[] values,
 				String[] stringValues,
 				IxsaZoAPI.StreamSet selectedStreamSet,
 				bool userHasPremium)
-			: base(context.Activity, Resource.Layout.StreamSetSelectorRow, Resource.Id.streamsetName, stringValues)
+			: base(fragment.Activity, Resource.Layout.StreamSetSelectorRow, Resource.Id.streamsetName, stringValues)
 			{
-				this.context = context;
+				this.fragment = fragment;
 				rowViews = new List<View>();
-				var inflater = (LayoutInflater)context.Activity.GetSystemService(Context.LayoutInflaterService);
+				var inflater = (LayoutInflater)fragment.Activity.GetSystemService(Context.LayoutInflaterService);
 
 				foreach (var option in values)
 				{
-					var rowView = inflater.Inflate(Resource.Layout.StreamSetSelectorRow, context.StreamSetListView, false);
+					var rowView = inflater.Inflate(Resource.Layout.StreamSetSelectorRow, fragment.StreamSetListView, false);
 					var radioButton = (RadioButton)rowView.FindViewById(Resource.Id.streamsetRadioButton);
 					var streamSetTextView = (TextView)rowView.FindViewById(Resource.Id.streamsetName);
 					var subscriptionBadgeImageView = (ImageView)rowView.FindViewById(Resource.Id.subscriptionBadgeImageView);
@@ -256,18 +256,17 @@ namespace IxsaZo.Android
 					streamSetTextView.Text = option.StreamSet.Description;
 					if (optionIsSelected)
 					{
-						streamSetTextView.SetTextColor(context.Resources.GetColor(Resource.Color.accent_color));
+						streamSetTextView.SetTextColor(fragment.Resources.GetColor(Resource.Color.accent_color));
 					}
 					subscriptionBadgeImageView.Visibility = (option.Premium) ? ViewStates.Visible : ViewStates.Gone;
 
 					// Captured before Add, so it equals this row's position in rowViews.
 					var index = rowViews.Count;
-					var optionCopy = option;
 					rowView.Click += (sender, eventArgs) =>
 					{
 						// A premium option chosen by a non-premium member is unchecked again and
 						// never saved.
-						if (optionCopy.Premium && !userHasPremium)
+						if (option.Premium && !userHasPremium)
 						{
 							var rowViewRadioButton = (RadioButton)rowView.FindViewById(Resource.Id.streamsetRadioButton);
 							rowViewRadioButton.Checked = false;
@@ -277,15 +276,14 @@ namespace IxsaZo.Android
 							// Updates radios and colours in the list first, then saves, which also
 							// closes the screen.
 							SelectStreamSet(index);
-							context.SelectStreamSet(optionCopy.StreamSet);
+							fragment.SelectStreamSet(option.StreamSet);
 						}
 					};
 					// Row and radio button each get a handler because the radio button takes its
 					// own clicks.
-					var optionCopyRadioButton = option;
 					radioButton.Click += (sender, eventArgs) =>
 					{
-						if (optionCopyRadioButton.Premium && !userHasPremium)
+						if (option.Premium && !userHasPremium)
 						{
 							var rowViewRadioButton = (RadioButton)rowView.FindViewById(Resource.Id.streamsetRadioButton);
 							rowViewRadioButton.Checked = false;
@@ -293,7 +291,7 @@ namespace IxsaZo.Android
 						else
 						{
 							SelectStreamSet(index);
-							context.SelectStreamSet(optionCopyRadioButton.StreamSet);
+							fragment.SelectStreamSet(option.StreamSet);
 						}
 					};
 					rowViews.Add(rowView);
@@ -312,7 +310,7 @@ namespace IxsaZo.Android
 					var streamSetTextView = (TextView)rowView.FindViewById(Resource.Id.streamsetName);
 					var rowViewClicked = clickedView.Equals(rowView);
 					radioButton.Checked = rowViewClicked;
-					streamSetTextView.SetTextColor(context.Resources.GetColor(rowViewClicked ? Resource.Color.accent_color : Resource.Color.title_text_color));
+					streamSetTextView.SetTextColor(fragment.Resources.GetColor(rowViewClicked ? Resource.Color.accent_color : Resource.Color.title_text_color));
 				}
 			}
 

@@ -94,8 +94,8 @@ namespace IxsaZo.Android
             }
 
             // A result of Ok without this extra is treated as an existing user.
-            var isFreeUser = data.GetBooleanExtra(NewUserFlag, false);
-            StartActivity(isFreeUser ? typeof(PremiumUpsellActivity) : typeof(MainActivity));
+            var isNewUser = data.GetBooleanExtra(NewUserFlag, false);
+            StartActivity(isNewUser ? typeof(PremiumUpsellActivity) : typeof(MainActivity));
             // Finish the tour so back from the next screen does not return here.
             Finish();
         }

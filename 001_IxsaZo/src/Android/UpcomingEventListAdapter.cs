@@ -21,21 +21,21 @@ namespace IxsaZo.Android {
     /// recurrence, channel, tune-in or label views still bind.
     /// </summary>
     public class UpcomingEventListAdapter : ArrayAdapter<UpcomingEvent> {
-        private readonly ContentFragment context;
+        private readonly ContentFragment fragment;
         private readonly List<UpcomingEvent> items;
         private readonly int layoutId;
         private int bannerWidth;
         private SpannableString tuneInSpannable;
         private readonly Logger logger = LogManager.GetLogger("UpcomingEventListAdapter");
 
-        public UpcomingEventListAdapter(ContentFragment context, List<UpcomingEvent> items) : base(context.Activity, Resource.Layout.UpcomingEventListItemLayout, items) {
-            this.context = context;
+        public UpcomingEventListAdapter(ContentFragment fragment, List<UpcomingEvent> items) : base(fragment.Activity, Resource.Layout.UpcomingEventListItemLayout, items) {
+            this.fragment = fragment;
             this.items = items;
             layoutId = Resource.Layout.UpcomingEventListItemLayout;
         }
 
-        public UpcomingEventListAdapter(ContentFragment context, int layoutId, List<UpcomingEvent> items) : base(context.Activity, layoutId, items) {
-            this.context = context;
+        public UpcomingEventListAdapter(ContentFragment fragment, int layoutId, List<UpcomingEvent> items) : base(fragment.Activity, layoutId, items) {
+            this.fragment = fragment;
             this.layoutId = layoutId;
             this.items = items;
         }
@@ -69,13 +69,13 @@ namespace IxsaZo.Android {
                     return tuneInSpannable;
                 }
 
-                string tuneInString = context.Resources.GetString(Resource.String.TuneIn);
-                string fullString = context.Resources.GetString(Resource.String.OnAirTuneIn, tuneInString);
+                string tuneInString = fragment.Resources.GetString(Resource.String.TuneIn);
+                string fullString = fragment.Resources.GetString(Resource.String.OnAirTuneIn, tuneInString);
                 int begin = fullString.IndexOf(tuneInString, StringComparison.Ordinal);
                 int end = begin + tuneInString.Length;
 
                 tuneInSpannable = new SpannableString(fullString);
-                tuneInSpannable.SetSpan(new ForegroundColorSpan(context.Resources.GetColor(Resource.Color.spectrum_orange)), begin, end, SpanTypes.ExclusiveExclusive);
+                tuneInSpannable.SetSpan(new ForegroundColorSpan(fragment.Resources.GetColor(Resource.Color.spectrum_orange)), begin, end, SpanTypes.ExclusiveExclusive);
                 return tuneInSpannable;
             }
         }
@@ -156,7 +156,7 @@ namespace IxsaZo.Android {
             // A recycled view whose Tag is not a ViewHolder is thrown away and a fresh one is
             // inflated.
             if (holder == null) {
-                view = context.Activity.LayoutInflater.Inflate(layoutId, null);
+                view = fragment.Activity.LayoutInflater.Inflate(layoutId, null);
                 holder = new ViewHolder {ShowTitleTextView = (TextView)view.FindViewById (Resource.Id.ShowTitleTextView),
                     TagLineTextView = (TextView)view.FindViewById (Resource.Id.TagLineTextView),
                     ShowRecurrenceTextView = (TextView)view.FindViewById (Resource.Id.ShowRecurrenceTextView),
@@ -270,7 +270,7 @@ namespace IxsaZo.Android {
             }
 
             var layoutParams = imageView.LayoutParameters;
-            var deviceDensity = context.Resources.DisplayMetrics.Density;
+            var deviceDensity = fragment.Resources.DisplayMetrics.Density;
             bannerWidth = (int)(layoutParams.Width * deviceDensity);
 
             return bannerWidth;

@@ -139,7 +139,7 @@ namespace IxsaZo.Android.Playback {
                                     // Blocks while the track holds as much as it may.
                                     audioTrack.Write(pcm, 0, info.Size);
                                     if (framesWritten == 0) {
-                                        handler.Post(go);
+                                        handler.Post(SetStatePlaying);
                                     }
 
                                     framesWritten += info.Size / (channels * BytesPerSample);

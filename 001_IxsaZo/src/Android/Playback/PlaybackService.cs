@@ -456,16 +456,16 @@ namespace IxsaZo.Android.Playback {
                 break;
             }
 
-            var playIntent = new Intent(ApplicationContext, GetType());
-            playIntent.SetAction(intentAction);
+            var actionIntent = new Intent(ApplicationContext, GetType());
+            actionIntent.SetAction(intentAction);
 
             // Every action uses request code 1. The intents differ in their action, so each gets
             // its own PendingIntent, and UpdateCurrent refreshes it on every rebuild.
-            PendingIntent pendingPlayIntent = PendingIntent.GetService(ApplicationContext, 1, playIntent,
+            PendingIntent pendingActionIntent = PendingIntent.GetService(ApplicationContext, 1, actionIntent,
                 PendingIntentFlags.UpdateCurrent);
 
             string toolTip = Resources.GetString(toolTipResource);
-            notificationBuilder.AddAction(notificationIcon, toolTip, pendingPlayIntent);
+            notificationBuilder.AddAction(notificationIcon, toolTip, pendingActionIntent);
         }
 
         private void UpdateNotification(bool ongoing = true) {
@@ -859,11 +859,11 @@ namespace IxsaZo.Android.Playback {
 
             handler.Post(() => app.AudioPlayer.PlaybackTimeUpdated(currentTimestamp));
 
-            var ev = new Intent(ActionPlaybackProgressChanged);
+            var progressIntent = new Intent(ActionPlaybackProgressChanged);
             // The delay reported is stream buffer plus hardware buffer. For example, 2.5 s
             // buffered plus 0.5 s in the audio track gives 3.0.
-            ev.PutExtra(ExtraTimeDelay, bufferSeconds + hardwareAudioBufferSeconds);
-            SendBroadcast(ev);
+            progressIntent.PutExtra(ExtraTimeDelay, bufferSeconds + hardwareAudioBufferSeconds);
+            SendBroadcast(progressIntent);
         }
 
         private void ConnectionComplete(object sender, SeamlessIcecastConnection.CompletionEventArgs args) {
@@ -1095,7 +1095,7 @@ namespace IxsaZo.Android.Playback {
             }
         }
 
-        private void go() {
+        private void SetStatePlaying() {
             app.AudioPlayer.State = AudioPlayer.PlayerState.Playing;
         }
 

@@ -21,30 +21,30 @@ namespace IxsaZo.Android.Support
 
         public CircularProgressBar(Context context, IAttributeSet attributes): base(context, attributes)
         {
-            var a = context.Theme.ObtainStyledAttributes(attributes, Resource.Styleable.CircularProgressBar, 0, 0);
-            Color c;
-            int d;
+            var styledAttributes = context.Theme.ObtainStyledAttributes(attributes, Resource.Styleable.CircularProgressBar, 0, 0);
+            Color strokeColor;
+            int strokeWidth;
 
             try
             {
-                c = a.GetColor(Resource.Styleable.CircularProgressBar_circularProgressBar_strokeColor, 0);
-                d = a.GetDimensionPixelSize(Resource.Styleable.CircularProgressBar_circularProgressBar_strokeWidth, 0);
+                strokeColor = styledAttributes.GetColor(Resource.Styleable.CircularProgressBar_circularProgressBar_strokeColor, 0);
+                strokeWidth = styledAttributes.GetDimensionPixelSize(Resource.Styleable.CircularProgressBar_circularProgressBar_strokeWidth, 0);
             }
             finally
             {
-                a.Recycle();
+                styledAttributes.Recycle();
             }
 
             paint = new Paint
             {
-                Color = c,
-                StrokeWidth = d,
+                Color = strokeColor,
+                StrokeWidth = strokeWidth,
                 AntiAlias = true,
             };
             paint.SetStyle(Paint.Style.Stroke);
             // The stroke is centred on the arc path, so the bounds are inset by half its width to
             // keep it inside the view; e.g. width 8 gives an inset of 4.
-            offset = d / 2.0f;
+            offset = strokeWidth / 2.0f;
         }
 
         public int Max { get; set; }

@@ -163,16 +163,16 @@ namespace IxsaZo.Android.Widgets
 
         protected PendingIntent BuildMediaKeyPendingIntent(Keycode keyCode)
         {
-            var buttonDown = new Intent(AndroidApp, typeof(Playback.MusicIntentReceiver));
+            var mediaButtonIntent = new Intent(AndroidApp, typeof(Playback.MusicIntentReceiver));
 
-            buttonDown.SetAction(Intent.ActionMediaButton);
-            buttonDown.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(KeyEventActions.Up, keyCode));
-            buttonDown.PutExtra(FlurryHelper.FlurryExtrasName, (int) FlurryTuneInOrigin);
+            mediaButtonIntent.SetAction(Intent.ActionMediaButton);
+            mediaButtonIntent.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(KeyEventActions.Up, keyCode));
+            mediaButtonIntent.PutExtra(FlurryHelper.FlurryExtrasName, (int) FlurryTuneInOrigin);
 
             // These intents differ only in their extras. Using the key code as the request code
             // keeps one PendingIntent per key; otherwise UpdateCurrent would merge them into a
             // single intent.
-            return PendingIntent.GetBroadcast(AndroidApp, (int) keyCode, buttonDown, PendingIntentFlags.UpdateCurrent);
+            return PendingIntent.GetBroadcast(AndroidApp, (int) keyCode, mediaButtonIntent, PendingIntentFlags.UpdateCurrent);
         }
     }
 }

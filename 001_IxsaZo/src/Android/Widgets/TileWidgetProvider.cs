@@ -32,17 +32,17 @@ namespace IxsaZo.Android.Widgets
             // True when signed out, or when the current mode has nothing loaded. Radio checks the
             // channel and Playlist checks the playlist. ShowEpisode and Track modes check
             // PlayingTrack.
-            var isLoggedOut = App.MemberSession == null || (ViewModel.IsRadioMode ? ViewModel.CurrentChannel == null : ViewModel.IsPlaylistMode ? ViewModel.CurrentPlaylist == null : ViewModel.PlayingTrack == null);
+            var showStartButton = App.MemberSession == null || (ViewModel.IsRadioMode ? ViewModel.CurrentChannel == null : ViewModel.IsPlaylistMode ? ViewModel.CurrentPlaylist == null : ViewModel.PlayingTrack == null);
 
             foreach (var widgetId in allWidgetIds)
             {
                 var remoteViews = new RemoteViews(AndroidApp.PackageName, Resource.Layout.widget_tile);
 
                 // The start button and the track info are shown one at a time, never both.
-                remoteViews.SetViewVisibility(Resource.Id.start_button, isLoggedOut ? ViewStates.Visible : ViewStates.Gone);
-                remoteViews.SetViewVisibility(Resource.Id.track_info_layout, isLoggedOut ? ViewStates.Gone : ViewStates.Visible);
+                remoteViews.SetViewVisibility(Resource.Id.start_button, showStartButton ? ViewStates.Visible : ViewStates.Gone);
+                remoteViews.SetViewVisibility(Resource.Id.track_info_layout, showStartButton ? ViewStates.Gone : ViewStates.Visible);
 
-                if (isLoggedOut)
+                if (showStartButton)
                 {
                     remoteViews.SetOnClickPendingIntent(Resource.Id.start_button, BuildOpenAppPendingIntent());
                     WidgetManager.UpdateAppWidget(widgetId, remoteViews);
