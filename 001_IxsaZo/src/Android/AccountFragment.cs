@@ -145,7 +145,7 @@ namespace IxsaZo.Android
 			// avatarSize.
 			if (requestCode.Equals(AvatarGallerySelectRequestCode) && resultCode.Equals(Result.Ok))
 			{
-				newAvatar = MediaStore.Images.Media.GetBitmap(((Context) Activity).ContentResolver, data.Data);
+				newAvatar = MediaStore.Images.Media.GetBitmap(Activity.ContentResolver, data.Data);
 				// The EXIF orientation is read from the image's file path, looked up from the
 				// content URI; with no path the image is left unrotated.
 				var galleryImagePath = GetGalleryImagePath(data.Data);
@@ -364,7 +364,7 @@ namespace IxsaZo.Android
 			if (uri.Scheme == "file")
 				return uri.Path;
 
-			using (var cursor = ((Context) Activity).ContentResolver.Query(uri, new[] { MediaStore.Images.Media.InterfaceConsts.Data }, null, null, null))
+			using (var cursor = Activity.ContentResolver.Query(uri, new[] { MediaStore.Images.Media.InterfaceConsts.Data }, null, null, null))
 			{
 				if (cursor == null || !cursor.MoveToFirst())
 					return null;

@@ -167,8 +167,7 @@ namespace IxsaZo.Android
 
             foreach (var kvp in errors)
             {
-                string key = kvp.Key;
-                switch (key)
+                switch (kvp.Key)
                 {
                 case "email":
                     if (!displayErrorsForEmail.Equals(string.Empty))

@@ -146,9 +146,7 @@ namespace IxsaZo.Android
                     else
                     {
                         var intent = new Intent(this, typeof(TourFragmentActivity));
-                        // The literal "NewUser" must stay equal to
-                        // TourFragmentActivity.NewUserFlag.
-                        intent.PutExtra("NewUser", result.Item2);
+                        intent.PutExtra(TourFragmentActivity.NewUserFlag, result.Item2);
                         SetResult(Result.Ok, intent);
                         // The result goes back to SignupMethodsActivity, which forwards it to the
                         // tour.

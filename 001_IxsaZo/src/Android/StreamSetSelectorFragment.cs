@@ -104,7 +104,7 @@ namespace IxsaZo.Android
             // The order must match the enum: position = NetworkType - 1 (Cellular first, WiFi
             // second).
             var networks = new List<string> {Resources.GetString(Resource.String.title_cellular), Resources.GetString(Resource.String.title_wifi)};
-            var toggleAdapter = new ArrayAdapter((MainActivity)Activity, Resource.Layout.SpinnerItem, Resource.Id.network_toggle, networks);
+            var toggleAdapter = new ArrayAdapter(Activity, Resource.Layout.SpinnerItem, Resource.Id.network_toggle, networks);
             actionBar.SetListNavigationCallbacks(toggleAdapter, (MainActivity)Activity);
             actionBar.SetSelectedNavigationItem((int) networkType - 1);
         }

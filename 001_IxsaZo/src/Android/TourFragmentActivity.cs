@@ -178,9 +178,7 @@ namespace IxsaZo.Android
 
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
             {
-              View rootView = inflater.Inflate(layout, container, false);
-
-                return rootView;
+                return inflater.Inflate(layout, container, false);
             }
 
             public override void OnPause()

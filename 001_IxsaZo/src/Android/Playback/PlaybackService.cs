@@ -199,7 +199,7 @@ namespace IxsaZo.Android.Playback {
 
             // Below API 21, media buttons and the lock screen go through RemoteControlClient. From
             // 21 on, a MediaSession replaces both.
-            if ((int) Build.VERSION.SdkInt < 21) {
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop) {
                 mediaButtonReceiverComponent =
                     new ComponentName(PackageName, new MusicIntentReceiver().ComponentName);
 
@@ -509,7 +509,7 @@ namespace IxsaZo.Android.Playback {
                 notificationBuilder.SetShowWhen(false);
             }
 
-            if ((int) Build.VERSION.SdkInt >= 21) {
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop) {
                 notificationBuilder.SetVisibility(NotificationVisibility.Public);
             }
 
@@ -541,7 +541,7 @@ namespace IxsaZo.Android.Playback {
                 StartForeground(NotificationId, notification);
             }
             else {
-                StopForeground((int) Build.VERSION.SdkInt < 21);
+                StopForeground(Build.VERSION.SdkInt < BuildVersionCodes.Lollipop);
                 notificationManager.Notify(NotificationId, notification);
             }
         }
@@ -643,7 +643,7 @@ namespace IxsaZo.Android.Playback {
 
             MediaMetadata.Builder metadataBuilder = new MediaMetadata.Builder();
             metadataBuilder.PutString(MediaMetadata.MetadataKeyTitle, channel.Name);
-            //we don't update the artist since the channel name is our our artist
+            //we don't update the artist since the channel name is our artist
             if(img != null) {
                 metadataBuilder.PutBitmap(MediaMetadata.MetadataKeyArt, img.Copy(img.GetConfig(), false));
             }
@@ -930,7 +930,7 @@ namespace IxsaZo.Android.Playback {
             // AbandonAudioFocusDelayMinutes (10) below that. A Play in the meantime cancels the
             // delayed abandon through abandonCts.
             if (audioFocusState != AudioFocusState.NoFocusTransient) {
-                if ((int) Build.VERSION.SdkInt >= 21) {
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop) {
                     AbandonAudioFocus();
                 }
                 else {
@@ -1019,7 +1019,7 @@ namespace IxsaZo.Android.Playback {
         }
 
         private bool RequestAudioFocus() {
-            bool result = audioManager.RequestAudioFocus((AudioManager.IOnAudioFocusChangeListener) this, Stream.Music,
+            bool result = audioManager.RequestAudioFocus(this, Stream.Music,
                               AudioFocus.Gain) == AudioFocusRequest.Granted;
 
             if (result) {
@@ -1033,7 +1033,7 @@ namespace IxsaZo.Android.Playback {
             logger.Info("Abandoning audio focus");
 
             // Abandon audio focus when playback complete
-            audioManager.AbandonAudioFocus((AudioManager.IOnAudioFocusChangeListener) this);
+            audioManager.AbandonAudioFocus(this);
 
             audioFocusState = AudioFocusState.NoFocus;
         }

@@ -199,8 +199,7 @@ namespace IxsaZo.Android.Support
                     return;
                 }
 
-                var cleanDate = CleanDate(value);
-                selectedDate = cleanDate;
+                selectedDate = CleanDate(value);
                 UpdateData();
 
                 OnPropertyChanged();

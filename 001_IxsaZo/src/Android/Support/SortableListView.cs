@@ -193,8 +193,7 @@ namespace IxsaZo.Android.Support {
         switch (action) {
           case MotionEventActions.Up:
           case MotionEventActions.Cancel:
-            Rect r = tempRect;
-            dragView.GetDrawingRect(r);
+            dragView.GetDrawingRect(tempRect);
             StopDragging();
 
             // A drop is reported only for a position inside the list.
