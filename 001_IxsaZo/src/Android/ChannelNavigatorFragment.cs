@@ -397,7 +397,7 @@ namespace IxsaZo.Android
 		{
 			// Seconds since the Unix epoch; lastFavoritesRefresh starts at 0, so the first call
 			// always refreshes.
-			var now = DateTimeOffset.UtcNow.Subtract (new DateTimeOffset (1970, 1, 1, 0, 0, 0, TimeSpan.Zero)).TotalSeconds;
+			var now = DateTimeOffset.UtcNow.Subtract (IxsaZoAPI.UnixEpoch).TotalSeconds;
 
 			// Refreshes at most once per MinSecondsBetweenFavoritesRefresh seconds, e.g. a call at
 			// 105 s after one at 100 s is skipped, while one at 111 s refreshes.

@@ -59,7 +59,7 @@ namespace IxsaZo.Android.Adapters
 
 		private readonly Logger logger = LogManager.GetLogger (nameof (UpcomingEventListAdapter));
 
-		private readonly ContentFragment context;
+		private readonly ContentFragment fragment;
 		private readonly List<UpcomingEvent> items;
 		private readonly int layoutId;
 
@@ -67,18 +67,18 @@ namespace IxsaZo.Android.Adapters
 		public event EventHandler<UpcomingEventClickEventArgs> TuneInClicked;
 		public event EventHandler<UpcomingEventClickEventArgs> RemindMeClicked;
 
-		public UpcomingEventListAdapter (ContentFragment context, List<UpcomingEvent> items)
-			: base (context.Activity, Resource.Layout.UpcomingEventListItemRow, items)
+		public UpcomingEventListAdapter (ContentFragment fragment, List<UpcomingEvent> items)
+			: base (fragment.Activity, Resource.Layout.UpcomingEventListItemRow, items)
 		{
-			this.context = context;
+			this.fragment = fragment;
 			this.items = items;
 			layoutId = Resource.Layout.UpcomingEventListItemRow;
 		}
 
-		public UpcomingEventListAdapter (ContentFragment context, int layoutId, List<UpcomingEvent> items)
-			: base (context.Activity, layoutId, items)
+		public UpcomingEventListAdapter (ContentFragment fragment, int layoutId, List<UpcomingEvent> items)
+			: base (fragment.Activity, layoutId, items)
 		{
-			this.context = context;
+			this.fragment = fragment;
 			this.layoutId = layoutId;
 			this.items = items;
 		}
@@ -96,12 +96,12 @@ namespace IxsaZo.Android.Adapters
 				if (tuneInSpannable != null) return tuneInSpannable;
 
 				// highlight the call to action, but not the rest of the text
-				var callToAction = context.Resources.GetString (Resource.String.play_button_label);
-				var text = context.Resources.GetString (Resource.String.upcoming_event_tune_in_to_now_playing, callToAction);
-				var boldStart = text.IndexOf (callToAction, StringComparison.Ordinal);
-				var boldEnd = boldStart + callToAction.Length;
+				var callToAction = fragment.Resources.GetString (Resource.String.play_button_label);
+				var text = fragment.Resources.GetString (Resource.String.upcoming_event_tune_in_to_now_playing, callToAction);
+				var highlightStart = text.IndexOf (callToAction, StringComparison.Ordinal);
+				var highlightEnd = highlightStart + callToAction.Length;
 				tuneInSpannable = new SpannableString (text);
-				tuneInSpannable.SetSpan (new ForegroundColorSpan (Util.GetColor (Resource.Color.aa_orange, context.Activity)), boldStart, boldEnd, SpanTypes.ExclusiveExclusive);
+				tuneInSpannable.SetSpan (new ForegroundColorSpan (Util.GetColor (Resource.Color.aa_orange, fragment.Activity)), highlightStart, highlightEnd, SpanTypes.ExclusiveExclusive);
 				return tuneInSpannable;
 			}
 		}
@@ -118,7 +118,7 @@ namespace IxsaZo.Android.Adapters
 
 			// A recycled view with no ViewHolder tag is treated as new, so it is inflated again.
 			if (subViews == null) {
-				view = context.Activity.LayoutInflater.Inflate (layoutId, null);
+				view = fragment.Activity.LayoutInflater.Inflate (layoutId, null);
 				subViews = new ViewHolder {
 					ShowTitleTextView = view.FindViewById<TextView> (Resource.Id.show_title),
 					TagLineTextView = view.FindViewById<TextView> (Resource.Id.tagline),
@@ -228,7 +228,7 @@ namespace IxsaZo.Android.Adapters
 			if (bannerWidth != 0) return bannerWidth;
 
 			var layout = imageView.LayoutParameters;
-			var density = context.Resources.DisplayMetrics.Density;
+			var density = fragment.Resources.DisplayMetrics.Density;
 			bannerWidth = (int) (layout.Width * density);
 			return bannerWidth;
 		}

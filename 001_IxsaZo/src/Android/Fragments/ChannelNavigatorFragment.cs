@@ -160,9 +160,9 @@ namespace IxsaZo.Android.Fragments
 
                 // The saved scroll position is restored only when the index and the top offset are
                 // both non-zero.
-                var didSetScrollPosition = (cachedStyleListIndex * cachedStyleListTop) != 0;
+                var hasSavedScrollPosition = (cachedStyleListIndex * cachedStyleListTop) != 0;
 
-                if (didSetScrollPosition)
+                if (hasSavedScrollPosition)
                 {
                     if (modeToChange == ModeStyles)
                     {
@@ -347,13 +347,13 @@ namespace IxsaZo.Android.Fragments
 
         private class StyleListAdapter : ArrayAdapter<ChannelFilter>
         {
-            private readonly ChannelNavigatorFragment context;
+            private readonly ChannelNavigatorFragment fragment;
             private readonly List<ChannelFilter> items;
 
-            public StyleListAdapter(ChannelNavigatorFragment context, List<ChannelFilter> items)
-                : base(context.Activity, Resource.Layout.browse_style_item, items)
+            public StyleListAdapter(ChannelNavigatorFragment fragment, List<ChannelFilter> items)
+                : base(fragment.Activity, Resource.Layout.browse_style_item, items)
             {
-                this.context = context;
+                this.fragment = fragment;
                 this.items = items;
             }
 
@@ -378,7 +378,7 @@ namespace IxsaZo.Android.Fragments
                 if (viewHolder == null)
                 {
                     // A fresh row is inflated whenever the recycled view has no ViewHolder tag.
-                    rowView = context.Activity.LayoutInflater.Inflate(Resource.Layout.browse_style_item, null);
+                    rowView = fragment.Activity.LayoutInflater.Inflate(Resource.Layout.browse_style_item, null);
 
                     viewHolder = new ViewHolder
                     {
@@ -401,8 +401,7 @@ namespace IxsaZo.Android.Fragments
 
             private void OnStyleClicked(StyleClickEventArgs e)
             {
-                var handler = StyleClicked;
-                handler?.Invoke(this, e);
+                StyleClicked?.Invoke(this, e);
             }
 
             public class StyleClickEventArgs : EventArgs
@@ -527,7 +526,7 @@ namespace IxsaZo.Android.Fragments
         private void RefreshFavorites()
         {
             // prevent going in here more than once every X seconds
-            var utcTotalSeconds = DateTimeOffset.UtcNow.Subtract(new DateTimeOffset(1970, 1, 1, 0, 0, 0, TimeSpan.Zero)).TotalSeconds;
+            var utcTotalSeconds = DateTimeOffset.UtcNow.Subtract(IxsaZo.Api.IxsaZoAPI.UnixEpoch).TotalSeconds;
             var diffSeconds = utcTotalSeconds - lastFavoritesRefresh;
 
             // A call exactly 10 seconds after the last refresh is still skipped; it must be more

@@ -170,18 +170,18 @@ namespace IxsaZo.Android.Fragments
 
         private class StreamSetListAdapter : ArrayAdapter<string>
         {
-            private readonly StreamSetSelectorFragment context;
+            private readonly StreamSetSelectorFragment fragment;
             private readonly List<View> rowViews;
 
-            public StreamSetListAdapter(StreamSetSelectorFragment context, IEnumerable<AccountViewModel.StreamSetOption> values, string[] stringValues, IxsaZoAPI.StreamSet selectedStreamSet, bool userHasPremium) : base(context.Activity, Resource.Layout.streamset_selection, Resource.Id.StreamSetName, stringValues)
+            public StreamSetListAdapter(StreamSetSelectorFragment fragment, IEnumerable<AccountViewModel.StreamSetOption> values, string[] stringValues, IxsaZoAPI.StreamSet selectedStreamSet, bool userHasPremium) : base(fragment.Activity, Resource.Layout.streamset_selection, Resource.Id.StreamSetName, stringValues)
             {
-                this.context = context;
+                this.fragment = fragment;
                 rowViews = new List<View>();
 
-                var inflater = (LayoutInflater) context.Activity.GetSystemService(Context.LayoutInflaterService);
+                var inflater = (LayoutInflater) fragment.Activity.GetSystemService(Context.LayoutInflaterService);
                 foreach (var streamSetOption in values)
                 {
-                    var rowView = inflater.Inflate(Resource.Layout.streamset_selection, context.streamSetListView, false);
+                    var rowView = inflater.Inflate(Resource.Layout.streamset_selection, fragment.streamSetListView, false);
 
                     var radioButton = rowView.FindViewById<RadioButton>(Resource.Id.StreamSetRadioButton);
                     var streamSetName = rowView.FindViewById<TextView>(Resource.Id.StreamSetName);
@@ -193,16 +193,14 @@ namespace IxsaZo.Android.Fragments
                     streamSetName.Text = streamSetOption.StreamSet.Description;
                     if (isCurrentStreamSet)
                     {
-                        streamSetName.SetTextColor(Support.Util.GetColor(Resource.Color.apx_bright, context.Activity));
+                        streamSetName.SetTextColor(Support.Util.GetColor(Resource.Color.apx_bright, fragment.Activity));
                     }
                     premiumIndicator.Visibility = streamSetOption.Premium ? ViewStates.Visible : ViewStates.Gone;
 
                     var index = rowViews.Count;
-                    var option = streamSetOption;
-
                     rowView.Click += delegate
                     {
-                        if (option.Premium && !userHasPremium)
+                        if (streamSetOption.Premium && !userHasPremium)
                         {
                             var premiumOnlyRadioButton = rowView.FindViewById<RadioButton>(Resource.Id.StreamSetRadioButton);
                             premiumOnlyRadioButton.Checked = false;
@@ -211,14 +209,12 @@ namespace IxsaZo.Android.Fragments
                         }
 
                         SelectStreamSet(index);
-                        context.SelectStreamSet(option.StreamSet);
+                        fragment.SelectStreamSet(streamSetOption.StreamSet);
                     };
 
-                    var optionCopy = streamSetOption;
-                    
                     radioButton.Click += delegate
                     {
-                        if (optionCopy.Premium && !userHasPremium)
+                        if (streamSetOption.Premium && !userHasPremium)
                             {
                             var premiumOnlyRadioButton = rowView.FindViewById<RadioButton>(Resource.Id.StreamSetRadioButton);
                             premiumOnlyRadioButton.Checked = false;
@@ -227,7 +223,7 @@ namespace IxsaZo.Android.Fragments
                         }
 
                         SelectStreamSet(index);
-                        context.SelectStreamSet(optionCopy.StreamSet);
+                        fragment.SelectStreamSet(streamSetOption.StreamSet);
                     };
 
                     rowViews.Add(rowView);
@@ -241,17 +237,17 @@ namespace IxsaZo.Android.Fragments
 
             private void SelectStreamSet(int index)
             {
-                var selectedRadioButton = rowViews[index];
+                var selectedRowView = rowViews[index];
 
-                foreach (var listRowViews in rowViews)
+                foreach (var rowView in rowViews)
                 {
-                    var radioButton = listRowViews.FindViewById<RadioButton>(Resource.Id.StreamSetRadioButton);
-                    var streamSetName = listRowViews.FindViewById<TextView>(Resource.Id.StreamSetName);
+                    var radioButton = rowView.FindViewById<RadioButton>(Resource.Id.StreamSetRadioButton);
+                    var streamSetName = rowView.FindViewById<TextView>(Resource.Id.StreamSetName);
 
-                    var isChecked = selectedRadioButton.Equals(listRowViews);
+                    var isChecked = selectedRowView.Equals(rowView);
 
                     radioButton.Checked = isChecked;
-                    streamSetName.SetTextColor(Support.Util.GetColor(isChecked ? Resource.Color.apx_bright : Resource.Color.gray_text_lighter, context.Activity));
+                    streamSetName.SetTextColor(Support.Util.GetColor(isChecked ? Resource.Color.apx_bright : Resource.Color.gray_text_lighter, fragment.Activity));
                 }
             }
         }
