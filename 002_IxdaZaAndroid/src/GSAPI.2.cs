@@ -37,8 +37,8 @@ namespace IxdaZa.Android
                 }
                 // GetObjectField returns a new local reference. TransferLocalRef hands it to the
                 // managed wrapper, which then owns it and releases it, so it is not deleted here.
-                IntPtr _JavaObject = JNIEnv.GetObjectField(Handle, loginProviderFactory_jfieldId);
-                return GetObject<IxdaZa.Android.Login.LoginProviderFactory>(_JavaObject, JniHandleOwnership.TransferLocalRef);
+                IntPtr __ret = JNIEnv.GetObjectField(Handle, loginProviderFactory_jfieldId);
+                return GetObject<IxdaZa.Android.Login.LoginProviderFactory>(__ret, JniHandleOwnership.TransferLocalRef);
             }
             set
             {

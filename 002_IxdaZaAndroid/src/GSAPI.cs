@@ -88,10 +88,7 @@ namespace IxdaZa.Android
 			set {
 				if (OPTION_CHECK_CONNECTIVITY_jfieldId == IntPtr.Zero)
 					OPTION_CHECK_CONNECTIVITY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OPTION_CHECK_CONNECTIVITY", "Z");
-				// The local is typed bool so that the boolean overload of SetStaticField is
-				// chosen, matching the "Z" field.
-				bool native_value = value;
-				JNIEnv.SetStaticField (class_ref, OPTION_CHECK_CONNECTIVITY_jfieldId, native_value);
+				JNIEnv.SetStaticField (class_ref, OPTION_CHECK_CONNECTIVITY_jfieldId, value);
 			}
 		}
 
@@ -106,8 +103,7 @@ namespace IxdaZa.Android
 			set {
 				if (OPTION_HTTPS_ENABLED_jfieldId == IntPtr.Zero)
 					OPTION_HTTPS_ENABLED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OPTION_HTTPS_ENABLED", "Z");
-				bool native_value = value;
-				JNIEnv.SetStaticField (class_ref, OPTION_HTTPS_ENABLED_jfieldId, native_value);
+				JNIEnv.SetStaticField (class_ref, OPTION_HTTPS_ENABLED_jfieldId, value);
 			}
 		}
 
@@ -123,8 +119,7 @@ namespace IxdaZa.Android
 			set {
 				if (OPTION_REQUEST_TIMEOUT_MS_jfieldId == IntPtr.Zero)
 					OPTION_REQUEST_TIMEOUT_MS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OPTION_REQUEST_TIMEOUT_MS", "I");
-				int native_value = value;
-				JNIEnv.SetStaticField (class_ref, OPTION_REQUEST_TIMEOUT_MS_jfieldId, native_value);
+				JNIEnv.SetStaticField (class_ref, OPTION_REQUEST_TIMEOUT_MS_jfieldId, value);
 			}
 		}
 
@@ -139,8 +134,7 @@ namespace IxdaZa.Android
 			set {
 				if (OPTION_SHOW_PROGRESS_ON_REQUEST_jfieldId == IntPtr.Zero)
 					OPTION_SHOW_PROGRESS_ON_REQUEST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OPTION_SHOW_PROGRESS_ON_REQUEST", "Z");
-				bool native_value = value;
-				JNIEnv.SetStaticField (class_ref, OPTION_SHOW_PROGRESS_ON_REQUEST_jfieldId, native_value);
+				JNIEnv.SetStaticField (class_ref, OPTION_SHOW_PROGRESS_ON_REQUEST_jfieldId, value);
 			}
 		}
 
@@ -155,8 +149,7 @@ namespace IxdaZa.Android
 			set {
 				if (OPTION_TRACE_jfieldId == IntPtr.Zero)
 					OPTION_TRACE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OPTION_TRACE", "Z");
-				bool native_value = value;
-				JNIEnv.SetStaticField (class_ref, OPTION_TRACE_jfieldId, native_value);
+				JNIEnv.SetStaticField (class_ref, OPTION_TRACE_jfieldId, value);
 			}
 		}
 

@@ -32,9 +32,9 @@ namespace IxdaZa.Android.Event
 			// The runtime class of the actual object is pinned as a global reference so that
 			// method IDs looked up from it later stay valid across calls; the local reference is
 			// released at once.
-			var c = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (c);
-			JNIEnv.DeleteLocalRef (c);
+			var local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
 		public static new IGSAccountsEventListener GetObject (IntPtr handle, JniHandleOwnership transfer)

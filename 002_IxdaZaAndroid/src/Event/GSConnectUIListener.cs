@@ -31,9 +31,9 @@ namespace IxdaZa.Android.Event
 			// The object's own class is held as a global reference because the method IDs cached
 			// below are looked up from it and must outlive the local reference, which is freed
 			// right away.
-			var c = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (c);
-			JNIEnv.DeleteLocalRef (c);
+			var local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
 		public static new IGSConnectUIListener GetObject (IntPtr handle, JniHandleOwnership transfer)

@@ -51,7 +51,7 @@ namespace IxdaZa.Android.Login.Providers {
 				id_finish = JNIEnv.GetMethodID (class_ref, "finish", "()V");
 			// Calls the Java finish on the wrapped instance through its handle, so the Java
 			// implementation runs, not a managed override.
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_finish);
+			JNIEnv.CallVoidMethod (Handle, id_finish);
 		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.lanribex.socialize.android.login.providers']/class[@name='LoginProvider']/method[@name='login' and count(parameter)=3 and parameter[1][@type='com.lanribex.socialize.GSObject'] and parameter[2][@type='java.lang.Boolean'] and parameter[3][@type='com.lanribex.socialize.android.login.providers.LoginProvider.ProviderCallback']]"
 		[Register ("login", "(Lcom/lanribex/socialize/GSObject;Ljava/lang/Boolean;Lcom/lanribex/socialize/android/login/providers/LoginProvider$ProviderCallback;)V", "GetLogin_Lcom_lanribex_socialize_GSObject_Ljava_lang_Boolean_Lcom_lanribex_socialize_android_login_providers_LoginProvider_ProviderCallback_Handler")]
@@ -66,14 +66,14 @@ namespace IxdaZa.Android.Login.Providers {
 			JValue[] __args = new JValue [3];
 			// Each argument is passed as its Java object reference, so a null managed argument
 			// reaches Java as a null reference.
-			__args [0] = new JValue ((IJavaObject) p0);
+			__args [0] = new JValue (p0);
 			// The Boolean is the boxed java.lang.Boolean, not a primitive, so it can be null,
 			// unlike the Z parameters elsewhere.
-			__args [1] = new JValue ((IJavaObject) p1);
-			__args [2] = new JValue ((IJavaObject) p2);
-			// A nonvirtual-free CallVoidMethod dispatches through the Java object's own vtable, so
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (p2);
+			// A plain (virtual) CallVoidMethod dispatches through the Java object's own vtable, so
 			// the Java subclass's login implementation is the one that runs.
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_login_Lcom_lanribex_socialize_GSObject_Ljava_lang_Boolean_Lcom_lanribex_socialize_android_login_providers_LoginProvider_ProviderCallback_, __args);
+			JNIEnv.CallVoidMethod (Handle, id_login_Lcom_lanribex_socialize_GSObject_Ljava_lang_Boolean_Lcom_lanribex_socialize_android_login_providers_LoginProvider_ProviderCallback_, __args);
 		}
 	}
 	
