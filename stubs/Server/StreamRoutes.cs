@@ -45,8 +45,8 @@ namespace Server
             app.MapGet("/streams/{set}/{channel}", async (string set, string channel, string api_key, HttpContext context) =>
             {
                 var streamSet = sets.FirstOrDefault(s => (string) s["key"] == set);
-                var stream = store.Channels.Values.FirstOrDefault(c => (string) c["key"] == channel);
-                if (streamSet == null || stream == null) return MemberRoutes.Error(404, "stream", "No such stream.");
+                var channelJson = store.Channels.Values.FirstOrDefault(c => (string) c["key"] == channel);
+                if (streamSet == null || channelJson == null) return MemberRoutes.Error(404, "stream", "No such stream.");
                 bool? premium;
                 lock (store)
                 {
@@ -55,7 +55,7 @@ namespace Server
                 if (premium == null) return MemberRoutes.Error(401, "api_key", "Unknown API key.");
                 if ((bool) streamSet["premium"] && premium == false)
                     return MemberRoutes.Error(403, "api_key", "This stream is for premium members.");
-                await Send(context, () => ChannelRoutes.Played(stream, store.Tracks).First().Track, (int) streamSet["bitrate"]);
+                await Send(context, () => ChannelRoutes.Played(channelJson, store.Tracks).First().Track, (int) streamSet["bitrate"]);
                 return Results.Empty;
             });
         }
@@ -86,7 +86,7 @@ namespace Server
         /// <summary>
         /// Sends MPEG-1 Layer III frames of mono silence at 48 kHz at their bit rate until the client leaves. A client
         /// that asks with Icy-MetaData: 1 gets a metadata block after every MetaInterval bytes of audio: the track
-        /// playing now as StreamTitle='Artist - Title'; when it changed, else an empty block.
+        /// playing now as StreamTitle='Artist - Title' when it has changed, else an empty block.
         /// </summary>
         private static async Task Send(HttpContext context, Func<JsonObject> playing, int kbps)
         {

@@ -166,7 +166,7 @@ namespace IxsaZo.Tests
             Device.Idle();
 
             Assert.Same(buyer, Device.Activity);
-            Assert.Equal((Result.Canceled, 1), (buyer.Answer, buyer.ResponseCode));
+            Assert.Equal((Result.Canceled, Com.Android.Vending.Billing.InAppBillingService.ResultUserCanceled), (buyer.Answer, buyer.ResponseCode));
             await App.RefreshMemberSessionAsync(CancellationToken.None);
             Assert.False(App.MemberIsPremium);
         }

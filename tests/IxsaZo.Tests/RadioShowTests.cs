@@ -20,7 +20,6 @@ namespace IxsaZo.Tests
             SignUp(data);
         }
 
-
         static List<string> Rows() => Rows("ShowTitleTextView");
 
         // The shows of the app's events that start on the local day (midnight at offset zero, as the date pager keeps it), by start.

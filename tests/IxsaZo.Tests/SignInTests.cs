@@ -15,7 +15,7 @@ namespace IxsaZo.Tests
 
         string Fresh() => Path.Combine(data, (++devices).ToString());
 
-        static string Screen => Device.Activity.GetType().Name;
+        static string ActivityName => Device.Activity.GetType().Name;
 
         static void Identity(string data, string provider, string email)
         {
@@ -40,25 +40,25 @@ namespace IxsaZo.Tests
 
             Device.Type("loginPassword", SeedPassword);
             Device.Tap("loginButton");
-            Assert.Equal("PremiumUpsellActivity", Screen);
+            Assert.Equal("PremiumUpsellActivity", ActivityName);
             Device.Tap("FreeUpsellButton");
-            Assert.Equal("MainActivity", Screen);
+            Assert.Equal("MainActivity", ActivityName);
         }
 
         [Fact]
         public void SignUpLinksATakenEmailAndOffersTheUpsellForANewOne()
         {
             SignUp(Fresh(), SeedEmail);
-            Assert.Equal(("LinkAccountActivity", SeedEmail), (Screen, Text("link_existing_account_email")));
+            Assert.Equal(("LinkAccountActivity", SeedEmail), (ActivityName, Text("link_existing_account_email")));
             Device.Back();
             Device.Tap("signup_button");
             Device.Type("link_account_password", SeedPassword);
             Device.Tap("link_account_button");
-            Assert.Equal("MainActivity", Screen);
+            Assert.Equal("MainActivity", ActivityName);
 
             SignUp(Fresh(), NewEmail());
             Device.Tap("PremiumUpsellButton");
-            Assert.Equal("MainActivity", Screen);
+            Assert.Equal("MainActivity", ActivityName);
             Assert.Matches(@"^android\.intent\.action\.VIEW http://.+/premium\?sso_token=\w+$", Device.Sent.Single().ToString());
         }
 
@@ -74,7 +74,7 @@ namespace IxsaZo.Tests
             Assert.Equal("Missing required value(s)", Text("error_message"));
             Assert.Null(Device.Find("option_googleplus_progress"));
             Device.Tap("option_facebook");
-            Assert.Equal("PremiumUpsellActivity", Screen);
+            Assert.Equal("PremiumUpsellActivity", ActivityName);
 
             Identity(data = Fresh(), "googleplus", SeedEmail);
             Start(data);
@@ -86,11 +86,11 @@ namespace IxsaZo.Tests
             Assert.Equal("The password is incorrect.", Text("link_account_password_error"));
             Device.Type("link_account_password", SeedPassword);
             Device.Tap("link_account_button");
-            Assert.Equal("MainActivity", Screen);
+            Assert.Equal("MainActivity", ActivityName);
 
             // Signed in now: a second start opens the main screen.
             Start(data);
-            Assert.Equal("MainActivity", Screen);
+            Assert.Equal("MainActivity", ActivityName);
         }
 
         [Fact]
@@ -107,7 +107,7 @@ namespace IxsaZo.Tests
             Device.Tap("resetPassButton");
             Assert.Contains("support@ixsazo.example", Text("support_text_view"));
             Device.Tap("okay_button");
-            Assert.Equal("LoginActivity", Screen);
+            Assert.Equal("LoginActivity", ActivityName);
         }
     }
 }

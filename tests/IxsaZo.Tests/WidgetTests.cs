@@ -12,7 +12,6 @@ namespace IxsaZo.Tests
     /// <summary>The tile widget, the network and the push tags on the device stand-in, against the backend stand-in.</summary>
     public class WidgetTests : DeviceTests
     {
-
         static void TuneIn()
         {
             Device.Tap("sortableListView", 1);

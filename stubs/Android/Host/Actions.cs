@@ -140,9 +140,9 @@ namespace StandIn
             var i = new Intent(action);
             foreach (var kv in extras ?? new Dictionary<string, string>())
             {
-                var key = kv.Value.Split(':');
+                var parts = kv.Value.Split(':');
                 if (kv.Key == "KEY_EVENT" || kv.Key == Intent.ExtraKeyEvent)
-                    i.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(Enum.Parse<KeyEventActions>(key[0], true), Enum.Parse<Keycode>(key[^1], true)));
+                    i.PutExtra(Intent.ExtraKeyEvent, new KeyEvent(Enum.Parse<KeyEventActions>(parts[0], true), Enum.Parse<Keycode>(parts[^1], true)));
                 else i.PutExtra(kv.Key, kv.Value);
             }
             Broadcast(i);

@@ -14,7 +14,7 @@ namespace Android.OS
         readonly Thread thread;
         bool running = true, busy;
         int ops;
-        static long touched;
+        static long lastActivity;
         internal Exception Crash;
 
         internal Looper()
@@ -27,11 +27,11 @@ namespace Android.OS
 
         internal void Post(Action a)
         {
-            Touch();
+            NoteActivity();
             lock (queue) { queue.Enqueue(a); Monitor.PulseAll(queue); }
         }
 
-        static void Touch() => Interlocked.Exchange(ref touched, Stopwatch.GetTimestamp());
+        static void NoteActivity() => Interlocked.Exchange(ref lastActivity, Stopwatch.GetTimestamp());
 
         // Runs a on the main thread and waits for it; what it throws comes back to the caller (as a crash unless an ArgumentException).
         internal void Run(Action a)
@@ -65,7 +65,7 @@ namespace Android.OS
                 }
                 try { a(); }
                 catch (Exception e) { lock (queue) Crash ??= e; }
-                Touch();
+                NoteActivity();
                 lock (queue) { busy = false; Monitor.PulseAll(queue); }
             }
         }
@@ -80,7 +80,7 @@ namespace Android.OS
             lock (queue)
                 while (true)
                 {
-                    var quiet = (Stopwatch.GetTimestamp() - Interlocked.Read(ref touched)) * 1000 / Stopwatch.Frequency;
+                    var quiet = (Stopwatch.GetTimestamp() - Interlocked.Read(ref lastActivity)) * 1000 / Stopwatch.Frequency;
                     var waited = (Stopwatch.GetTimestamp() - start) * 1000 / Stopwatch.Frequency;
                     if (queue.Count == 0 && !busy && HttpWatch.Active == 0 && quiet >= (ops == 0 ? 40 : Math.Max(40, 1000 - waited))) return true;
                     var left = (end - Stopwatch.GetTimestamp()) * 1000 / Stopwatch.Frequency;
@@ -98,13 +98,13 @@ namespace Android.OS
             public override SynchronizationContext CreateCopy() => this;
             public override void OperationStarted()
             {
-                Touch();
+                NoteActivity();
                 Interlocked.Increment(ref looper.ops);
             }
 
             public override void OperationCompleted()
             {
-                Touch();
+                NoteActivity();
                 Interlocked.Decrement(ref looper.ops);
             }
         }
@@ -121,7 +121,7 @@ namespace Android.OS
 
             public void OnNext(KeyValuePair<string, object> value)
             {
-                Touch();
+                NoteActivity();
                 if (value.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref Active);
                 else if (value.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref Active);
             }

@@ -42,32 +42,32 @@ namespace Android.Views
         View Build(XElement e, ViewGroup parent)
         {
             var res = Device.Res;
-            if (e.Name.LocalName == "include") return Build(res.Xml("layout", res.Ref(A(e, "layout"))), parent);
+            if (e.Name.LocalName == "include") return Build(res.Xml("layout", res.Ref(Attr(e, "layout"))), parent);
             var attrs = new AttributeSet(e);
-            var name = e.Name.LocalName == "view" ? A(e, "class") : e.Name.LocalName;
+            var name = e.Name.LocalName == "view" ? Attr(e, "class") : e.Name.LocalName;
             var type = Device.FindClass(name, true) ?? throw new InvalidOperationException("No view class " + name);
             var view = (View)(type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) }) is ConstructorInfo c
                 ? c.Invoke(new object[] { context, attrs })
                 : Activator.CreateInstance(type, context));
-            if (A(e, "id") is string id) view.Id = res.Ref(id);
-            if (A(e, "visibility") is string v) view.Visibility = v == "gone" ? ViewStates.Gone : v == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
-            if (A(e, "enabled") == "false") view.Enabled = false;
-            if (A(e, "src") is string src) view.ImageId = res.Ref(src);
+            if (Attr(e, "id") is string id) view.Id = res.Ref(id);
+            if (Attr(e, "visibility") is string v) view.Visibility = v == "gone" ? ViewStates.Gone : v == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
+            if (Attr(e, "enabled") == "false") view.Enabled = false;
+            if (Attr(e, "src") is string src) view.ImageId = res.Ref(src);
             if (view is TextView t)
             {
-                if (A(e, "text") is string text) t.Text = Resources.Unescape(res.Text(text));
-                if (A(e, "hint") is string hint) t.Hint = Resources.Unescape(res.Text(hint));
-                if (A(e, "inputType")?.Contains("Password") == true) t.TransformationMethod = new PasswordTransformationMethod();
+                if (Attr(e, "text") is string text) t.Text = Resources.Unescape(res.Text(text));
+                if (Attr(e, "hint") is string hint) t.Hint = Resources.Unescape(res.Text(hint));
+                if (Attr(e, "inputType")?.Contains("Password") == true) t.TransformationMethod = new PasswordTransformationMethod();
             }
-            if (view is CompoundButton b && A(e, "checked") == "true") b.Checked = true;
+            if (view is CompoundButton b && Attr(e, "checked") == "true") b.Checked = true;
             if (parent != null)
-                view.LayoutParameters = parent.NewParams(Size(A(e, "layout_width")), Size(A(e, "layout_height")));
+                view.LayoutParameters = parent.NewParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
             if (view is ViewGroup g)
                 foreach (var child in e.Elements()) g.AddView(Build(child, g));
             return view;
         }
 
-        internal static string A(XElement e, string name) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName.EndsWith("/android"))?.Value
+        internal static string Attr(XElement e, string name) => e.Attributes().FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName.EndsWith("/android"))?.Value
             ?? (name == "layout" || name == "class" ? (string)e.Attribute(name) : null);
 
         static int Size(string s) => s == null || s == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
@@ -92,9 +92,9 @@ namespace Android.Views
             var res = Device.Res;
             foreach (var e in res.Xml("menu", menuRes).Descendants().Where(x => x.Name.LocalName == "item"))
             {
-                string A(string n) => LayoutInflater.A(e, n);
-                var item = ((Menu)menu).Add(res.Ref(A("id")), Resources.Unescape(res.Text(A("title")) ?? ""));
-                item.SetVisible(A("visible") != "false");
+                string Attr(string name) => LayoutInflater.Attr(e, name);
+                var item = ((Menu)menu).Add(res.Ref(Attr("id")), Resources.Unescape(res.Text(Attr("title")) ?? ""));
+                item.SetVisible(Attr("visible") != "false");
             }
         }
     }

@@ -63,7 +63,7 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, 0, (IEnumerable)objects) { }
+        public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, 0, objects) { }
         public ArrayAdapter(Context context, int resource, int textViewResourceId, T[] objects) : base(context, resource, textViewResourceId, (IEnumerable)objects) { }
 
         public new T GetItem(int position) => (T)Items[position];
