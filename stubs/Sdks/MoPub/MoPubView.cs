@@ -17,8 +17,7 @@ namespace MoPub.MobileAds
         // The answer comes later, as a network's would; a destroyed banner gives none.
         public void LoadAd()
         {
-            var listener = BannerAdListener;
-            new Handler(Context.MainLooper).Post(() => listener?.OnBannerFailed(this, MoPubErrorCode.NoFill));
+            new Handler(Context.MainLooper).Post(() => BannerAdListener?.OnBannerFailed(this, MoPubErrorCode.NoFill));
         }
 
         public void Destroy() => BannerAdListener = null;
