@@ -84,6 +84,8 @@ namespace IxsaZo.Tests
         public void AReminderSetsAlarmsItsNotifyActionPostsTheNotificationAndABootSetsThemAgain()
         {
             Device.Tap("navItemLabel", 1);
+            // A show on air has no bell: late in the day all of today's shows may be on air.
+            if (Device.Find("ReminderIconRelativeLayout") == null) NextDay();
             Device.Tap("ReminderIconRelativeLayout", 0);
             var show = App.EventReminder.RemindedShowIds.Single();
             var events = App.UpcomingEvents.Where(e => e.Show.Id == show && e.StartAt > DateTimeOffset.Now).ToList();
