@@ -118,7 +118,8 @@ namespace IxsaZo.Tests
             Assert.False(skipping.Skip(new IxsaZoAPI.SkipEvent {TrackId = 5}));
 
             await Until(() => skipping.CanSkip);
-            Assert.Equal(3, (await app.Api.GetSkipRuleset(CancellationToken.None)).SkipsRemaining);
+            // The app's timer may end the window a few milliseconds before the server's clock does.
+            await Until(async () => (await app.Api.GetSkipRuleset(CancellationToken.None)).SkipsRemaining == 3);
         }
     }
 }
