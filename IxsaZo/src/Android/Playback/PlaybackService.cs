@@ -973,9 +973,6 @@ namespace IxsaZo.Android.Playback {
             try {
                 if (playbackCancellationTokenSource != null) {
                     playbackCancellationTokenSource.Cancel();
-                    return;
-                }
-                else {
                     backgroundPlaybackTask.Wait();
                 }
             }
