@@ -140,15 +140,20 @@ namespace IxsaZo.ViewModels
         /// </summary>
         public Task<bool> LoadingOfCuratorDetails()
         {
-            if (curator != null)
+            // Under the lock that LoadCurator completes the awaiters under, so none is added after
+            // they are completed.
+            lock (loadingCompletionAwaiters)
             {
-                var completionSource = new TaskCompletionSource<bool>();
-                completionSource.SetResult(true);
-                return completionSource.Task;
+                if (curator != null)
+                {
+                    var completionSource = new TaskCompletionSource<bool>();
+                    completionSource.SetResult(true);
+                    return completionSource.Task;
+                }
+                var completionAwaiter = new TaskCompletionSource<bool>();
+                loadingCompletionAwaiters.Add(completionAwaiter);
+                return completionAwaiter.Task;
             }
-            var completionAwaiter = new TaskCompletionSource<bool>();
-            loadingCompletionAwaiters.Add(completionAwaiter);
-            return completionAwaiter.Task;
         }
 
         public async Task LoadPlaylistsPage(bool reset = false, bool previous = false)
@@ -291,23 +296,35 @@ namespace IxsaZo.ViewModels
                 LoadingDetails = false;
                 Task.Run(async () => await LoadPlaylistsPage(true));
                 // Awaiters complete once the playlist load has been started, not when it ends.
-                loadingCompletionAwaiters.ForEach(tcs => tcs.SetResult(true));
+                lock (loadingCompletionAwaiters)
+                {
+                    loadingCompletionAwaiters.ForEach(tcs => tcs.SetResult(true));
+                }
             }
             catch (OperationCanceledException)
             {
-                loadingCompletionAwaiters.ForEach(tcs => tcs.SetCanceled());
+                lock (loadingCompletionAwaiters)
+                {
+                    loadingCompletionAwaiters.ForEach(tcs => tcs.SetCanceled());
+                }
             }
             catch (Exception ex)
             {
                 logger.ErrorException("Exception while trying to load curator details " +
                                       $"for curatorSlug: \"{curatorSlug}\"", ex);
-                loadingCompletionAwaiters.ForEach(tcs => tcs.SetException(ex));
+                lock (loadingCompletionAwaiters)
+                {
+                    loadingCompletionAwaiters.ForEach(tcs => tcs.SetException(ex));
+                }
             }
             finally
             {
                 LoadingDetails = false;
                 // Clearing the list means each awaiter is completed exactly once.
-                loadingCompletionAwaiters.Clear();
+                lock (loadingCompletionAwaiters)
+                {
+                    loadingCompletionAwaiters.Clear();
+                }
             }
         }
 
