@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Android.Views.InputMethods;
 using Android.Widget;
 using StandIn;
 using Xunit;
@@ -53,7 +54,16 @@ namespace IxsaZo.Tests
             Device.Back();
             Device.Tap("signup_button");
             Device.Type("link_account_password", SeedPassword);
-            Device.Tap("link_account_button");
+            // The keyboard's action twice before the answer: one link, one session.
+            var sessions = Store.Sessions.Count;
+            var password = (TextView)Device.Find("link_account_password");
+            Device.Activity.RunOnUiThread(() =>
+            {
+                password.OnEditorAction(ImeAction.Done);
+                password.OnEditorAction(ImeAction.Done);
+            });
+            Device.Idle();
+            Assert.Equal(sessions + 1, Store.Sessions.Count);
             Assert.Equal("MainActivity", ActivityName);
 
             SignUp(Fresh(), NewEmail());

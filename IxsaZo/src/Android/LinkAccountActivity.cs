@@ -99,6 +99,8 @@ namespace IxsaZo.Android
 
 		private async void LinkAccounts(object sender, EventArgs e)
 		{
+			// The keyboard action still fires while a link runs, so only one link request is sent.
+			if (isLoading) { return; }
 		    ClearErrors();
             var errors = new Dictionary<string, string>();
 

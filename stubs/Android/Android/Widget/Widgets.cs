@@ -42,7 +42,7 @@ namespace Android.Widget
         public void SetWidth(int pixels) { }
         public void SetLineSpacing(float add, float mult) { }
 
-        internal bool OnEditorAction(ImeAction action)
+        public bool OnEditorAction(ImeAction action)
         {
             if (EditorAction == null) return false;
             var e = new EditorActionEventArgs(true, action);
